@@ -1,0 +1,5 @@
+using SolteTo.AppTasks;
+
+//==========================================================
+// Define a delegate type for device status change events.
+internal delegate void DeviceStatusHandler(DeviceStatus status);

@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using PotProcessor.Device.Net;
+using PotProcessor.Device.Tools;
+using PotProcessor.Framework.Config;
+using PotProcessor.Protocol.Config;
+using PotProcessor.Protocol.PresetObj;
+
+namespace PotProcessor.Device.Config
+{
+    /// <summary>
+    /// RevA_to_RevD is 0, so an unassigned field of this type reads as that revision.
+    /// </summary>
+    public enum HardwareVersion
+    {
+        RevA_to_RevD = 0,
+        RevE,
+        Unknown1,
+        Unknown2
+    }
+}

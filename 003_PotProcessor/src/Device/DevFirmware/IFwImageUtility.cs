@@ -1,0 +1,19 @@
+using PotProcessor.Device.Net;
+
+namespace PotProcessor.Device.DevFirmware
+{
+    interface IFwImageUtility
+    {
+        /// <summary>
+        /// Major and minor are bytes (0 to 255). The revision is a ushort (0 to 65535).
+        /// </summary>
+        byte VersionMajor { get; }
+
+        byte VersionMinor { get; }
+
+        ushort VersionRevision { get; }
+
+        NetPacketFcmd[] GetAllFirmwareUpdatePackets(bool includeEepromErase);
+    }
+
+}

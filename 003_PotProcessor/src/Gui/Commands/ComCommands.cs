@@ -1,0 +1,589 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Net;
+using System.Threading;
+using PotPermissions;
+using PotProcessor.AppTasks;
+using PotProcessor.Device.Config;
+using PotProcessor.Device.Net;
+using PotProcessor.Framework;
+using PotProcessor.Framework.Commands;
+using PotProcessor.Framework.Controls;
+using PotProcessor.Framework.Dialogs;
+using PotProcessor.Gui.Controls;
+using PotProcessor.Gui.Localisation;
+using PotProcessor.Gui.Windows;
+using PotProcessor.Gui.Sync;
+
+namespace PotProcessor.Gui.Commands
+{
+    /// <summary>
+    /// Command - Load Configuration from Device
+    /// </summary>
+    internal class SendOrRetrieveConfig : BaseAction
+    {
+        private IpConnectControl.UserConnectRequest _request;
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public SendOrRetrieveConfig(IpConnectControl.UserConnectRequest request)
+        {
+            _request = request;
+        }
+
+        /// <summary>
+        /// checks whether the device is online.
+        /// </summary>
+        public override bool Enabled
+        {
+            get { return enabled = (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Online); }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Execute command.
+        /// </summary>
+        /// <returns>true if an action was taken, otherwise false</returns>
+        public override bool Execute()
+        {
+            bool isOk = false;
+            if (!Enabled)
+            {
+                return isOk;
+            }
+
+
+            ConfigObserver.ModalWorkerControlActive = true;
+
+            //-----------------------------------------//
+            // Display wait dialog while                //
+            // data is sent from device to UI    //
+            // This will be closed by the comms task once we                //
+            // have valid data.                         //
+            //-----------------------------------------//
+            BaseConfigDialog dialog = new BaseConfigDialog(new BulkOperationControl { IsBulkSend = (_request == IpConnectControl.UserConnectRequest.Send) },
+                FormBorderStyle.FixedDialog, null, false, false, Gui.Localisation.Strings.IdConfigOperation, false,
+                BaseContentDialog.OnCloseAction.DontCallOnSave, false);
+            dialog.ShowDialog();
+
+            if (dialog.DialogResult == DialogResult.Cancel) // Cancel by user in program   
+            {
+                var cmdTakeDeviceOffLine = new WaitForOffline();
+                cmdTakeDeviceOffLine.Execute();
+                isOk = false;
+            }
+            else if (dialog.DialogResult == DialogResult.Abort) // Cancel by keypad 
+            {
+                DeviceOfflineByAdmin cmdDeviceOfflineByAdmin = new DeviceOfflineByAdmin();
+                cmdDeviceOfflineByAdmin.Execute();
+                isOk = true;
+            }
+            else
+            {
+                isOk = true;
+            }
+
+            ConfigObserver.ModalWorkerControlActive = false;
+            return isOk;
+        }
+    }
+
+    /// <summary>
+    /// Command - select the network adapter for the TCP/IP connection.
+    /// </summary>
+    internal class DeviceSelectAdapter : BaseAction
+    {
+        public override bool Enabled
+        {
+            get { return enabled = (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online); }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Execute command.
+        /// </summary>
+        /// <returns>true if an action was taken, otherwise false</returns>
+        public override bool Execute()
+        {
+            if (Enabled == false)
+            {
+                return false;
+            }
+
+            //-----------------------------------------//
+            //  Control that allows the user to see    //
+            //  all the network adapters available     //
+            //  on a particular machine and select     //
+            //  max 1 for TCP/IP connection.           //
+            //-----------------------------------------//
+            SelectNetAdapterControl control = new SelectNetAdapterControl();
+
+            if (control.NetworkAdapterCount > 0)
+            {
+                BaseContentDialog dialog = new BaseContentDialog(control,
+                                                                null,
+                                                                Gui.Localisation.Strings.IdSelectNetworkAdapter,
+                                                                false,
+                                                                BaseContentDialog.OnCloseAction.CallOnSaveAlways,
+                                                                true);
+
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return false;
+                }
+            }
+            else // No network adapters available so warn the user
+            {
+                ApplicationManager.SystemMessageBox.Show(
+                    Gui.Localisation.Strings.IdNoNetworkInterfacesFound,
+                    Gui.Localisation.Strings.IdApplicationName,
+                    MessageBoxButtons.OK);
+                return false;
+            }
+
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Command class all about taking the device offline
+    /// </summary>
+    internal class WaitForOffline : BaseAction
+    {
+        /// <summary>
+        /// Executes the command.
+        /// Force the communication task to change to offline and wait for the state to change.
+        /// </summary>
+        /// <returns>true of the operation was successful, false otherwise</returns>
+        public override bool Execute()
+        {
+            // Already offline?
+            if (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Offline)
+            {
+                return true;
+            }
+
+            //-----------------------------------------//
+            //  Send a message to the communication    //
+            //  task to let it know we are setting up.  //
+            //-----------------------------------------//
+            DevCommsData data = new DevCommsData();
+
+            data.Packet = null;
+            data.Verb = CommsAction.ACTION_OFFLINE;
+
+            AppTaskComms task = ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>();
+            task.Clear();
+            task.Notify(data);
+
+            #region Wait for the device to be offline
+            Thread.Sleep(250);
+            DateTime toCheckTime = DateTime.Now;
+            while (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Offline)
+            {
+                if ((DateTime.Now - toCheckTime).TotalMilliseconds > 5000)
+                {
+                    break;
+                }
+                Thread.Sleep(250);
+            }
+            #endregion
+
+            return (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Offline);
+        }
+    }
+
+    /// <summary>
+    /// Command - handles the hardware access authorisation.
+    /// </summary>
+    internal class AuthoriseHardwareAccess : BaseAction
+    {
+        /// <summary>
+        /// Enable command only if the device is online
+        /// </summary>
+        public override bool Enabled
+        {
+            get { return enabled = (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Online); }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Authorise hardware password
+        /// </summary>
+        /// <returns></returns>
+        public override bool Execute()
+        {
+            if (Enabled == false)
+            {
+                return false;
+            }
+
+            PotProcessorCfgDoc cfgDocument = (PotProcessorCfgDoc)ApplicationManager.DocumentManager.ConfigDocument;
+
+            string hwPasswordCached = cfgDocument.CachedConnectionStr;
+
+            AppTaskHwPassword task = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwPassword>();
+            NetPacketPass pass = task.GetHardwarePasswordPacket();
+
+            if (pass == null)
+            {
+                MessageBox.Show(
+                    Gui.Localisation.Strings.IdDeviceAccessDenied,
+                    Gui.Localisation.Strings.IdHardwareLogin, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (pass.IsHwPasswordEnforced)
+            {
+                if (hwPasswordCached.Equals(pass.HwPassword, StringComparison.CurrentCulture) == false)
+                {
+                    SendConfigAuthenticationControl authControl = new SendConfigAuthenticationControl();
+                    BaseContentDialog ld = new BaseContentDialog(authControl, null, Gui.Localisation.Strings.IdSend,
+                       false, BaseContentDialog.OnCloseAction.DontCallOnSave, false);
+
+                    bool authorised = false;
+                    while (ld.ShowDialog() == DialogResult.OK)
+                    {
+                        //-----------------------------------------//
+                        // Add backdoor passwords so we can get back//
+                        // in if the hwPassword is forgotten        //
+                        //-----------------------------------------//
+                        if (authControl.Password.Equals(pass.HwPassword, StringComparison.CurrentCulture) ||
+                            authControl.Password.Equals(BackdoorKeys.BackDoorHwPwd1) ||
+                            authControl.Password.Equals(BackdoorKeys.BackDoorHwPwd2) ||
+                            authControl.Password.Equals(BackdoorKeys.BackDoorHwPwd3))   
+                        {
+                            cfgDocument.CachedConnectionStr = pass.HwPassword;
+                            cfgDocument.IsModified = true;
+                            authorised = true;
+                            break;
+                        }
+
+                        //-----------------------------------------//
+                        //  authCode is incorrect, so warn the user//
+                        //-----------------------------------------//
+                            else
+                        {
+                            MessageBox.Show(
+                                Gui.Localisation.Strings.IdIncorrectHardwarePasswordMsg,
+                                Gui.Localisation.Strings.IdHardwareLogin,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                    }
+
+                    //-----------------------------------------//
+                    // We did not get authorized, so we should //
+                    // reject this send or retrieve            //
+                    //-----------------------------------------//
+                    if (!authorised)
+                    {
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Command class all about auto connecting to the device
+    /// </summary>
+    internal class AutoConnect : BaseAction
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public AutoConnect()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// Enable command only if the device is not online
+        /// </summary>
+        public override bool Enabled
+        {
+            get { return enabled = (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online); }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Executes the command.
+        /// </summary>
+        /// <returns>true of the operation was successful, false otherwise</returns>
+        public override bool Execute()
+        {
+            bool ok = false;
+            if (Enabled == false)
+            {
+                return ok;
+            }
+
+            bool retry = true;
+            bool incompatibleFirmware = false;
+            while (retry)
+            {
+                //-----------------------------------------//
+                //  The auto connect control attempts to   //
+                //  connect over all available connections //
+                //  supporting both sockets and USB.       //
+                //-----------------------------------------//
+                AutoConnectControl autoConnectControl = new AutoConnectControl();
+                BaseContentDialog autoConnectOperation = new BaseContentDialog(autoConnectControl,
+                    FormBorderStyle.FixedDialog, null, false, false, Gui.Localisation.Strings.IdDeviceConnection, false,
+                    BaseContentDialog.OnCloseAction.DontCallOnSave, false);
+                DialogResult result = autoConnectOperation.ShowDialog();
+                switch (result)
+                {
+                    case DialogResult.OK:
+                        retry = false;
+                        ok = true;
+                        break;
+
+                    case DialogResult.Cancel:
+                        retry = false;
+                        ok = false;
+                        break;
+
+                    case DialogResult.Retry:
+                        retry = true;
+                        break;
+
+                    case DialogResult.Abort:
+                        retry = false;
+                        ok = false;
+                        incompatibleFirmware = true;
+                        break;
+
+                    default:
+                        retry = false;
+                        ok = false;
+                        break;
+                };
+            }
+
+            if (ok)
+            {
+                try
+                {
+                    PotProcessorCfgDoc cfgDocument = (PotProcessorCfgDoc)(ApplicationManager.DocumentManager.ConfigDocument as PotProcessorCfgDoc);
+                    MainWindow mainWindow = (ApplicationManager.FrameWindow as MainWindow);
+                    mainWindow.SetUserHardwareNameOnMainScreen(cfgDocument.ConnectionInfo.LastUserHwName);
+                }
+                catch
+                {
+                    //ignore
+                }
+
+            }
+
+            if (incompatibleFirmware)
+            {
+                MessageBox.Show(
+                    Gui.Localisation.Strings.IdFirmwareIncompatibleMsg,
+                    Gui.Localisation.Strings.IdDeviceFirmwareError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            return ok;
+        }
+    }
+
+    /// <summary>
+    /// Command class all about bringing the device online
+    /// </summary>
+    internal class WaitForOnline : BaseAction
+    {
+        private int port;
+        private string portName = string.Empty;
+        private string ipAddress = string.Empty;
+        private string adapterIpAddress = string.Empty;
+        private bool usingUsb = false; // key variable in determining whether to use USB or network method
+
+        /// <summary>
+        /// Constructor for usb connection to be called from the autoconnect
+        /// </summary>
+        /// <param name="portName">com port name e.g COM8</param>
+        public WaitForOnline(string portName)
+        {
+            this.portName = portName;
+            usingUsb = true;
+        }
+
+        /// <summary>
+        /// Constructor for TCP/IP methodology to be called from the autoconnect
+        /// </summary>
+        /// <param name="ipAddress">Client IP</param>
+        /// <param name="port">Port id to use</param>
+        public WaitForOnline(string ipAddress, int port)
+        {
+            this.ipAddress = ipAddress;
+            this.port = port;
+            usingUsb = false;
+        }
+
+        /// <summary>
+        /// Executes the command.
+        /// Force the communication task to change to online and waits for the state to change.
+        /// </summary>
+        /// <returns>true of the operation was successful, false otherwise</returns>
+        public override bool Execute()
+        {
+            int checkNetAdapterOffset = 0;
+            bool isNetOk = false;
+            bool isRetryComplete = false;
+
+            // Already online?
+            if (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Online)
+            {
+                return true;
+            }
+
+            List<string> availableNetworks = null;
+            List<string> availableSubnetMasks = null;
+            List<string> availableAdapterNames = null;
+
+            // reset incompatible firmware flag so the device can be seen online next time around.
+            DevCommsStatusData.DeviceInfoSet.IncompatibleFirmware = false;
+
+            // do the network set up only if we are using sockets
+            if (!usingUsb)
+            {
+                availableNetworks = new List<string>();
+                availableSubnetMasks = new List<string>();
+                availableAdapterNames = new List<string>();
+                SelectNetAdapterControl.FetchNetworkAdapterList(availableNetworks, availableSubnetMasks, availableAdapterNames);
+                // Too little information (no network adapter found)
+                if (availableNetworks.Count == 0 )
+                {
+                    //tell calling code that the IP connection attempt did not succeed. Nothing to be done in this method, so just return;
+                    return false;
+                }
+            }
+
+            // Loop and repeat for all LANs and USB (if applicable)
+            while (isRetryComplete == false)
+            {
+                //----------------------------------------------------------//
+                // Attempt to get the ip adapter for the IP address network.
+                //----------------------------------------------------------//
+
+                // do the network set up only if we are using sockets
+                if (!usingUsb)
+                {
+                    for (int j = checkNetAdapterOffset; j < availableNetworks.Count; j++)
+                    {
+                        try
+                        {
+                            if (SelectNetAdapterControl.IsInSameSubnet(IPAddress.Parse(availableNetworks[j]), IPAddress.Parse(ipAddress), IPAddress.Parse(availableSubnetMasks[j])))
+                            {                                
+                                adapterIpAddress = availableNetworks[j];
+                                isNetOk = true;
+                                checkNetAdapterOffset = j + 1;
+                                break;
+                            }
+                        }
+                        catch
+                        {
+                            //ignore
+                        }
+                    }
+
+                    //didn't find an adapter in the device's subnet.
+                    if (!isNetOk)
+                    {
+                        return false; //tell calling code that the IP connection attempt did not succeed. Nothing to be done in this method, so just return;
+                    }
+                }
+
+
+                var task = ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>(); 
+                // Clear the communication task to remove messages
+                task.Clear();
+                Thread.Sleep(25);
+
+                if (usingUsb)
+                {
+                    if (!task.InitialiseDevice(portName))
+                    {
+                        return false;  // Cannot initialize the device comms task
+                    }
+                }
+                else
+                {
+                    // Initialise device comms task with the client ip address of the network adapter, IP address of the target device and port number
+                    if (!task.InitialiseDevice(adapterIpAddress, ipAddress, port))
+                    {
+                        isNetOk = false; // LOOP: Cannot initialise the device comms task - repeat for the next network adapter IP address
+                        continue;
+                    }
+                }
+
+                // This is to handle incompatibility attempts, we repeat the attempt twice before reporting incompatible firmware problems to the user
+                for (int i = 0; i < 2; i++)
+                {
+                    // Send ping
+                    DevCommsData data = new DevCommsData();
+                    data.Packet = new NetPacketPing();
+                    data.Verb = CommsAction.ACTION_ONLINE;
+
+                    task.Notify(data);
+
+                    // Wait up until 600 milliseconds for the device to respond to the ping.
+                    DateTime toCheckTime = DateTime.Now;
+                    while (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online)
+                    {
+                        if ((DateTime.Now - toCheckTime).TotalMilliseconds > 600)
+                        {
+                            break;
+                        }
+                        Thread.Sleep(25);
+                    }
+
+                    // We are online, so no need to try any further.
+                    if (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Online)
+                    {
+                        return true;
+                    }
+
+                }
+
+                task.CloseDevice();
+
+                if (usingUsb)
+                {
+                    return false;
+                }
+
+                // Version check:
+                // Don't check the incompatible firmware flag here in case we attach to the device on another adapter.
+                // Our loop will result in the version check being lost.
+                isNetOk = false; // LOOP: can not use this IP address to connect to the device, switch to other adaptor and try again.
+                continue;
+            }
+
+            return false; // cannot find a network adapter that when connection to the target is succesful.
+        }
+    }
+
+
+    /// <summary>
+    /// Command class all about displaying the help about box
+    /// It does not really belong here but there was no where else to put it
+    /// </summary>
+    internal class HelpAboutCommand : BaseAction
+    {
+        /// <summary>
+        /// Executes the command.
+        /// </summary>
+        /// <returns>true if the operation was successful, false otherwise</returns>
+        public override bool Execute()
+        {
+            string content = string.Format("Copyright © 2007-2024\r\r{0}\r\rSoftware Version: {1}", Gui.Localisation.Strings.IdApplicationName, Application.ProductVersion);
+            MessageBox.Show(content, Gui.Localisation.Strings.IdAboutThisProgram);
+            return true;
+        }
+    }
+}
