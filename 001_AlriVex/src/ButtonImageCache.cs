@@ -52,37 +52,37 @@ internal static class ButtonImageCache
     private static void LoadImages()
     {
         // Normal is the off-up art, pressed is off-down, lit is on-up and alt is on-down.
-        normalLeftEdge = Resources.OffUpLeft;
-        normalRightEdge = Resources.OffUpRight;
-        normalCenterTile = Resources.OffUpMiddle;
-        pressedLeftEdge = Resources.OffDownLeft;
-        pressedRightEdge = Resources.OffDownRight;
-        pressedCenterTile = Resources.OffDownMiddle;
-        litLeftEdge = Resources.OnUpLeft;
-        litRightEdge = Resources.OnUpRight;
-        litCenterTile = Resources.OnUpMiddle;
-        altLeftEdge = Resources.OnDownLeft;
-        altRightEdge = Resources.OnDownRight;
-        altCenterTile = Resources.OnDownMiddle;
-        hoverLeftEdge = Resources.HighlightLeft;
-        hoverRightEdge = Resources.HighlightRight;
+        normalLeftEdge = Resources.off_up_left;
+        normalRightEdge = Resources.off_up_right;
+        normalCenterTile = Resources.off_up_middle;
+        pressedLeftEdge = Resources.off_down_left;
+        pressedRightEdge = Resources.off_down_right;
+        pressedCenterTile = Resources.off_down_middle;
+        litLeftEdge = Resources.on_up_left;
+        litRightEdge = Resources.on_up_right;
+        litCenterTile = Resources.on_up_middle;
+        altLeftEdge = Resources.on_down_left;
+        altRightEdge = Resources.on_down_right;
+        altCenterTile = Resources.on_down_middle;
+        hoverLeftEdge = Resources.highlight_left;
+        hoverRightEdge = Resources.highlight_right;
         // The hover centre tiles come from the resources named HightlightMiddle and
         // HightlightMiddleSm, spelled as they stand.
-        hoverCenterTile = Resources.HightlightMiddle;
-        smallHoverLeftEdge = Resources.HighlightLeftSm;
-        smallHoverRightEdge = Resources.HighlightRightSm;
-        smallHoverCenterTile = Resources.HightlightMiddleSm;
-        redLedOn = Resources.LedRedOn;
-        redLedOff = Resources.LedRedOff;
-        greenLedOn = Resources.LedGreenOn;
-        greenLedOff = Resources.LedGreenOff;
-        yellowLedOn = Resources.LedYellowOn;
-        yellowLedOff = Resources.LedYellowOff;
+        hoverCenterTile = Resources.hightlight_middle;
+        smallHoverLeftEdge = Resources.highlight_left_sm;
+        smallHoverRightEdge = Resources.highlight_right_sm;
+        smallHoverCenterTile = Resources.hightlight_middle_sm;
+        redLedOn = Resources.led_red_on;
+        redLedOff = Resources.led_red_off;
+        greenLedOn = Resources.led_green_on;
+        greenLedOff = Resources.led_green_off;
+        yellowLedOn = Resources.led_yellow_on;
+        yellowLedOff = Resources.led_yellow_off;
         // The three Disabled properties return the diffuse LED images, not edge tiles.
-        disabledLeftEdge = Resources.LedRedOnDiffuse;
-        disabledCenterTile = Resources.LedGreenOnDiffuse;
-        disabledRightEdge = Resources.LedYellowOnDiffuse;
-        lockIcon = Resources.PadlockOverlay;
+        disabledLeftEdge = Resources.led_red_on_diffuse;
+        disabledCenterTile = Resources.led_green_on_diffuse;
+        disabledRightEdge = Resources.led_yellow_on_diffuse;
+        lockIcon = Resources.padlock_overlay;
         // The flag is set last, so a failure partway leaves it false and the next read retries the
         // whole load.
         _loaded = true;

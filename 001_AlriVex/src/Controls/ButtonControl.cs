@@ -426,7 +426,7 @@ namespace AlriVex.Controls
              base.OnSizeChanged(e);
 
              // if we have been stretched, scale the heading image
-             scaleY = (float)this.Height / (float)Resources.OffDownMiddle.Height;
+             scaleY = (float)this.Height / (float)Resources.off_down_middle.Height;
 
 			this.ResizeAll();
 			this.Invalidate();

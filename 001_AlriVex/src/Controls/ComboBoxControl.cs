@@ -41,9 +41,9 @@ namespace AlriVex.Controls
 		/// </summary>
 		private void Paint()
 		{
-			itemPart_ = ComboBoxPaintEngine(Properties.Resources.DropLeftUp, Properties.Resources.DropMiddleUp, Properties.Resources.DropRightUp);
-			middlePart_ = ComboBoxPaintEngine(Properties.Resources.DropLeftDown, Properties.Resources.DropMiddleDown, Properties.Resources.DropLeftDown);
-			closePart_ = ComboBoxPaintEngine(Properties.Resources.DropLeftGlow, Properties.Resources.DropMiddleGlow, Properties.Resources.DropRightGlow);
+			itemPart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_Up, Properties.Resources.drop_middle_up, Properties.Resources.drop_right_up);
+			middlePart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_down, Properties.Resources.drop_middle_down, Properties.Resources.drop_left_down);
+			closePart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_glow, Properties.Resources.drop_middle_glow, Properties.Resources.drop_right_glow);
 		}
 
 		/// <summary>
@@ -230,10 +230,10 @@ namespace AlriVex.Controls
 			{
 				int x      = 0;
 				int y      = 0;
-				int width  = Properties.Resources.DropLeftDown.Width;
-				int height = Properties.Resources.DropLeftDown.Height;
+				int width  = Properties.Resources.drop_left_down.Width;
+				int height = Properties.Resources.drop_left_down.Height;
 				
-				e.Graphics.DrawImage(Properties.Resources.DropLeftDown, x, y, width, height);
+				e.Graphics.DrawImage(Properties.Resources.drop_left_down, x, y, width, height);
 				x += width;
 
 				width  = middlePart_.Width;
@@ -241,20 +241,20 @@ namespace AlriVex.Controls
 				
 				e.Graphics.DrawImage(middlePart_, x, y, width, height);
 
-				x = this.Width - Properties.Resources.DropRightDown.Width;
-				width  = Properties.Resources.DropRightDown.Width;
-				height = Properties.Resources.DropRightDown.Height;
+				x = this.Width - Properties.Resources.drop_right_down.Width;
+				width  = Properties.Resources.drop_right_down.Width;
+				height = Properties.Resources.drop_right_down.Height;
 				
-				e.Graphics.DrawImage(Properties.Resources.DropRightDown, x, y, width, height);
+				e.Graphics.DrawImage(Properties.Resources.drop_right_down, x, y, width, height);
 			}
 			else
 			{
 				int x      = 0;
 				int y      = 0;
-				int width  = Properties.Resources.DropLeftUp.Width;
-				int height = Properties.Resources.DropLeftUp.Height;
+				int width  = Properties.Resources.drop_left_Up.Width;
+				int height = Properties.Resources.drop_left_Up.Height;
 
-                e.Graphics.DrawImage(Properties.Resources.DropLeftUp, x, y, width, height);
+                e.Graphics.DrawImage(Properties.Resources.drop_left_Up, x, y, width, height);
 				x += width;
 				
 				width  = itemPart_.Width;
@@ -262,20 +262,20 @@ namespace AlriVex.Controls
 				
 				e.Graphics.DrawImage(itemPart_, x, y, width, height);
 
-				x = this.Width - Properties.Resources.DropRightUp.Width;
-				width  = Properties.Resources.DropRightUp.Width;
-				height = Properties.Resources.DropRightUp.Height;
+				x = this.Width - Properties.Resources.drop_right_up.Width;
+				width  = Properties.Resources.drop_right_up.Width;
+				height = Properties.Resources.drop_right_up.Height;
 				
-				e.Graphics.DrawImage(Properties.Resources.DropRightUp, x, y, width, height);
+				e.Graphics.DrawImage(Properties.Resources.drop_right_up, x, y, width, height);
 				
 				if (this.hoverIn_ && this.hoverEnabled_ && this.Enabled)
 				{
 					x = 0;
 					y = 0;
-					width  = Properties.Resources.DropLeftGlow.Width;
-					height = Properties.Resources.DropLeftGlow.Height;
+					width  = Properties.Resources.drop_left_glow.Width;
+					height = Properties.Resources.drop_left_glow.Height;
 					
-					e.Graphics.DrawImage(Properties.Resources.DropLeftGlow, x, y, width, height);
+					e.Graphics.DrawImage(Properties.Resources.drop_left_glow, x, y, width, height);
 					x += width;
 					
 					width  = closePart_.Width;
@@ -283,11 +283,11 @@ namespace AlriVex.Controls
 					
 					e.Graphics.DrawImage(closePart_, x, y, width, height);
 
-					x = this.Width - Properties.Resources.DropRightGlow.Width;
-					width  = Properties.Resources.DropRightGlow.Width;
-					height = Properties.Resources.DropRightGlow.Height;
+					x = this.Width - Properties.Resources.drop_right_glow.Width;
+					width  = Properties.Resources.drop_right_glow.Width;
+					height = Properties.Resources.drop_right_glow.Height;
 					
-					e.Graphics.DrawImage(Properties.Resources.DropRightGlow, x, y, width, height);
+					e.Graphics.DrawImage(Properties.Resources.drop_right_glow, x, y, width, height);
 				}
 			}
 

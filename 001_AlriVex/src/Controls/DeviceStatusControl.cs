@@ -25,9 +25,9 @@ namespace AlriVex.Controls
         public void SetStatus(bool online, string statusString)
         {
             if (online)
-                this.pictureBox1.BackgroundImage = Properties.Resources.LedGreenOnDiffuse;
+                this.pictureBox1.BackgroundImage = Properties.Resources.led_green_on_diffuse;
             else
-                this.pictureBox1.BackgroundImage = Properties.Resources.LedGreenOff;
+                this.pictureBox1.BackgroundImage = Properties.Resources.led_green_off;
 
   
             this.label1.Text = statusString;
@@ -63,7 +63,7 @@ namespace AlriVex.Controls
 			// 
 			// pictureBox1
 			// 
-            this.pictureBox1.BackgroundImage = Properties.Resources.LedGreenOff;
+            this.pictureBox1.BackgroundImage = Properties.Resources.led_green_off;
 			this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.pictureBox1.Location = new System.Drawing.Point(1, 3);
 			this.pictureBox1.Name = "pictureBox1";
