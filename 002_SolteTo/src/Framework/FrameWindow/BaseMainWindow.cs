@@ -8,9 +8,7 @@ using SolteTo.Framework.Controls;
 using SolteTo.Framework.Localisation;
 using System.ComponentModel;
 using System.IO;
-using SolteTo.Framework.CodeAnalysis;
-using SolteTo.Framework.Messaging;
-using SolteTo.Framework.Validation;
+using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using SolteTo.Framework.Authorisation;
 
