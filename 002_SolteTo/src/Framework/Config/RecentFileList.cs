@@ -108,7 +108,7 @@ namespace SolteTo.Framework.Config
         {
             /// Looping thro string array to see if file already exists. If so
             /// remove the entry from the from list.
-            for (int i = 0; i < (arraySize - 1); i++)
+            for (int i = 0; i < arraySize; i++)
             {
                 // Blanks the slot in place without shifting, leaving a gap that All skips.
                 if ((arrayNames[i]).CompareTo(pathName) == 0)

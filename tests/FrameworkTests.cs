@@ -1,0 +1,153 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SolteTo.Framework;
+using SolteTo.Framework.Config;
+using SolteTo.Framework.Localisation;
+using SolteTo.Framework.Services;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Jobs of the SolteTo framework: admin password, tasks, recent files, localisation.
+    /// Each test that touches the profile uses its own ApplicationName and deletes its key.
+    /// </summary>
+    public class FrameworkTests
+    {
+        private static string UseFreshProfile()
+        {
+            string name = "SolteToTests-" + Guid.NewGuid().ToString("N");
+            ApplicationManager.ApplicationName = name;
+            return name;
+        }
+
+        private static void DeleteProfile(string name)
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + name, false);
+        }
+
+        [Fact]
+        public void AdminPassword_EmptyAuthenticatesUntilOneIsSet_ThenOnlyItDoes()
+        {
+            string profile = UseFreshProfile();
+            try
+            {
+                var auth = ApplicationManager.AuthenticationProvider;
+                auth.Logout();
+
+                Assert.True(auth.TestAuthenticate(string.Empty).IsAuthenticated);
+                Assert.False(auth.TestAuthenticate("secret").IsAuthenticated);
+
+                Assert.False(auth.ChangePassword("wrong", "secret"));
+                Assert.True(auth.ChangePassword(string.Empty, "secret"));
+                auth.Logout();
+
+                Assert.False(auth.TestAuthenticate(string.Empty).IsAuthenticated);
+                Assert.False(auth.TestAuthenticate("Secret").IsAuthenticated);
+                Assert.False(auth.AuthenticationToken.IsAuthenticated);
+                Assert.True(auth.TestAuthenticate("secret").IsAuthenticated);
+                Assert.True(auth.AuthenticationToken.IsAuthenticated);
+            }
+            finally
+            {
+                ApplicationManager.AuthenticationProvider.Logout();
+                DeleteProfile(profile);
+            }
+        }
+
+        private class CountingTask : BaseWorkerTask
+        {
+            public int Runs;
+
+            public CountingTask() : base("CountingTask", 10)
+            {
+            }
+
+            public override void OnServiceDoWork()
+            {
+                Interlocked.Increment(ref Runs);
+            }
+        }
+
+        [Fact]
+        public void ServiceControlManager_StartsAddedTask_AndFindsItByType()
+        {
+            var task = new CountingTask();
+            ApplicationManager.ServiceControlManager.AddTask(task);
+            try
+            {
+                ApplicationManager.ServiceControlManager.StartTasks();
+
+                for (int i = 0; i < 200 && task.Runs == 0; i++)
+                {
+                    Thread.Sleep(10);
+                }
+                Assert.True(task.Runs > 0);
+                Assert.Equal(TaskStatus.SERVICE_CONTROL_RUNNING, task.ReportStatus);
+                Assert.Same(task, ApplicationManager.ServiceControlManager.GetTask<CountingTask>());
+                Assert.Null(ApplicationManager.ServiceControlManager.GetTask<ServiceControlManagerMissingTask>());
+            }
+            finally
+            {
+                task.HandleControlCode(TaskControlCode.SERVICE_CONTROL_STOP);
+            }
+        }
+
+        private class ServiceControlManagerMissingTask : BaseTask
+        {
+            public ServiceControlManagerMissingTask() : base("Missing")
+            {
+            }
+        }
+
+        [Fact]
+        public void RecentFiles_KeepMostRecentFirst_DropRemovedEntry_AndPersist()
+        {
+            string profile = UseFreshProfile();
+            try
+            {
+                var list = new RecentFileList();
+                for (int i = 1; i <= 8; i++)
+                {
+                    list.Add("file" + i + ".pota");
+                }
+                list.Add("file3.pota");
+                Assert.Equal(new[] { "file3.pota", "file8.pota", "file7.pota", "file6.pota", "file5.pota",
+                                     "file4.pota", "file2.pota", "file1.pota" }, list.All);
+
+                list.Remove("file1.pota");
+                list.Remove("file7.pota");
+                list.WriteList();
+
+                Assert.Equal(new[] { "file3.pota", "file8.pota", "file6.pota", "file5.pota", "file4.pota", "file2.pota" },
+                             new RecentFileList().All);
+            }
+            finally
+            {
+                DeleteProfile(profile);
+            }
+        }
+
+        [Fact]
+        public void Localisation_FillsIdTextsOfControlAndChildren()
+        {
+            var provider = new LocalisationProvider(new Strings());
+            var panel = new Panel { Text = "IdFile" };
+            var open = new Label { Text = "IdOpen" };
+            var unknown = new Label { Text = "IdNoSuchString" };
+            var plain = new Label { Text = "Help" };
+            panel.Controls.Add(open);
+            panel.Controls.Add(unknown);
+            panel.Controls.Add(plain);
+
+            provider.Localise(panel);
+
+            Assert.Equal("File", panel.Text);
+            Assert.Equal("Open", open.Text);
+            Assert.Equal("IdNoSuchString", unknown.Text);
+            Assert.Equal("Help", plain.Text);
+        }
+    }
+}
