@@ -105,7 +105,12 @@ namespace AlriVex.Controls
 			None,
 			RedLed,
 			YellowLed,
-			GreenLed
+			GreenLed,
+			// names the apps use for the same LEDs
+			NoLed = None, Off = None, OFF = None, LedOff = None, LED_OFF = None, ButtonLedOff = None, eMedium = None,
+			Red = RedLed, Mute = RedLed, Switch = RedLed, STYLE_LUG = RedLed, Standard = RedLed, Rectangular = RedLed, REDLEDRECT = RedLed, Square = RedLed, TALL = RedLed, MultiColor = RedLed, DualLed = RedLed, Round = RedLed,
+			Yellow = YellowLed, Amber = YellowLed, RedToGreen = YellowLed,
+			Green = GreenLed, GreenFlash = GreenLed, Radio = GreenLed, RadioButtonStyle = GreenLed, DualColor = GreenLed, STANDARD = GreenLed, Enable = GreenLed, CheckBox = GreenLed, RectOnLeft = GreenLed, SingleLed = GreenLed, Rectangle = GreenLed, Blue = GreenLed, Invert = GreenLed
 		}
 
 		ButtonLedType _used_led;

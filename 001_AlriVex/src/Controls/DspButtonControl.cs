@@ -23,7 +23,10 @@ namespace AlriVex.Controls
             Mix,
             Send,
             Retrieve,
-            Spanner
+            Spanner,
+            // names the apps use for the same symbols
+            Crossover = Cross, crossover = Cross, delay = Delay, Dynamics = Drc, drc = Drc, Filter = Eq, filterIn = Eq,
+            pivotIn = Input, InputMix = Mix, output = Output, Changes = Send, Refresh = Retrieve
         }
         #region Attribute
         /// <summary>

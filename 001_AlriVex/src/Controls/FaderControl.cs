@@ -135,7 +135,9 @@ namespace AlriVex.Controls
       {
          White,
          Black,
-         Brass
+         Brass,
+         // names the apps use for the same knobs
+         Default = White, Blue = White, BLACK = Black, BGREEN = Black, Silver = Black, Yellow = Black, Red = Brass, Mix = Brass
       }
 
       #endregion

@@ -201,6 +201,7 @@ namespace AlriVex.Controls
             RedLed = 0,
             YellowLed = 1,
             GreenLed = 2,
+            Red = RedLed, Yellow = YellowLed, Amber = YellowLed, Green = GreenLed,
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace PotProcessor.Gui.Windows
 		private IContainer components;
 
 		private MainControl mainControl1;
-		private AlriVex.Controls.BoschBanner panel1;
+		private AlriVex.Controls.IxdalinBanner panel1;
 		private object _syncObject = new Object();
 
 		public MainWindow()
@@ -316,7 +316,7 @@ namespace PotProcessor.Gui.Windows
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainWindow));
 			this.mainControl1 = new PotProcessor.Gui.Controls.MainControl();
-			this.panel1 = new AlriVex.Controls.BoschBanner();
+			this.panel1 = new AlriVex.Controls.IxdalinBanner();
 			this.panelContent.SuspendLayout();
 			this.SuspendLayout();
 			// 
