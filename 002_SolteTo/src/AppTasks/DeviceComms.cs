@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using SolteTo.Device.Exceptions;
 using SolteTo.Device.Net;
 using SolteTo.Device.Config;
-using SolteTo.Device.Commands;
-using SolteTo.Device.Interfaces;
 using SolteTo.Device;
 using AlriVex;
 

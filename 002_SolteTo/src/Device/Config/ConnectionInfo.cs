@@ -1,6 +1,5 @@
 using System;
 
-using SolteTo.Device.Framework;
 
 namespace SolteTo.Device.Config
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using SolteTo.Device.Framework;
 
 namespace SolteTo.Device.Config
 {

@@ -1,5 +1,3 @@
-using SolteTo.Device.Commands;
-using SolteTo.Device.Interfaces;
 using SolteTo.Device.Net;
 
 namespace SolteTo.Device.Config
@@ -16,6 +14,7 @@ namespace SolteTo.Device.Config
         RevE_Quad125 = 4,
         RevE_Quad220 = 5,
         Unknown3 = 6,
-        Unknown4 = 7
+        Unknown4 = 7,
+        Error = 8
     }
 }    // end of namespace SolteTo.Device.Config

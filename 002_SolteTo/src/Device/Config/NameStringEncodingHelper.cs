@@ -1,5 +1,3 @@
-using AlriVex.Pot;
-using SolteTo.Framework;
 using System;
 using System.Collections.Generic;
 using System.Linq;

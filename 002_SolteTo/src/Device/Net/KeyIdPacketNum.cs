@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using SolteTo.Device.Helpers;
 
 namespace SolteTo.Device.Net {
     #region enumerations

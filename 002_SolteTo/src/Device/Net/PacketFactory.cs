@@ -1,6 +1,6 @@
 namespace SolteTo.Device.Net 
 {
-    static class PacketFactory
+    public static class PacketFactory
     {
         /// <summary>
         /// Returns null rather than throwing for anything it cannot build: null or empty input, or
@@ -136,6 +136,12 @@ namespace SolteTo.Device.Net
             return pkt;
         }
 
-
+        /// <summary>
+        /// The name the root-level layer (UdpChannel, DeviceDiscoveryTask) and ChangeHwDetailsControl use.
+        /// </summary>
+        public static NetPacketGenericReply CreatePacket(byte[] bs)
+        {
+            return BuildPacket(bs);
+        }
     }
 }

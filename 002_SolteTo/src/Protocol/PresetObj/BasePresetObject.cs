@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using SolteTo.Device.DataCache;
-using SolteTo.Device.Interfaces;
 using SolteTo.Device.PresetObj;
 
 namespace SolteTo.Protocol.PresetObj

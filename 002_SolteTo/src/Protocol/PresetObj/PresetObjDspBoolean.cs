@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using SolteTo.Device;
 using SolteTo.Device.Net;
-using SolteTo.Device.Commands;
-using SolteTo.Device.Interfaces;
 using SolteTo.Device.PresetObj;
 using SolteTo.Protocol.Config;
 

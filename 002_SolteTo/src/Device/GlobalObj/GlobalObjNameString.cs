@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PotProcessor.Device.Config;
-using PotProcessor.Device.Net;
+using SolteTo.Device.Config;
+using SolteTo.Device.Net;
 
-namespace PotProcessor.Device.GlobalObj
+namespace SolteTo.Device.GlobalObj
 {
     /// <summary>
     /// Summary description for GlobalObjNameString.

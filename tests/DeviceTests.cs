@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Text;
+using SolteTo.Device.Net;
+using Xunit;
+
+namespace Tests
+{
+    public class DevicePacketTests
+    {
+        // The device answers in the request's own format with the slave origin marker.
+        private static byte[] AsDeviceReply(BaseNetPacket request)
+        {
+            request.IsFromSlave = true;
+            return request.ByteStream;
+        }
+
+        [Fact]
+        public void RequestsRoundTripThroughByteStreamAndPacketFactory()
+        {
+            var sync = new NetPacketSync { SyncId = NetPacketSync.SyncIdType.SYNC_PKT_REMOTE_2 };
+            var parsedSync = Assert.IsType<NetPacketSync>(PacketFactory.BuildPacket(AsDeviceReply(sync)));
+            Assert.Equal(NetPacketSync.SyncIdType.SYNC_PKT_REMOTE_2, parsedSync.SyncId);
+            Assert.Equal(sync.SeqNum, parsedSync.SeqNum);
+
+            var nvcf = new NetPacketNvcf { IsReadRequest = true, NvcId = NetPacketNvcf.NvConfigItemId.ITEM_NV_XCL_NAME };
+            var parsedNvcf = Assert.IsType<NetPacketNvcf>(PacketFactory.BuildPacket(AsDeviceReply(nvcf)));
+            Assert.True(parsedNvcf.IsReadRequest);
+            Assert.Equal(NetPacketNvcf.NvConfigItemId.ITEM_NV_XCL_NAME, parsedNvcf.NvcId);
+
+            var fcmd = new NetPacketFcmd { ProgrammingCommand = NetPacketFcmd.PROG_CMD_EE_WRITE, StartAddress = 0x800, Data = new byte[] { 9, 8, 7 }, ForceWait = true };
+            var parsedFcmd = Assert.IsType<NetPacketFcmd>(PacketFactory.BuildPacket(AsDeviceReply(fcmd)));
+            Assert.Equal(NetPacketFcmd.PROG_CMD_EE_WRITE, parsedFcmd.ProgrammingCommand);
+            Assert.Equal(0x800u, parsedFcmd.StartAddress);
+            Assert.Equal(3, parsedFcmd.ReadLength);
+            Assert.Equal(new byte[] { 9, 8, 7 }, parsedFcmd.ReceivedData.Skip(parsedFcmd.ReadDataStartIndex).ToArray());
+
+            var tlog = new NetPacketTlog { CmdId = NetPacketTlog.TechLogCmdId.TLOG_CMD_TEMPERATURE_LOG };
+            Assert.Equal(NetPacketTlog.TechLogCmdId.TLOG_CMD_TEMPERATURE_LOG,
+                Assert.IsType<NetPacketTlog>(PacketFactory.BuildPacket(AsDeviceReply(tlog))).CmdId);
+
+            Assert.IsType<NetPacketSmon>(PacketFactory.BuildPacket(AsDeviceReply(new NetPacketSmon())));
+            Assert.IsType<NetPacketPass>(PacketFactory.BuildPacket(AsDeviceReply(new NetPacketPass())));
+
+            var gobj = new NetPacketGobj { ObjectId = 14, NvCommit = true, Data = new byte[] { 1, 2 } };
+            var parsedGobj = new NetPacketGobj(AsDeviceReply(gobj));
+            Assert.Equal(14, parsedGobj.ObjectId);
+            Assert.Equal(gobj.KeyIdentifier, parsedGobj.KeyIdentifier);
+            Assert.Equal(new byte[] { 0, 0, 14, 1, 1, 2 }, parsedGobj.ReceivedData);
+
+            var pobj = new NetPacketPobj { IsReadRequest = true, PresetId = 3, ObjectId = 0x10 };
+            Assert.Equal(0x02030010u, new NetPacketPobj(AsDeviceReply(pobj)).KeyIdentifier);
+
+            // Requests the device never sends back: command string and payload as built.
+            var boot = new NetPacketBoot { IntendedTargetIp = IPAddress.Loopback };
+            var others = new BaseNetPacket[]
+            {
+                new NetPacketPing { RequestBroadcastResponse = true }, boot,
+                new NetPacketSeiz { SeizeCommand = NetPacketSeiz.SeizeCommandType.Poll },
+                new NetPacketPset { TargetNum = 2 }, new NetPacketCtrl(), new NetPacketFipc(),
+            };
+            var expected = new[] { "PING 01", "BOOT 7F000001", "SEIZ 1F", "PSET 020200", "CTRL", "FIPC" };
+            for (int i = 0; i < others.Length; i++)
+            {
+                var parsed = new NetPacketGenericReply(AsDeviceReply(others[i]));
+                string text = parsed.Command + " " + BitConverter.ToString(parsed.ReceivedData).Replace("-", "");
+                Assert.StartsWith(expected[i], text);
+                Assert.Equal(others[i].SeqNum, parsed.SeqNum);
+            }
+        }
+
+        [Fact]
+        public void PacketFactoryDropsStreamsItMustNotBuild()
+        {
+            var ping = new NetPacketPing();
+            Assert.Null(PacketFactory.BuildPacket(ping.ByteStream));          // from the master
+            byte[] reply = AsDeviceReply(new NetPacketSmon());
+            Assert.Equal(14, reply.Length);
+            Assert.Null(PacketFactory.BuildPacket(reply.Take(13).ToArray()));
+            Assert.Null(PacketFactory.BuildPacket(new byte[283]));
+            byte[] badId = (byte[])reply.Clone();
+            badId[0] ^= 0xFF;
+            Assert.Null(PacketFactory.BuildPacket(badId));
+            byte[] badCrc = (byte[])reply.Clone();
+            badCrc[badCrc.Length - 1] ^= 0xFF;
+            Assert.ThrowsAny<Exception>(() => PacketFactory.BuildPacket(badCrc));
+        }
+
+        [Fact]
+        public void Crc8TypesOverKnownBytes()
+        {
+            byte[] check = Encoding.ASCII.GetBytes("123456789");
+            Assert.Equal(0xF4, Crc8.EndCrc8Type1(Crc8.UpdateCrc8Type1(Crc8.StartCrc8Type1(), check)));
+            Assert.Equal(0xA1, Crc8.EndCrc8Type2(Crc8.UpdateCrc8Type2(Crc8.StartCrc8Type2(), check)));
+            Assert.Equal(0xF4, Crc8.GetCrc8Type1FromDataList(check.ToList()));
+        }
+    }
+}
