@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using SolteTo.Framework.Authorisation;
 using SolteTo.Framework.Dialogs;
 using SolteTo.Framework.Localisation;
-using SolteTo.Framework.Services;
 
 namespace SolteTo.Framework
 {

@@ -1,9 +1,13 @@
 using System.Collections.Generic;
+using SolteTo.Framework.Services;
 
-namespace SolteTo.Framework.Services
+namespace SolteTo.Framework
 {
     /// <summary>
-    /// Holds the application's tasks, starts them and finds them by type.
+    /// Holds the application's tasks, starts them and finds them by type. It stands in
+    /// SolteTo.Framework, not in .Services, so that files with both
+    /// 'using SolteTo.Framework.Services;' and 'using static SolteTo.Framework.ApplicationManager;'
+    /// read the bare name ServiceControlManager as the property, without ambiguity.
     /// </summary>
     public class ServiceControlManager
     {
