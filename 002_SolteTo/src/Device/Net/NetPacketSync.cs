@@ -27,6 +27,22 @@ namespace SolteTo.Device.Net
         }
 
 
+        /// <summary>
+        /// Bits of AmpFaultSummary: a fault and a thermal bit per amplifier channel.
+        /// </summary>
+        [Flags]
+        public enum AmpFaultSummaryBits : byte
+        {
+            AMP_FAULT_CH1 = 0x01,
+            AMP_FAULT_CH2 = 0x02,
+            AMP_FAULT_CH3 = 0x04,
+            AMP_FAULT_CH4 = 0x08,
+            AMP_THERM_CH1 = 0x10,
+            AMP_THERM_CH2 = 0x20,
+            AMP_THERM_CH3 = 0x40,
+            AMP_THERM_CH4 = 0x80,
+        }
+
         private SyncIdType _syncId;
 
         /**

@@ -153,7 +153,13 @@ namespace SolteTo.Device.PresetObj
             POBJ_AMPCH4_CB_MIXOVERRIDE,
             POBJ_AMPCH4_CB_OUTPUTLEVEL,
             
-            NUM_PRESET_OBJECTS
+            NUM_PRESET_OBJECTS,
+
+            // The names the main screen's channel level faders use for the output level objects.
+            POBJ_DSP_CB_EXTENDED_AMP_CH1_OUT_LEVEL_LUT = POBJ_AMPCH1_CB_OUTPUTLEVEL,
+            POBJ_DSP_CB_EXTENDED_AMP_CH2_OUT_LEVEL_LUT = POBJ_AMPCH2_CB_OUTPUTLEVEL,
+            POBJ_DSP_CB_EXTENDED_AMP_CH3_OUT_LEVEL_LUT = POBJ_AMPCH3_CB_OUTPUTLEVEL,
+            POBJ_DSP_CB_EXTENDED_AMP_CH4_OUT_LEVEL_LUT = POBJ_AMPCH4_CB_OUTPUTLEVEL
         }
 
 
