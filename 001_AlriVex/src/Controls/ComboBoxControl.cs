@@ -42,7 +42,7 @@ namespace AlriVex.Controls
 		private void Paint()
 		{
 			itemPart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_Up, Properties.Resources.drop_middle_up, Properties.Resources.drop_right_up);
-			middlePart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_down, Properties.Resources.drop_middle_down, Properties.Resources.drop_left_down);
+			middlePart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_down, Properties.Resources.drop_middle_down, Properties.Resources.drop_right_down);
 			closePart_ = ComboBoxPaintEngine(Properties.Resources.drop_left_glow, Properties.Resources.drop_middle_glow, Properties.Resources.drop_right_glow);
 		}
 

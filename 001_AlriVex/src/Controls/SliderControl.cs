@@ -88,6 +88,7 @@ namespace AlriVex.Controls
         {
             if (_bitmapBackground == null)
             {
+                GenerateMiddleBitmap();
                 GenerateBackgroundBitmap();
             }
             if (_bitmapMiddle == null)
@@ -111,11 +112,13 @@ namespace AlriVex.Controls
             if (_bitmapMiddle != null)
             {
                 _bitmapMiddle.Dispose();
+                _bitmapMiddle = null;
             }
 
             if (_bitmapBackground != null)
             {
                 _bitmapBackground.Dispose();
+                _bitmapBackground = null;
             }
         }
 
@@ -377,6 +380,7 @@ namespace AlriVex.Controls
         {
             if (this._bitmapBackground == null)
             {
+                this.GenerateMiddleBitmap();
                 this.GenerateBackgroundBitmap();
             }
 
