@@ -16,10 +16,10 @@ namespace Tests
     {
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        // Calls a protected Control handler (OnMouseDown, OnKeyDown, ...); the control's override runs.
+        // Calls a protected handler (OnMouseDown, OnKeyDown, OnFormClosed, ...); the control's override runs.
         static void Raise(Control c, string handler, EventArgs e)
         {
-            typeof(Control).GetMethod(handler, Hidden, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            c.GetType().GetMethod(handler, Hidden, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }
 
         static MouseEventArgs Left(Point p)
@@ -77,6 +77,21 @@ namespace Tests
             Raise(inner, "OnMouseMove", Left(new Point(inner.Width, knob.Y)));
 
             Assert.Equal(new[] { 10.0 }, seen);
+        }
+
+        [Fact]
+        public void SliderPaintsAgainAfterItsFormClosed()
+        {
+            using (Form form = new Form())
+            {
+                SliderEditControl slider = new SliderEditControl();
+                form.Controls.Add(slider);
+                form.Show();
+                SliderControl inner = Field<SliderControl>(slider, "sliderControl");
+                Raise(form, "OnFormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
+
+                Paint(inner).Dispose();
+            }
         }
 
         [Fact]
