@@ -1,8 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using SolteTo.AppTasks;
+using SolteTo.Device.Config;
+using SolteTo.Device.GlobalObj;
 using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
 using Xunit;
 
 namespace Tests
@@ -94,6 +101,81 @@ namespace Tests
             Assert.Equal(0xF4, Crc8.EndCrc8Type1(Crc8.UpdateCrc8Type1(Crc8.StartCrc8Type1(), check)));
             Assert.Equal(0xA1, Crc8.EndCrc8Type2(Crc8.UpdateCrc8Type2(Crc8.StartCrc8Type2(), check)));
             Assert.Equal(0xF4, Crc8.GetCrc8Type1FromDataList(check.ToList()));
+        }
+    }
+
+    public class DeviceObjectTests
+    {
+        [Fact]
+        public void GlobalAndPresetObjectsEncodeAndDecodeTheirData()
+        {
+            var standby = new GlobalObjStandbySetup(14) { Enabled = true, IsNcPolarity = true, Timeout = 200 };
+            List<byte> raw = standby.GetGlobalObjectWriteRawData();
+            Assert.Equal(standby.GetGlobalObjectByteLength() + 1, raw.Count);
+            Assert.Equal(Crc8.GetCrc8Type1FromDataList(raw.Take(raw.Count - 1).ToList()), raw.Last());
+            var copy = new GlobalObjStandbySetup(14);
+            Assert.True(copy.AttemptToSet(raw.ToArray(), 0));
+            Assert.False(copy.AttemptToSet(raw.ToArray(), 0));
+            Assert.True(copy.Enabled && copy.IsNcPolarity && !copy.IsInstantMode);
+            Assert.Equal(200u, copy.Timeout);
+
+            var delay = new PresetObjDspDelay(1, 5) { Delay = 12.5, Bypass = false };
+            byte[] pRaw = delay.GetPresetObjectWriteRawData().ToArray();
+            Assert.Equal(delay.GetPresetObjectNvStoreByteLength(), pRaw.Length);
+            var pCopy = new PresetObjDspDelay(1, 5);
+            Assert.True(pCopy.AttemptToSet(pRaw, 0));
+            Assert.False(pCopy.Bypass);
+            Assert.Equal(12.5, pCopy.Delay, 1);
+        }
+
+        [Fact]
+        public void GlobalObjectsFillTheFiveEepromPages()
+        {
+            var block = new MasterGlobalObjectsBlock();
+            block.Build();
+            block.GObjNameInput1.NameString = "Input one";
+            var pages = new List<byte>();
+            block.GetBulkNvMemoryPages(pages);
+            Assert.Equal(MasterGlobalObjectsBlock.FIRMWARE_GLOBALOBJ_NV_SIZE, pages.Count);
+            Assert.Equal(5, block.GetBulkEncoding(true, true).Length);
+
+            var names = new GlobalObjNameString(2);
+            Assert.True(names.AttemptToSet(pages.ToArray(), 0));
+            Assert.Equal("Input one", names.NameString);
+        }
+    }
+
+    public class DeviceCommsTests
+    {
+        [Fact]
+        public void AppTaskCommsResendsAnUnansweredPacketThenReportsOffline()
+        {
+            using (var silentDevice = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                int port = ((IPEndPoint)silentDevice.Client.LocalEndPoint).Port;
+                var comms = new AppTaskComms();
+                Assert.True(comms.InitialiseDevice("127.0.0.1", "127.0.0.1", port));
+                DevCommsStatusData.DeviceInfoSet.DeviceStatus = DeviceStatus.Online;
+                var seize = new NetPacketSeiz();
+                Assert.True(comms.Notify(new DevCommsData { Packet = seize, Verb = CommsAction.ACTION_CONFIG_SEND }));
+
+                var received = new List<byte[]>();
+                DateTime giveUp = DateTime.Now.AddSeconds(20);
+                while (SolteToMasterIf.IsInitialised() && DateTime.Now < giveUp)
+                {
+                    comms.OnServiceDoWork();
+                    while (silentDevice.Available > 0)
+                    {
+                        IPEndPoint from = null;
+                        received.Add(silentDevice.Receive(ref from));
+                    }
+                    Thread.Sleep(25);
+                }
+
+                Assert.Equal(DeviceStatus.Offline, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+                Assert.Equal(1 + 14, received.Count);
+                Assert.All(received, r => Assert.Equal(seize.ByteStream, r));
+            }
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using SolteTo.Device.Net;
-using SolteTo.Framework.ApplicationManager;
+using static SolteTo.Framework.ApplicationManager;
 using SolteTo.Framework.Diagnostics;
 using SolteTo.Framework.Localisation;
 using SolteTo.Framework.Services;

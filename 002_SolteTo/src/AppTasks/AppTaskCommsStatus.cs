@@ -1,6 +1,6 @@
 using SolteTo.Device.Net;
 using SolteTo.Framework.Services;
-using SolteTo.Framework.ApplicationManager;
+using static SolteTo.Framework.ApplicationManager;
 using SolteTo.Framework.Diagnostics;
 
 namespace SolteTo.AppTasks

@@ -159,6 +159,8 @@ namespace SolteTo.AppTasks
     internal enum NvCommitStatusFlags
     {
         /// <summary/>
+        Undefined = 0,
+        /// <summary/>
         Dirty = 1,
         /// <summary/>
         VolatileWrite = 2,
