@@ -2,7 +2,7 @@ using System;
 
 using SolteTo.AppTasks;
 using SolteTo.Device.Net;
-using static SolteTo.Framework.ApplicationManager;
+using SolteTo.Framework.ApplicationManager;
 using SolteTo.Framework.Services;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using SolteTo.AppTasks;
 using SolteTo.Device.Net;
-using static SolteTo.Framework.ApplicationManager;
+using SolteTo.Framework.ApplicationManager;
 using SolteTo.Framework.Services;
 
 class DeviceTlogTask : BaseTask
