@@ -1136,28 +1136,28 @@ namespace SolteTo.Gui.Controls
 
 			switch (gObj.GlobalObjectNumber)
 			{
-				case (ushort)GlobalObject.GObjects.GOBJ_INPUT1NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_INPUT1:
 					linkLabelInput1.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_INPUT2NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_INPUT2:
 					linkLabelInput2.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_INPUT3NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_INPUT3:
 					linkLabelInput3.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_INPUT4NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_INPUT4:
 					linkLabelInput4.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1:
 					linkLabelOutput1.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2:
 					linkLabelOutput2.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3:
 					linkLabelOutput3.Text = gObj.NameString;
 					break;
-				case (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME:
+				case (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4:
 					linkLabelOutput4.Text = gObj.NameString;
 					break;
 			}
@@ -1553,7 +1553,7 @@ namespace SolteTo.Gui.Controls
 
 				switch (id)
 				{
-					case 1: objStart = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME;
+					case 1: objStart = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1;
 						obj0Id = (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT2;
 						obj2Id = (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT3;
@@ -1561,7 +1561,7 @@ namespace SolteTo.Gui.Controls
 						objPinkId = (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXPINKNOISE;
 						objMuteId = (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXOVERRIDE;
 						break;
-					case 2: objStart = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME;
+					case 2: objStart = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2;
 						obj0Id = (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT2;
 						obj2Id = (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT3;
@@ -1569,7 +1569,7 @@ namespace SolteTo.Gui.Controls
 						objPinkId = (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXPINKNOISE;
 						objMuteId = (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXOVERRIDE;
 						break;
-					case 3: objStart = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME;
+					case 3: objStart = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3;
 						obj0Id = (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT2;
 						obj2Id = (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT3;
@@ -1577,7 +1577,7 @@ namespace SolteTo.Gui.Controls
 						objPinkId = (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXPINKNOISE;
 						objMuteId = (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXOVERRIDE;
 						break;
-					case 4: objStart = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME;
+					case 4: objStart = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4;
 						obj0Id = (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT2;
 						obj2Id = (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT3;
@@ -1618,25 +1618,25 @@ namespace SolteTo.Gui.Controls
 			switch (id)
 			{
 				case 1:
-					ctrl = new InputMixControl((ushort)(GlobalObject.GObjects.GOBJ_OUTPUT1NAME), (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT1, 
+					ctrl = new InputMixControl((ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1), (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT1, 
 						(ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT2, (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT3,
 						(ushort)PresetObjects.POBJ_AMPCH1_CB_MIXINPUT4, (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXOVERRIDE, (ushort)PresetObjects.POBJ_AMPCH1_CB_MIXPINKNOISE);
 					ctrlId = WindowManager.WindowIdType.Output1_InputMix;
 					break;
 				case 2:
-					ctrl = new InputMixControl((ushort)(GlobalObject.GObjects.GOBJ_OUTPUT2NAME), (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT1, 
+					ctrl = new InputMixControl((ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2), (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT1, 
 						(ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT2, (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT3,
 						(ushort)PresetObjects.POBJ_AMPCH2_CB_MIXINPUT4, (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXOVERRIDE, (ushort)PresetObjects.POBJ_AMPCH2_CB_MIXPINKNOISE);
 					ctrlId = WindowManager.WindowIdType.Output2_InputMix;
 					break;
 				case 3:
-					ctrl = new InputMixControl((ushort)(GlobalObject.GObjects.GOBJ_OUTPUT3NAME), (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT1, 
+					ctrl = new InputMixControl((ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3), (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT1, 
 						(ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT2, (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT3,
 						(ushort)PresetObjects.POBJ_AMPCH3_CB_MIXINPUT4, (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXOVERRIDE, (ushort)PresetObjects.POBJ_AMPCH3_CB_MIXPINKNOISE);
 					ctrlId = WindowManager.WindowIdType.Output3_InputMix;
 					break;
 				case 4:
-					ctrl = new InputMixControl((ushort)(GlobalObject.GObjects.GOBJ_OUTPUT4NAME), (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT1, 
+					ctrl = new InputMixControl((ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4), (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT1, 
 						(ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT2, (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT3,
 						(ushort)PresetObjects.POBJ_AMPCH4_CB_MIXINPUT4, (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXOVERRIDE, (ushort)PresetObjects.POBJ_AMPCH4_CB_MIXPINKNOISE);
 					ctrlId = WindowManager.WindowIdType.Output4_InputMix;
@@ -1667,25 +1667,25 @@ namespace SolteTo.Gui.Controls
 					case 1:
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER1);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER2);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH1_DSP_BYPASS_CROSSOVERS;
 						break;
 					case 2:
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_CROSSOVER1);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_CROSSOVER2);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH2_DSP_BYPASS_CROSSOVERS;
 						break;
 					case 3:
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_CROSSOVER1);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_CROSSOVER2);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH3_DSP_BYPASS_CROSSOVERS;
 						break;
 					case 4:
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_CROSSOVER1);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_CROSSOVER2);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH4_DSP_BYPASS_CROSSOVERS;
 						break;
 					default:
@@ -1721,7 +1721,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER1);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER2);
 					ctrl = new CrossoverControl2(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT1NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1),
 						(ushort)PresetObjects.POBJ_AMPCH1_DSP_BYPASS_CROSSOVERS,
 						ids, 2);
 					ctrlId = WindowManager.WindowIdType.Output1_Crossover;
@@ -1731,7 +1731,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_CROSSOVER1);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_CROSSOVER2);
 					ctrl = new CrossoverControl2(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT2NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2),
 						(ushort)PresetObjects.POBJ_AMPCH2_DSP_BYPASS_CROSSOVERS,
 						ids, 2);
 					ctrlId = WindowManager.WindowIdType.Output2_Crossover;
@@ -1741,7 +1741,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_CROSSOVER1);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_CROSSOVER2);
 					ctrl = new CrossoverControl2(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT3NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3),
 						(ushort)PresetObjects.POBJ_AMPCH3_DSP_BYPASS_CROSSOVERS,
 						ids, 2);
 					ctrlId = WindowManager.WindowIdType.Output3_Crossover;
@@ -1751,7 +1751,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_CROSSOVER1);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_CROSSOVER2);
 					ctrl = new CrossoverControl2(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT4NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4),
 						(ushort)PresetObjects.POBJ_AMPCH4_DSP_BYPASS_CROSSOVERS,
 						ids, 2);
 					ctrlId = WindowManager.WindowIdType.Output4_Crossover;
@@ -1787,7 +1787,7 @@ namespace SolteTo.Gui.Controls
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_FILTER6);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_FILTER7);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_FILTER8);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH1_DSP_BYPASS_FILTERS;
 						break;
@@ -1799,7 +1799,7 @@ namespace SolteTo.Gui.Controls
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_FILTER6);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_FILTER7);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_FILTER8);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH2_DSP_BASSENHANCE;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH2_DSP_BYPASS_FILTERS;
 						break;
@@ -1811,7 +1811,7 @@ namespace SolteTo.Gui.Controls
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_FILTER6);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_FILTER7);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_FILTER8);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH3_DSP_BASSENHANCE;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH3_DSP_BYPASS_FILTERS;
 						break;
@@ -1823,7 +1823,7 @@ namespace SolteTo.Gui.Controls
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_FILTER6);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_FILTER7);
 						ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_FILTER8);
-						obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME;
+						obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH4_DSP_BASSENHANCE;
 						objFlagsId = (ushort)PresetObjects.POBJ_AMPCH4_DSP_BYPASS_FILTERS;
 						break;
@@ -1865,7 +1865,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_FILTER7);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH1_DSP_FILTER8);
 					ctrl = new FilterControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT1NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1),
 						(ushort)PresetObjects.POBJ_AMPCH1_DSP_BYPASS_FILTERS,
 						(ushort)PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE,
 						ids, 8);
@@ -1881,7 +1881,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_FILTER7);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH2_DSP_FILTER8);
 					ctrl = new FilterControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT2NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2),
 						(ushort)PresetObjects.POBJ_AMPCH2_DSP_BYPASS_FILTERS,
 						(ushort)PresetObjects.POBJ_AMPCH2_DSP_BASSENHANCE,
 						ids, 8);
@@ -1897,7 +1897,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_FILTER7);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH3_DSP_FILTER8);
 					ctrl = new FilterControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT3NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3),
 						(ushort)PresetObjects.POBJ_AMPCH3_DSP_BYPASS_FILTERS,
 						(ushort)PresetObjects.POBJ_AMPCH3_DSP_BASSENHANCE,
 						ids, 8);
@@ -1913,7 +1913,7 @@ namespace SolteTo.Gui.Controls
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_FILTER7);
 					ids.Add((ushort)PresetObjects.POBJ_AMPCH4_DSP_FILTER8);
 					ctrl = new FilterControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT4NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4),
 						(ushort)PresetObjects.POBJ_AMPCH4_DSP_BYPASS_FILTERS,
 						(ushort)PresetObjects.POBJ_AMPCH4_DSP_BASSENHANCE,
 						ids, 8);
@@ -1941,16 +1941,16 @@ namespace SolteTo.Gui.Controls
 				ushort obj0Id = 0, obj1Id = 0;
 				switch (id)
 				{
-					case 1: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME;
+					case 1: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH1_DSP_DELAY;
 						break;
-					case 2: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME;
+					case 2: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH2_DSP_DELAY;
 						break;
-					case 3: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME;
+					case 3: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH3_DSP_DELAY;
 						break;
-					case 4: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME;
+					case 4: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH4_DSP_DELAY;
 						break;
 					default:
@@ -1983,22 +1983,22 @@ namespace SolteTo.Gui.Controls
 			switch (id)
 			{
 				case 1: ctrl = new OutputDelayControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT1NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1),
 						(ushort)PresetObjects.POBJ_AMPCH1_DSP_DELAY);
 					ctrlId = WindowManager.WindowIdType.Output1_Delay;
 					break;
 				case 2: ctrl = new OutputDelayControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT2NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2),
 						(ushort)PresetObjects.POBJ_AMPCH2_DSP_DELAY);
 					ctrlId = WindowManager.WindowIdType.Output2_Delay;
 					break;
 				case 3: ctrl = new OutputDelayControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT3NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3),
 						(ushort)PresetObjects.POBJ_AMPCH3_DSP_DELAY);
 					ctrlId = WindowManager.WindowIdType.Output3_Delay;
 					break;
 				case 4: ctrl = new OutputDelayControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT4NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4),
 						(ushort)PresetObjects.POBJ_AMPCH4_DSP_DELAY);
 					ctrlId = WindowManager.WindowIdType.Output4_Delay;
 					break;
@@ -2023,19 +2023,19 @@ namespace SolteTo.Gui.Controls
 				SigMonReadbackIndex obj2Id;
 				switch (id)
 				{
-					case 1: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME;
+					case 1: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH1_DSP_DYNAMICS;
 						obj2Id = SigMonReadbackIndex.DSP_MON_PREDYN_CH1;
 						break;
-					case 2: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME;
+					case 2: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH2_DSP_DYNAMICS;
 						obj2Id = SigMonReadbackIndex.DSP_MON_PREDYN_CH2;
 						break;
-					case 3: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME;
+					case 3: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH3_DSP_DYNAMICS;
 						obj2Id = SigMonReadbackIndex.DSP_MON_PREDYN_CH3;
 						break;
-					case 4: obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME;
+					case 4: obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4;
 						obj1Id = (ushort)PresetObjects.POBJ_AMPCH4_DSP_DYNAMICS;
 						obj2Id = SigMonReadbackIndex.DSP_MON_PREDYN_CH4;
 						break;
@@ -2070,25 +2070,25 @@ namespace SolteTo.Gui.Controls
 			switch (id)
 			{
 				case 1: ctrl = new CompressorControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT1NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1),
 						(ushort)PresetObjects.POBJ_AMPCH1_DSP_DYNAMICS,
 						SigMonReadbackIndex.DSP_MON_PREDYN_CH1);
 					ctrlId = WindowManager.WindowIdType.Output1_Drc;
 					break;
 				case 2: ctrl = new CompressorControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT2NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2),
 						(ushort)PresetObjects.POBJ_AMPCH2_DSP_DYNAMICS,
 						SigMonReadbackIndex.DSP_MON_PREDYN_CH2);
 					ctrlId = WindowManager.WindowIdType.Output2_Drc;
 					break;
 				case 3: ctrl = new CompressorControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT3NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3),
 						(ushort)PresetObjects.POBJ_AMPCH3_DSP_DYNAMICS,
 						SigMonReadbackIndex.DSP_MON_PREDYN_CH3);
 					ctrlId = WindowManager.WindowIdType.Output3_Drc;
 					break;
 				case 4: ctrl = new CompressorControl(
-						(ushort)(GlobalObject.GObjects.GOBJ_OUTPUT4NAME),
+						(ushort)(BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4),
 						(ushort)PresetObjects.POBJ_AMPCH4_DSP_DYNAMICS,
 						SigMonReadbackIndex.DSP_MON_PREDYN_CH4);
 					ctrlId = WindowManager.WindowIdType.Output4_Drc;
@@ -2114,19 +2114,19 @@ namespace SolteTo.Gui.Controls
 
 				switch (id)
 				{
-					case 1:	obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME;
+					case 1:	obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1;
 							obj1Id = (ushort)PresetObjects.POBJ_AMPCH1_DSP_INVERT;
 							obj2Id = (ushort)PresetObjects.POBJ_AMPCH1_DSP_VOLUME;
 							break;
-					case 2:	obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME;
+					case 2:	obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2;
 							obj1Id = (ushort)PresetObjects.POBJ_AMPCH2_DSP_INVERT;
 							obj2Id = (ushort)PresetObjects.POBJ_AMPCH2_DSP_VOLUME;
 							break;
-					case 3:	obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME;
+					case 3:	obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3;
 							obj1Id = (ushort)PresetObjects.POBJ_AMPCH3_DSP_INVERT;
 							obj2Id = (ushort)PresetObjects.POBJ_AMPCH3_DSP_VOLUME;
 							break;
-					case 4:	obj0Id = (ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME;
+					case 4:	obj0Id = (ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4;
 							obj1Id = (ushort)PresetObjects.POBJ_AMPCH4_DSP_INVERT;
 							obj2Id = (ushort)PresetObjects.POBJ_AMPCH4_DSP_VOLUME;
 							break;
@@ -2157,28 +2157,28 @@ namespace SolteTo.Gui.Controls
 			switch (id)
 			{
 				case 1: ctrl = new OutputControl(
-					(ushort)GlobalObject.GObjects.GOBJ_OUTPUT1NAME,
+					(ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1,
 					(ushort)PresetObjects.POBJ_AMPCH1_DSP_INVERT,
 					(ushort)PresetObjects.POBJ_AMPCH1_DSP_VOLUME);
 					ctrlId = WindowManager.WindowIdType.Output1_Output;
 					break;
 					
 				case 2: ctrl = new OutputControl(
-					(ushort)GlobalObject.GObjects.GOBJ_OUTPUT2NAME,
+					(ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT2,
 					(ushort)PresetObjects.POBJ_AMPCH2_DSP_INVERT,
 					(ushort)PresetObjects.POBJ_AMPCH2_DSP_VOLUME);
 					ctrlId = WindowManager.WindowIdType.Output2_Output;
 					break;
 					
 				case 3: ctrl = new OutputControl(
-					(ushort)GlobalObject.GObjects.GOBJ_OUTPUT3NAME,
+					(ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT3,
 					(ushort)PresetObjects.POBJ_AMPCH3_DSP_INVERT,
 					(ushort)PresetObjects.POBJ_AMPCH3_DSP_VOLUME);
 					ctrlId = WindowManager.WindowIdType.Output3_Output;
 					break;
 					
 				case 4: ctrl = new OutputControl(
-					(ushort)GlobalObject.GObjects.GOBJ_OUTPUT4NAME,
+					(ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT4,
 					(ushort)PresetObjects.POBJ_AMPCH4_DSP_INVERT,
 					(ushort)PresetObjects.POBJ_AMPCH4_DSP_VOLUME);
 					ctrlId = WindowManager.WindowIdType.Output4_Output;

@@ -80,7 +80,7 @@ namespace SolteTo.Gui.Controls
         {
             base.OnInitialUpdate();
 
-            UInt16 wframe = ControlRenderSet.DrcRenderControl;
+            var wframe = ControlRenderSet.DrcRenderControl;
 
             // The sync queue must exist before any sync packet can be handled. Meters are cleared
             // so that no stale level shows before the first monitor packet.

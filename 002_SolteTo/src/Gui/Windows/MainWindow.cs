@@ -178,7 +178,7 @@ namespace SolteTo.Gui.Windows
 					// Auto-connect only when not online, the connection behaviour is AutoConnect,
 					// and no one is authenticated.
 					if ((DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online) && 
-						(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == ConnectionMethod.AutoConnect) &&
+						(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == DeviceConnectionBehaviour.KeepAlive) &&
 						(SolteTo.Framework.ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated == false))
 					{
 						PerformConnection();
@@ -221,7 +221,7 @@ namespace SolteTo.Gui.Windows
 							// Cannot connect if we are opening document or we are already connecting
 							if ((_autoConnecting == false) && (_openingDocument == false) &&
 								(DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online) &&
-								(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == ConnectionMethod.AutoConnect))
+								(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == DeviceConnectionBehaviour.KeepAlive))
 							{
 								PerformConnection();
 							}
