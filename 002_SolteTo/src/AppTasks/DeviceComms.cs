@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using SolteTo.Device.Exceptions;
 using SolteTo.Device.Net;
 using SolteTo.Device.Config;
-using SolteTo.Device.Commands;
-using SolteTo.Device.Interfaces;
 using SolteTo.Device;
 using AlriVex;
 
@@ -161,6 +158,8 @@ namespace SolteTo.AppTasks
     [Flags]
     internal enum NvCommitStatusFlags
     {
+        /// <summary/>
+        Undefined = 0,
         /// <summary/>
         Dirty = 1,
         /// <summary/>
