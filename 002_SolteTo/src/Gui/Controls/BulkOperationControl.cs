@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolteTo.AppTasks;
-using SolteTo.Device.Nodes.NodeInterfaces;
 using SolteTo.Device.Config;
 using SolteTo.Framework;
 using SolteTo.Framework.Controls;

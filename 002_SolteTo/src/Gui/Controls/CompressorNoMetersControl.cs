@@ -5,18 +5,13 @@ using SolteTo.Device;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.PresetObj;
 using SolteTo.Device.Config;
-using SolteTo.Device.Net.NetPacketSmon;
-using SolteTo.Device.Utils;
-using SolteTo.Device.Utils.Interfaces;
+using static SolteTo.Device.Net.NetPacketSmon;
 
 using SolteTo.AppTasks;
 
 using SolteTo.Gui;
-using SolteTo.Gui.GlobalObjectObservers;
-using SolteTo.Gui.PresetObjectObservers;
 using SolteTo.Gui.Localisation;
 using SolteTo.Gui.Observer;
-using SolteTo.Gui.Themes;
 
 using AlriVex.Controls;
 

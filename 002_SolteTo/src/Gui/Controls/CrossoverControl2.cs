@@ -10,7 +10,6 @@ using SolteTo.Framework;
 using SolteTo.Framework.Controls;
 using SolteTo.Framework.Dialogs;
 using SolteTo.Gui.Observer;
-using AlriVex.Dialog;
 using EventArgs = System.EventArgs;
 
 namespace SolteTo.Gui.Controls

@@ -12,7 +12,6 @@ using SolteTo.Gui.Windows;
 using SolteTo.Device;
 using SolteTo.Device.Config;
 using SolteTo.Device.GlobalObj;
-using SolteTo.Device.Interfaces;
 using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
 using SolteTo.Properties;

@@ -415,11 +415,11 @@ namespace SolteTo.Gui.Controls
 
             switch (filter.CrossoverType)
             {
-                case PresetObjDspCrossover.CrossoverFilterType.Bessel18:
-                case PresetObjDspCrossover.CrossoverFilterType.BesselOrLinkwitzRiley24:
-                case PresetObjDspCrossover.CrossoverFilterType.Butterworth12:
-                case PresetObjDspCrossover.CrossoverFilterType.Butterworth24:
-                case PresetObjDspCrossover.CrossoverFilterType.LinkwitzRiley12:
+                case PresetObjDspCrossover.CrossoverFilterType.Bessel3:
+                case PresetObjDspCrossover.CrossoverFilterType.LinkwitzRiley4:
+                case PresetObjDspCrossover.CrossoverFilterType.Butterworth2:
+                case PresetObjDspCrossover.CrossoverFilterType.Butterworth4:
+                case PresetObjDspCrossover.CrossoverFilterType.LinkwitzRiley2:
                     yVal = 0.0;
                     break;
                 default:
@@ -477,11 +477,11 @@ namespace SolteTo.Gui.Controls
 
             switch (filter.AdvCrossoverType)
             {
-                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.Bessel24:
-                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.BesselOrLinkwitzRiley48:
-                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.Butterworth24:
-                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.Butterworth48:
-                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.LinkwitzRiley24:
+                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.Bessel4:
+                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.LinkwitzRiley8:
+                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.Butterworth4:
+                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.Butterworth8:
+                case PresetObjDspAdvCrossover.AdvCrossoverFilterType.LinkwitzRiley4:
                     yVal = 0.0;
                     break;
                 default:

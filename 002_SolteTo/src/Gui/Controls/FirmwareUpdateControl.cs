@@ -2,20 +2,12 @@
 
 using SolteTo.Device;
 using SolteTo.Device.Config;
-using SolteTo.Device.DevFirmware;
 using SolteTo.Device.Net;
 using SolteTo.Framework.Controls;
 using SolteTo.AppTasks;
-using SolteTo.Framework.Cml;
 using SolteTo.Framework.Config;
-using SolteTo.Framework.Instruments;
-using SolteTo.Framework.Interfaces;
 using SolteTo.Framework;
-using SolteTo.Framework.Utility;
-using SolteTo.Gui.Forms;
 using SolteTo.Gui.Localisation;
-using Bosch.PAS.PotPermissions;
-using Ralteria.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -43,7 +35,7 @@ namespace SolteTo.Gui.Controls
         private List<BaseNetPacket> _packetList;
         private AppTaskComms _commsService;
         private BaseNetPacket _lastRxPacket;
-        private FwImageUtility _fwUtil;
+        private FirmwareImageInfo _fwUtil;
         System.Net.Sockets.UdpClient rxUdpSocket;
         System.Net.Sockets.UdpClient txUdpSocket;
         //*****************************************************************************
@@ -67,7 +59,7 @@ namespace SolteTo.Gui.Controls
         #endregion
         //*****************************************************************************
         #region Properties
-        internal FwImageUtility FirmwareUtility
+        internal FirmwareImageInfo FirmwareUtility
         {
             set { _fwUtil = value; }
             get { return _fwUtil; }
@@ -102,7 +94,7 @@ namespace SolteTo.Gui.Controls
             // finishes on the last entry, so the boot packet is always the final step.
             // FirmwareUtility must be set before this point.
             _packetList = new List<BaseNetPacket>();
-            _packetList.AddRange(_fwUtil.GetAllFirmwareUpdatePackets(true));
+            _packetList.AddRange(_fwUtil.BuildUpdatePackets(true));
             NetPacketBoot pkt = new NetPacketBoot();
             pkt.IntendedTargetIp = targetIp;
             _packetList.Add(pkt);
@@ -278,9 +270,9 @@ namespace SolteTo.Gui.Controls
                     {
                         NetPacketWhat npw = _lastRxPacket as NetPacketWhat;
                         // All three version fields must match the image that was just sent.
-                        if (npw.VersionMajor != FirmwareUtility.VersionMajor
-                            || npw.VersionMinor != FirmwareUtility.VersionMinor
-                            || npw.VersionRevision != FirmwareUtility.VersionRevision)
+                        if (npw.VersionMajor != FirmwareUtility.FirmwareVersionMajor
+                            || npw.VersionMinor != FirmwareUtility.FirmwareVersionMinor
+                            || npw.VersionRevision != FirmwareUtility.FirmwareRevision)
                         {
                             _cancelFlag = true;
                             _failString = Strings.IdTheDeviceReportedADiffFirmwareVersion;

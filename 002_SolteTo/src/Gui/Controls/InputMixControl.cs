@@ -5,15 +5,9 @@ using AlriVex.Controls;
 
 using SolteTo.Device.PresetObj;
 using SolteTo.Device.GlobalObj;
-using SolteTo.Interfaces;
 using SolteTo.Device.Config;
 using SolteTo.Device;
-using SolteTo.Device.Response;
-using SolteTo.Utility;
 using SolteTo.Gui.Observer;
-using SolteTo.Helpers;
-using SolteTo.Gui.UserControls.Meter;
-using SolteTo.Gui.Forms;
 
 namespace SolteTo.Gui.Controls
 {

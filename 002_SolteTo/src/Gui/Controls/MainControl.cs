@@ -9,11 +9,9 @@ using SolteTo.Device.PresetObj;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.Net;
 using SolteTo.Gui.Commands;
-using SolteTo.Framework.ApplicationManager;
+using SolteTo.Framework;
 using AlriVex.Controls;
 using SolteTo.Gui.Localisation;
-using AlriVex.Popups;
-using SolteTo.Device.Utilities;
 
 namespace SolteTo.Gui.Controls
 {

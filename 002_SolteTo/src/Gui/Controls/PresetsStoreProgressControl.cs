@@ -38,7 +38,7 @@ namespace SolteTo.Gui.Controls {
 		
 		private string _statusMessage = string.Empty;
 		
-		private DeviceCommsTask _devCtrl;
+		private AppTaskComms _devCtrl;
 		
 		/// <summary>
 		/// Guards __rxPkt, which the completion routine writes from the comms side while the worker
@@ -110,7 +110,7 @@ namespace SolteTo.Gui.Controls {
 			workerThread.DoWork += new DoWorkEventHandler(OnWorkerDoWork);
 			// Set up the delegate that will acknowledge that the background process has finished.
 			workerThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnWorkerRunWorkerCompleted);
-			_devCtrl = ApplicationManager.ServiceControlManager.GetTask<DeviceCommsTask>();
+			_devCtrl = ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>();
 			// Clear any error
 			_statusMessage = string.Empty;
 			// Start the background worker running in its own separate thread.
@@ -192,7 +192,7 @@ namespace SolteTo.Gui.Controls {
 					DevCommsData packetDetails = DressPacket(packet, CommsAction.ACTION_CONFIG_SEND);
 					// Turn off retry as presets are blocked until completion of command.
 					packetDetails.DisableRetryMechanism = true;
-					_devCtrl.EnqueueCommand(packetDetails);
+					_devCtrl.Notify(packetDetails);
 					// Each attempt waits 300 ms, so 12 timeouts cost about 3.6 s for one packet.
 					if (!WaitForResponse(300)) {
 						// Timeout
@@ -242,11 +242,11 @@ namespace SolteTo.Gui.Controls {
 		}
 		
 		private bool IsDeviceReady() {
-			DeviceSeizeTask devSeize = ApplicationManager.ServiceControlManager.GetTask<DeviceSeizeTask>();
+			AppTaskHwSeize devSeize = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwSeize>();
 			DateTime now = DateTime.Now;
 			// Keeps asking for up to 10 seconds and succeeds on the first accepted seize request.
 			while (((DateTime.Now - now).TotalSeconds < 10)) {
-				if (devSeize.SendSeizeRequest())
+				if (devSeize.SeizeDevice())
 					return true;
 			}
 			return false;

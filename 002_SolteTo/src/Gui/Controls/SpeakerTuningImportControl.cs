@@ -239,7 +239,7 @@ namespace SolteTo.Gui.Controls
             this.btnBrowse = new AlriVex.Controls.ButtonControl();
             this.lbChannel = new System.Windows.Forms.Label();
             this.lstChannel = new System.Windows.Forms.CheckedListBox();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
             // btnCancel
@@ -364,7 +364,7 @@ namespace SolteTo.Gui.Controls
             this.Controls.SetChildIndex(this.lbChannel, 0);
             this.Controls.SetChildIndex(this.lstChannel, 0);
             this.Controls.SetChildIndex(this._ignorePacketControl, 0);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.ResumeLayout(false);
 
 		}

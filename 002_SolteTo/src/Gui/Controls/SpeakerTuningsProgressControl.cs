@@ -207,7 +207,7 @@ namespace SolteTo.Gui.Controls
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.label1 = new System.Windows.Forms.Label();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
             // _ignorePacketControl
@@ -249,7 +249,7 @@ namespace SolteTo.Gui.Controls
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.progressBar1, 0);
             this.Controls.SetChildIndex(this._ignorePacketControl, 0);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.ResumeLayout(false);
 
 		}

@@ -11,7 +11,6 @@ using SolteTo.Gui.Localisation;
 using SolteTo.Gui.Observer;
 using SolteTo.Properties;
 using SolteTo.Device.Config;
-using PotPermissions;
 
 namespace SolteTo.Gui.Windows
 {

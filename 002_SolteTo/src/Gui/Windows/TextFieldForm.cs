@@ -51,7 +51,7 @@ namespace SolteTo.Gui.Windows
             bool wasTruncated = false;
             // Only this checked string is returned by EditBoxText and applied. The label shows it
             // only when the text was cut short.
-            _checkedStr = NameStringEncodingHelper.CheckStringToEncode(tbEdit.Text, _maxEncodedByteLength, out wasTruncated);
+            _checkedStr = NameStringEncodingHelper.CheckStringToEncode(tbEdit.Text, _maxEncodedByteLength, ref wasTruncated);
 
             labelTruncText.Text = _checkedStr;
 
