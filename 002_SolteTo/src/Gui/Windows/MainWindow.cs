@@ -11,7 +11,6 @@ using SolteTo.Gui.Localisation;
 using SolteTo.Gui.Observer;
 using SolteTo.Properties;
 using SolteTo.Device.Config;
-using PotPermissions;
 
 namespace SolteTo.Gui.Windows
 {
@@ -178,7 +177,7 @@ namespace SolteTo.Gui.Windows
 					// Auto-connect only when not online, the connection behaviour is AutoConnect,
 					// and no one is authenticated.
 					if ((DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online) && 
-						(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == ConnectionMethod.AutoConnect) &&
+						(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == DeviceConnectionBehaviour.KeepAlive) &&
 						(SolteTo.Framework.ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated == false))
 					{
 						PerformConnection();
@@ -221,7 +220,7 @@ namespace SolteTo.Gui.Windows
 							// Cannot connect if we are opening document or we are already connecting
 							if ((_autoConnecting == false) && (_openingDocument == false) &&
 								(DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online) &&
-								(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == ConnectionMethod.AutoConnect))
+								(DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == DeviceConnectionBehaviour.KeepAlive))
 							{
 								PerformConnection();
 							}
