@@ -3,7 +3,9 @@ using System.Net;
 using System.Net.Sockets;
 using PotPermissions;
 using PotProcessor.Device.Net;
-using PotProcessor.Framework.Diagnostics;
+using SolteTo.Framework.Diagnostics;
+using SolteTo.Device.Net;
+using SolteTo.AppTasks;
 
 namespace PotProcessor.AppTasks
 {
@@ -42,7 +44,7 @@ internal static class PotProcessorNetIf
             }
             catch (SocketException socketException)
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("Socket Exception on close of socket: {0}",
+                SolteTo.Framework.Diagnostics.Logger.Error("", string.Format("Socket Exception on close of socket: {0}",
                     socketException.Message));
             }
         }
@@ -61,12 +63,12 @@ internal static class PotProcessorNetIf
             }
             catch (FormatException)
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", "IP Address Format Exception");
+                SolteTo.Framework.Diagnostics.Logger.Error("", "IP Address Format Exception");
                 result = false;
             }
             catch (ArgumentNullException)
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", "IP Address Argument Null Exception");
+                SolteTo.Framework.Diagnostics.Logger.Error("", "IP Address Argument Null Exception");
                 result = false;
             }
             // An unparsable adapter address is not fatal. Both sockets then use the system's
@@ -79,13 +81,13 @@ internal static class PotProcessorNetIf
             }
             catch (Exception)
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", "Invalid Network Adapter IP Address specified - will attempt to use default");
+                SolteTo.Framework.Diagnostics.Logger.Error("", "Invalid Network Adapter IP Address specified - will attempt to use default");
             }
 
             if (result) //were ok
             {
                 var remoteEndPoint = new IPEndPoint(ipAddress, port);
-                PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Successfully parsed IpAddress {0}:{1}", ipAddressStr, port));
+                SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("Successfully parsed IpAddress {0}:{1}", ipAddressStr, port));
                 txUdpSocket = new UdpClient();
                 txUdpSocket.EnableBroadcast = true;
                 txUdpSocket.ExclusiveAddressUse = false;
@@ -136,7 +138,7 @@ internal static class PotProcessorNetIf
             }
             else
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("Failed to parse IpAddress {0}:{1}", ipAddressStr, port));
+                SolteTo.Framework.Diagnostics.Logger.Error("", string.Format("Failed to parse IpAddress {0}:{1}", ipAddressStr, port));
             }
 
             return result;
@@ -156,7 +158,7 @@ internal static class PotProcessorNetIf
 
             if (packet == null)
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", "Null packet on write");
+                SolteTo.Framework.Diagnostics.Logger.Error("", "Null packet on write");
                 ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
                 return false;
             }
@@ -165,7 +167,7 @@ internal static class PotProcessorNetIf
 
             if (packetByteStream == null)
             {
-                PotProcessor.Framework.Diagnostics.Logger.Error("", "Null Packet byte stream on write");
+                SolteTo.Framework.Diagnostics.Logger.Error("", "Null Packet byte stream on write");
                 ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
                 return false;
             }
@@ -174,7 +176,7 @@ internal static class PotProcessorNetIf
             // UDP sends a datagram whole. Any count other than the full length is counted as a
             // failed write.
             var bytesSent = txUdpSocket.Send(packetByteStream, packetByteStream.Length);
-            PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}, pkt {2}", bytesSent, packet.SeqNum, packet.Command));
+            SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}, pkt {2}", bytesSent, packet.SeqNum, packet.Command));
             
             if (bytesSent == packetByteStream.Length)
             {
@@ -183,7 +185,7 @@ internal static class PotProcessorNetIf
             else
             {
                 ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
-                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("** Udp Socket Error with {0} bytes of expected {1} written", bytesSent, packetByteStream.Length));
+                SolteTo.Framework.Diagnostics.Logger.Error("", string.Format("** Udp Socket Error with {0} bytes of expected {1} written", bytesSent, packetByteStream.Length));
             }
             return bytesSent == packetByteStream.Length;
         }
@@ -208,7 +210,7 @@ internal static class PotProcessorNetIf
                     var recvdBytes = rxUdpSocket.Receive(ref ep);
                     if (recvdBytes != null)
                     {
-                        PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket Receive with bytes: {0}", recvdBytes.Length));
+                        SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket Receive with bytes: {0}", recvdBytes.Length));
                         // ReceivedPackets counts every datagram before parsing, so BogusPackets is
                         // always a subset of it.
                         ++DevCommsStatusData.DeviceInfoSet.ReceivedPackets;
@@ -216,17 +218,17 @@ internal static class PotProcessorNetIf
                         if (packet == null)
                         {
                             ++DevCommsStatusData.DeviceInfoSet.BogusPackets;
-                            PotProcessor.Framework.Diagnostics.Logger.Error("", "PacketFactory::BuildPacket Construction Failed");
+                            SolteTo.Framework.Diagnostics.Logger.Error("", "PacketFactory::BuildPacket Construction Failed");
                         }
                         else
                         {
-                            PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("PacketFactory built a {0} packet with Sequence Num {1}.", packet.Command, packet.SeqNum));
+                            SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("PacketFactory built a {0} packet with Sequence Num {1}.", packet.Command, packet.SeqNum));
                         }
                     }
                     else
                     {
                         ++DevCommsStatusData.DeviceInfoSet.FailedReads;
-                        PotProcessor.Framework.Diagnostics.Logger.Error("", "UdpClient has available bytes but a ::Receive failed");
+                        SolteTo.Framework.Diagnostics.Logger.Error("", "UdpClient has available bytes but a ::Receive failed");
                     }
                 }
             }

@@ -3,10 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using PotProcessor.Device.Config;
-using PotProcessor.Framework.ApplicationManager;
+using SolteTo.Framework;
 using PotProcessor.Gui;
 using PotProcessor.Gui.Controls;
 using PotProcessor.Gui.Localisation;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui
 {
@@ -56,7 +57,7 @@ namespace PotProcessor.Gui
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OpenConfigDialog));
-			this.openConfigControl1 = new PotProcessor.Gui.Controls.OpenConfigControl();
+			this.openConfigControl1 = new SolteTo.Gui.Controls.OpenConfigControl();
 			this.SuspendLayout();
 			// 
 			// openConfigControl1

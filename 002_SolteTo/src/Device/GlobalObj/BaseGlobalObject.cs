@@ -47,7 +47,32 @@ namespace SolteTo.Device.GlobalObj
             GOBJ_PRESET_IN_USE4 = 25,
             GOBJ_PRESET_IN_USE5 = 26,
 
-            NUM_GLOBAL_OBJECTS = 27
+            NUM_GLOBAL_OBJECTS = 27,
+
+            // PotProcessor objects, numbered as 003's MasterGlobalObjectsBlock builds them
+            GOBJ_NAME_INPUT_ML1 = 9,
+            GOBJ_NAME_INPUT_ML2 = 10,
+            GOBJ_NAME_INPUT_ML3 = 11,
+            GOBJ_NAME_INPUT_ML4 = 12,
+            GOBJ_NAME_INPUT_BG1 = 13,
+            GOBJ_NAME_INPUT_BG2 = 14,
+            GOBJ_NAME_INPUT_BG3 = 15,
+            GOBJ_NAME_OUTPUT_Z1 = 16,
+            GOBJ_NAME_OUTPUT_Z2 = 17,
+            GOBJ_NAME_OUTPUT_Z3 = 18,
+            GOBJ_NAME_OUTPUT_Z4 = 19,
+            GOBJ_NAME_OUTPUT_Z5 = 20,
+            GOBJ_NAME_OUTPUT_Z6 = 21,
+            GOBJ_NAME_OUTPUT_Z7 = 22,
+            GOBJ_NAME_OUTPUT_Z8 = 23,
+            GOBJ_NAME_CS1 = 38,
+            GOBJ_NAME_CS2 = 39,
+            GOBJ_NAME_CS3 = 40,
+            GOBJ_NAME_CS4 = 41,
+            GOBJ_NAME_CS5 = 42,
+            GOBJ_NAME_CS6 = 43,
+            GOBJ_NAME_CS7 = 44,
+            GOBJ_NAME_CS8 = 45
         }
 
         protected ushort _objId;

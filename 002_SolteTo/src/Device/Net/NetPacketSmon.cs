@@ -25,6 +25,40 @@ namespace SolteTo.Device.Net
             /// GetMonitoringValue.
             /// </summary>
             NUM_READBACKS,
+
+            // PotProcessor readbacks
+            DSP_MON_INPUT_ML1 = 0,
+            DSP_MON_INPUT_ML2 = 1,
+            DSP_MON_INPUT_ML3 = 2,
+            DSP_MON_INPUT_ML4 = 3,
+            DSP_MON_INPUT_BG1 = 4,
+            DSP_MON_INPUT_BG2 = 5,
+            DSP_MON_INPUT_BG3 = 6,
+            DSP_MON_INPUT_PS1 = 7,
+            DSP_MON_OUTPUT_MASTER1 = 8,
+            DSP_MON_OUTPUT_MASTER2 = 9,
+            DSP_MON_OUTPUT_MASTER3 = 10,
+            DSP_MON_OUTPUT_MASTER4 = 11,
+            DSP_MON_OUTPUT_MASTER5 = 12,
+            DSP_MON_OUTPUT_MASTER6 = 13,
+            DSP_MON_OUTPUT_MASTER7 = 14,
+            DSP_MON_OUTPUT_MASTER8 = 15,
+            DSP_MON_OUTPUT_PREDRC1 = 16,
+            DSP_MON_OUTPUT_PREDRC2 = 17,
+            DSP_MON_OUTPUT_PREDRC3 = 18,
+            DSP_MON_OUTPUT_PREDRC4 = 19,
+            DSP_MON_OUTPUT_PREDRC5 = 20,
+            DSP_MON_OUTPUT_PREDRC6 = 21,
+            DSP_MON_OUTPUT_PREDRC7 = 22,
+            DSP_MON_OUTPUT_PREDRC8 = 23,
+            DSP_MON_FULLMIX_ZONE1 = 24,
+            DSP_MON_FULLMIX_ZONE2 = 25,
+            DSP_MON_FULLMIX_ZONE3 = 26,
+            DSP_MON_FULLMIX_ZONE4 = 27,
+            DSP_MON_FULLMIX_ZONE5 = 28,
+            DSP_MON_FULLMIX_ZONE6 = 29,
+            DSP_MON_FULLMIX_ZONE7 = 30,
+            DSP_MON_FULLMIX_ZONE8 = 31,
         }
         private const int SRC_IP_LOC = 32; //Byte index of the location where the source IP address resides in the received packet
 
@@ -97,6 +131,16 @@ namespace SolteTo.Device.Net
             // Each readback takes 4 bytes, so index n starts at byte n*4. For example,
             // DSP_MON_PREDYN_CH1 (4) starts at byte 16.
             return ConvertToMonitoring(rawValue);
+        }
+
+        /// <summary>
+        /// PotProcessor: the paging table follows the 32 readbacks, one byte per zone (1 to 8)
+        /// holding the number of the call station paging it, 0 when none. A shorter packet reads 0.
+        /// </summary>
+        public byte GetZonePagingTableEntry(int zone)
+        {
+            int index = ((int)SigMonReadbackIndex.DSP_MON_FULLMIX_ZONE8 + 1) * 4 + zone - 1;
+            return (index < _rxData.Count) ? _rxData[index] : (byte)0;
         }
 
         /// <summary>

@@ -24,6 +24,18 @@ namespace SolteTo.Device.Net
             SYNC_PKT_POBJ_3,
             SYNC_PKT_POBJ_4,
             SYNC_PKT_REMOTE_2 = 101,
+
+            // PotProcessor buckets, numbered after the amplifier's
+            SYNC_PKT_POBJ_5 = 7,
+            SYNC_PKT_POBJ_6 = 8,
+            SYNC_PKT_POBJ_7 = 9,
+            SYNC_PKT_GOBJ_3 = 10,
+            SYNC_PKT_GOBJ_4 = 11,
+            SYNC_PKT_GOBJ_5 = 12,
+            SYNC_PKT_GOBJ_6 = 13,
+            SYNC_PKT_GOBJ_7 = 14,
+            SYNC_PKT_GOBJ_8 = 15,
+            SYNC_PKT_REMOTE_3 = 102,
         }
 
 
@@ -157,6 +169,36 @@ namespace SolteTo.Device.Net
             }
 
         }
+        /// <summary>
+        /// PotProcessor replies end with four status bytes after the sync objects: operating
+        /// state (1 standby, 2 tones, 3 voice, 4 override), call stations online, control panels
+        /// 9-16 online, control panels 1-8 online.
+        /// </summary>
+        public byte ProcOperatingState
+        {
+            get { return _rxData[_rxData.Count - 4]; }
+        }
+
+        public byte ProcCallStationStatus
+        {
+            get { return _rxData[_rxData.Count - 3]; }
+        }
+
+        public byte ProcCtrlPanelStatus916
+        {
+            get { return _rxData[_rxData.Count - 2]; }
+        }
+
+        public byte ProcCtrlPanelStatus18
+        {
+            get { return _rxData[_rxData.Count - 1]; }
+        }
+
+        public bool IsProcStateStandby
+        {
+            get { return ProcOperatingState == 1; }
+        }
+
         /// <summary>
         /// Gets the index into the Rx'd byte array of the beginning of the preset data/nvid
         /// </summary>

@@ -20,6 +20,20 @@ namespace SolteTo.Device.Tools
             return 20.0 * Math.Log10(FixedToFrac(vol));
         }
 
+        /// <summary>
+        /// Monitoring levels (thresholds compared with SMON readbacks) use the SMON scale: 0 dB is
+        /// 524287.
+        /// </summary>
+        public static uint DecibelsToFixedMon(double dbfs)
+        {
+            return Convert.ToUInt32(Math.Pow(10.0, dbfs / 20.0) * 524287.0);
+        }
+
+        public static double FixedMonToDecibels(uint vol)
+        {
+            return 20.0 * Math.Log10(Convert.ToDouble(vol) / 524287.0);
+        }
+
         public static uint FracToFixed(double frac)
         {
             // Convert.ToUInt32 rounds to nearest (ties to even) and throws OverflowException for

@@ -131,6 +131,38 @@ namespace SolteTo.Gui.Observer
         }
 
         /// <summary>
+        /// PotProcessor: notification for when the zone access list has changed.
+        /// </summary>
+        public static event EventHandler ZoneAccessChanged;
+
+        /// <summary>
+        /// PotProcessor: notify that the zone access list has changed.
+        /// </summary>
+        public static void NotifyZoneAccessChanged()
+        {
+            if (null != ZoneAccessChanged)
+            {
+                ZoneAccessChanged(null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Notify without a source object (PotProcessor's sync decoder).
+        /// </summary>
+        public static void NotifyGlobalObjectChange(NotifySource src, BaseGlobalObject gObj)
+        {
+            NotifyGlobalObjectChange(src, gObj, null);
+        }
+
+        /// <summary>
+        /// Notify without a source object (PotProcessor's sync decoder).
+        /// </summary>
+        public static void NotifyPresetObjectChange(NotifySource src, BasePresetObject pObj)
+        {
+            NotifyPresetObjectChange(src, pObj, null);
+        }
+
+        /// <summary>
         /// Notify source
         /// </summary>
         public enum NotifySource

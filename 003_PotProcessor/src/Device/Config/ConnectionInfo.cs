@@ -1,9 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using PotProcessor.Framework;
-using PotProcessor.Framework.Diagnostics;
-using PotProcessor.Framework.FileUtils;
+using SolteTo.Framework;
+using SolteTo.Framework.Diagnostics;
 
 namespace PotProcessor.Device.Config
 {

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.Tools;
-using PotProcessor.Framework.Config;
+using SolteTo.Framework.Config;
 using PotProcessor.Protocol.Config;
 using PotProcessor.Protocol.PresetObj;
 

@@ -1,4 +1,5 @@
 using PotProcessor.Device.PresetObj;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Device.Config
 {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.Net;
+using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Device.Config
 {

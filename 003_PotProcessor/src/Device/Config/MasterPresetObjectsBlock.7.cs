@@ -1,7 +1,5 @@
 using PotProcessor.Device;
-using PotProcessor.Device.Components;
 using PotProcessor.Device.Config;
-using PotProcessor.Device.DspService;
 using System.Collections.Generic;
 
 namespace PotProcessor.Device.Config

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.Net;
+using SolteTo.Device.PresetObj;
+using SolteTo.Device.Net;
 
 namespace PotProcessor.Device.Config
 {

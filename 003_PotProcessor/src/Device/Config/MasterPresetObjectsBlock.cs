@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Xml.Serialization;
-using Bosch.Binary;
 using PotProcessor.Device.PresetObj;
-using PotProcessor.ProcAudio;
-using PotProcessor.Xml;
+using SolteTo.Device.PresetObj;
 #pragma warning restore 1591
 
 namespace PotProcessor.Device.Config

@@ -5,10 +5,12 @@ using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.PresetObj.Display;
-using PotProcessor.Framework.Config;
+using SolteTo.Framework.Config;
 using PotProcessor.Gui.Localisation;
-using GlobalObjs = PotProcessor.Device.GlobalObj.BaseGlobalObject.GlobalObjects;
+using GlobalObjs = SolteTo.Device.GlobalObj.BaseGlobalObject.GlobalObjects;
 using Bgmutex = PotProcessor.Device.PresetObj.Control.PresetObjCbBgmMutex;
+using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
 
 
 namespace PotProcessor.Device.Config

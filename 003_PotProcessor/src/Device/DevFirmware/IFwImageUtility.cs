@@ -1,4 +1,5 @@
 using PotProcessor.Device.Net;
+using SolteTo.Device.Net;
 
 namespace PotProcessor.Device.DevFirmware
 {

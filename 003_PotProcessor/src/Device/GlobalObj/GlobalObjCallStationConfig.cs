@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PotProcessor.Device.Net;
 using PotProcessor.Gui.Localisation;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
 
 namespace PotProcessor.Device.GlobalObj
 {

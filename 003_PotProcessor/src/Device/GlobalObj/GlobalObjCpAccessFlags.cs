@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using PotProcessor.Device.Net;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
 
 namespace PotProcessor.Device.GlobalObj
 {

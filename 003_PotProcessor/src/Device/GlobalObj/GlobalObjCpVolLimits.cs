@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PotProcessor.Device.Net;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
 
 namespace PotProcessor.Device.GlobalObj
 {

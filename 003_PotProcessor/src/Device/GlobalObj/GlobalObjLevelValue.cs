@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.Tools;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Device.Tools;
 
 namespace PotProcessor.Device.GlobalObj
 {

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Text;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.Tools;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
 
 namespace PotProcessor.Device.GlobalObj
 {

@@ -1,3 +1,5 @@
+using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
 namespace PotProcessor.Device.PresetObj
 {
 	using System;

@@ -7,14 +7,20 @@ using PotPermissions;
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.Net;
-using PotProcessor.Framework;
-using PotProcessor.Framework.Commands;
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework.Dialogs;
+using SolteTo.Framework;
+using SolteTo.Framework.Commands;
+using SolteTo.Framework.Controls;
+using SolteTo.Framework.Dialogs;
 using PotProcessor.Gui.Controls;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Windows;
 using PotProcessor.Gui.Sync;
+using SolteTo.Gui.Controls;
+using SolteTo.AppTasks;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Commands;
+using SolteTo.Gui.Observer;
+using SelectNetAdapterControl = PotProcessor.Gui.Controls.SelectNetAdapterControl;
 
 namespace PotProcessor.Gui.Commands
 {

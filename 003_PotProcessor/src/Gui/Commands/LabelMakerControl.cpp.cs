@@ -1,10 +1,10 @@
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework.Dialogs;
+using SolteTo.Framework.Controls;
+using SolteTo.Framework.Dialogs;
 using PotProcessor.Gui.Localisation;
 
 namespace PotProcessor.Gui.Commands
 {
-    using Framework.Commands;
+    using SolteTo.Framework.Commands;
     using Controls;
 
     class ViewLabelMakers : BaseAction
@@ -14,7 +14,7 @@ namespace PotProcessor.Gui.Commands
             get
             {
                 // Enabled only for a signed-in user, and re-evaluated on every read.
-                enabled = Framework.ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
+                enabled = SolteTo.Framework.ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
                 return enabled;
             }
             set => base.Enabled = value;

@@ -1,10 +1,16 @@
 using PotProcessor.AppTasks;
-using PotProcessor.Framework;
-using PotProcessor.Framework.Commands;
-using PotProcessor.Framework.Dialogs;
+using SolteTo.Framework;
+using SolteTo.Framework.Commands;
+using SolteTo.Framework.Dialogs;
 using PotProcessor.Gui.Controls;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Windows;
+using SolteTo.Gui.Windows;
+using SolteTo.Gui.Controls;
+using SolteTo.Framework.Controls;
+using SolteTo.AppTasks;
+using DSPControl = PotProcessor.Gui.Controls.DSPControl;
+using NamesControl = PotProcessor.Gui.Controls.NamesControl;
 
 
 namespace PotProcessor.Gui.Commands
@@ -65,14 +71,14 @@ namespace PotProcessor.Gui.Commands
     internal class ViewDspDialog : BaseAction
     {
         WindowManager.WindowIdType windowId;
-        BaseCommsControl control;
+        BaseConfigControl control;
         string dialogTitle;
         bool modal = true;
 
         /// <summary>
         /// Constructor
         /// </summary>
-        public ViewDspDialog(bool m, WindowManager.WindowIdType wId, BaseCommsControl ctrl, string title)
+        public ViewDspDialog(bool m, WindowManager.WindowIdType wId, BaseConfigControl ctrl, string title)
             : base()
         {
             this.modal = m;
@@ -468,7 +474,7 @@ namespace PotProcessor.Gui.Commands
         /// </summary>
         public override bool Enabled
         {
-            get { return enabled = DevCommsStatusData.DeviceInfoSet.DeviceStatus == PotProcessor.AppTasks.DeviceStatus.Online; }
+            get { return enabled = DevCommsStatusData.DeviceInfoSet.DeviceStatus == SolteTo.AppTasks.DeviceStatus.Online; }
             set { base.Enabled = value; }
         }
 

@@ -1,11 +1,11 @@
-using PotProcessor.Framework.Config;
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework.Dialogs;
+using SolteTo.Framework.Config;
+using SolteTo.Framework.Controls;
+using SolteTo.Framework.Dialogs;
 using PotProcessor.Gui.Localisation;
 
 namespace PotProcessor.Gui.Commands
 {
-    using Framework.Commands;
+    using SolteTo.Framework.Commands;
     using Controls;
     using System.Windows.Forms;
 
@@ -21,7 +21,7 @@ namespace PotProcessor.Gui.Commands
             {
                 // Recomputed from the live device status on every read, so a value passed to the
                 // setter holds only until the next read.
-                enabled = AppTasks.DevCommsStatusData.DeviceInfoSet.DeviceStatus == AppTasks.DeviceStatus.Online;
+                enabled = SolteTo.AppTasks.DevCommsStatusData.DeviceInfoSet.DeviceStatus == SolteTo.AppTasks.DeviceStatus.Online;
                 return enabled;
             }
             set => base.Enabled = value;

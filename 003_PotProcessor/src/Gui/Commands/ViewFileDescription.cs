@@ -1,13 +1,14 @@
 using PotProcessor.Device.Config;
-using PotProcessor.Framework;
+using SolteTo.Framework;
 using PotProcessor.Gui.Windows;
 using System;
 using System.Windows.Forms;
 using PotProcessor.Gui.Localisation;
+using SolteTo.Gui.Windows;
 
 namespace PotProcessor.Gui.Commands
 {
-    using Framework.Commands;
+    using SolteTo.Framework.Commands;
 
     class ViewFileDescription : BaseAction
     {

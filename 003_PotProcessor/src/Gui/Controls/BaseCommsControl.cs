@@ -1,17 +1,20 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework;
+using SolteTo.Framework.Controls;
+using SolteTo.Framework;
 using PotProcessor.AppTasks;
-using PotProcessor.Utilities;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Sync;
 using PotProcessor.Gui.Localisation;
 using AlriVex.Controls;
-using PotProcessor.Gui.Presentation.Derived;
+using SolteTo.AppTasks;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

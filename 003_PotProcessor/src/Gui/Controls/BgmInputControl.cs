@@ -1,3 +1,8 @@
+using SolteTo.AppTasks;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Observer;
 namespace PotProcessor.Gui.Controls
 {
     using System.ComponentModel;

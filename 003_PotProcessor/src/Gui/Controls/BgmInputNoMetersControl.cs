@@ -4,19 +4,19 @@ using System.Windows.Forms;
 using PotProcessor.Device;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
-using PotProcessor.Device.MatrixMixer;
-using PotProcessor.Device.NetPacket;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Sync;
-using PotProcessor.Gui.Views;
 using PotProcessor.Properties;
 using PotProcessor.AppTasks;
-using SigMonReadbackIndex = PotProcessor.Device.Net.NetPacketSmon.SigMonReadbackIndex;
+using SigMonReadbackIndex = SolteTo.Device.Net.NetPacketSmon.SigMonReadbackIndex;
 
-using PotProcessor.Device.Notifier;
 
 using AlriVex.Controls;
+using SolteTo.AppTasks;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Observer;
 
 
 namespace PotProcessor.Gui.Controls
@@ -267,7 +267,7 @@ namespace PotProcessor.Gui.Controls
     /// more global objects.
     /// </summary>
     protected override void OnConfigObserverGlobalObjectChanged(
-      ConfigObserver.NotifySource src, Device.GlobalObj.BaseGlobalObject gObj, 
+      ConfigObserver.NotifySource src, SolteTo.Device.GlobalObj.BaseGlobalObject gObj, 
       object notificationSrcObject )
     {
       base.OnConfigObserverGlobalObjectChanged( src, gObj, notificationSrcObject );
@@ -290,7 +290,7 @@ namespace PotProcessor.Gui.Controls
     /// more preset objects.
     /// </summary>
     protected override void OnConfigObserverPresetObjectChanged( 
-      ConfigObserver.NotifySource src, Device.PresetObj.BasePresetObject pObj, 
+      ConfigObserver.NotifySource src, SolteTo.Device.PresetObj.BasePresetObject pObj, 
       object notificationSrcObject )
     {
       base.OnConfigObserverPresetObjectChanged( src, pObj, notificationSrcObject );

@@ -6,6 +6,9 @@ using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Sync;
 using PotProcessor.Gui.Localisation;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -229,7 +229,7 @@ namespace PotProcessor.Gui.Controls
             this.DisableEventsFlag = false;
         }
 
-        private void ApplyUpdate(bool forceUpdate, PotProcessor.Device.GlobalObj.GlobalObjNameString gObj)
+        private void ApplyUpdate(bool forceUpdate, SolteTo.Device.GlobalObj.GlobalObjNameString gObj)
         {
             if (gObj.GlobalObjectNumber < 38 || gObj.GlobalObjectNumber > 45)
                 return;
@@ -265,11 +265,11 @@ namespace PotProcessor.Gui.Controls
             PotProcessor.Device.Config.PotProcessorCfgDoc configDoc = (Device.Config.PotProcessorCfgDoc)Document;
             // Names use objects 38 to 45, so station 1 is object 38.
             ushort gObjNumber = (ushort)(38 + index);
-            PotProcessor.Device.GlobalObj.GlobalObjNameString gObj = (PotProcessor.Device.GlobalObj.GlobalObjNameString)configDoc.GlobalObjects.GetGlobalObject(gObjNumber);
+            SolteTo.Device.GlobalObj.GlobalObjNameString gObj = (SolteTo.Device.GlobalObj.GlobalObjNameString)configDoc.GlobalObjects.GetGlobalObject(gObjNumber);
 
             string title = string.Format("{0} {1} {2}", Gui.Localisation.Strings.IdEditCallStation, index + 1, Gui.Localisation.Strings.IdButtons);
 
-            Framework.Dialogs.BaseConfigDialog dlg = new PotProcessor.Framework.Dialogs.BaseConfigDialog(bc, null, title, false, Framework.Dialogs.BaseContentDialog.OnCloseAction.DontCallOnSave, false);
+            SolteTo.Framework.Dialogs.BaseConfigDialog dlg = new SolteTo.Framework.Dialogs.BaseConfigDialog(bc, null, title, false, SolteTo.Framework.Dialogs.BaseContentDialog.OnCloseAction.DontCallOnSave, false);
 
             DialogResult result = dlg.ShowDialog();
 
@@ -280,7 +280,7 @@ namespace PotProcessor.Gui.Controls
 
             PotProcessor.Device.GlobalObj.GlobalObjCallStationConfig cfg = bc.Commit();
             configDoc.IsModified = true;
-            this.DoNotifyGlobalObjectChange(PotProcessor.Gui.Sync.ConfigObserver.NotifySource.User, cfg);
+            this.DoNotifyGlobalObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, cfg);
             this.TransmitGlobalObject(cfg, true);
         }
 
@@ -330,7 +330,7 @@ namespace PotProcessor.Gui.Controls
             this.DisableEventsFlag = false;
 
             configDoc.IsModified = true;
-            this.DoNotifyGlobalObjectChange(PotProcessor.Gui.Sync.ConfigObserver.NotifySource.User, gObj);
+            this.DoNotifyGlobalObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, gObj);
             this.TransmitGlobalObject(gObj, true);
         }
 
@@ -344,10 +344,10 @@ namespace PotProcessor.Gui.Controls
 
             int index = Convert.ToInt32((sender as Control).Tag) - 1;
             ushort gObjNumber = (ushort)(38 + index);
-            PotProcessor.Device.GlobalObj.GlobalObjNameString gObj = (PotProcessor.Device.GlobalObj.GlobalObjNameString)configDoc.GlobalObjects.GetGlobalObject(gObjNumber);
+            SolteTo.Device.GlobalObj.GlobalObjNameString gObj = (SolteTo.Device.GlobalObj.GlobalObjNameString)configDoc.GlobalObjects.GetGlobalObject(gObjNumber);
 
             string formTitle = string.Format("{0} {1}", Gui.Localisation.Strings.IdEditCallStationNameText, index + 1);
-            Windows.TextFieldForm text = new PotProcessor.Gui.Windows.TextFieldForm();
+            SolteTo.Gui.Windows.TextFieldForm text = new SolteTo.Gui.Windows.TextFieldForm();
             text.Text = formTitle;
             text.LabelText = Gui.Localisation.Strings.IdEnterNewNameText;
             text.EditBoxText = gObj.NameString;
@@ -362,7 +362,7 @@ namespace PotProcessor.Gui.Controls
                 this.SetCallStationNameLabel(sender as LinkLabel, gObj.NameString);
 
                 configDoc.IsModified = true;
-                this.DoNotifyGlobalObjectChange(PotProcessor.Gui.Sync.ConfigObserver.NotifySource.User, gObj);
+                this.DoNotifyGlobalObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, gObj);
                 this.TransmitGlobalObject(gObj, false);
             }
         }
@@ -381,11 +381,11 @@ namespace PotProcessor.Gui.Controls
             gObj.Level = this.sliderPreamble.Value;
 
             configDoc.IsModified = true;
-            this.DoNotifyGlobalObjectChange(PotProcessor.Gui.Sync.ConfigObserver.NotifySource.User, gObj);
+            this.DoNotifyGlobalObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, gObj);
             this.TransmitGlobalObject(gObj, true);
         }
 
-        protected override void OnConfigObserverGlobalObjectChanged(PotProcessor.Gui.Sync.ConfigObserver.NotifySource src, PotProcessor.Device.GlobalObj.BaseGlobalObject gObj, object notificationSrcObject)
+        protected override void OnConfigObserverGlobalObjectChanged(SolteTo.Gui.Observer.ConfigObserver.NotifySource src, SolteTo.Device.GlobalObj.BaseGlobalObject gObj, object notificationSrcObject)
         {
             base.OnConfigObserverGlobalObjectChanged(src, gObj, notificationSrcObject);
 
@@ -402,7 +402,7 @@ namespace PotProcessor.Gui.Controls
                 this.ApplyUpdate(false, gObj as PotProcessor.Device.GlobalObj.GlobalObjLevelValue);
             else
             if (gObj.GlobalObjectNumber >= 38 && gObj.GlobalObjectNumber <= 45)
-                this.ApplyUpdate(false, gObj as PotProcessor.Device.GlobalObj.GlobalObjNameString);
+                this.ApplyUpdate(false, gObj as SolteTo.Device.GlobalObj.GlobalObjNameString);
         }
 
         #region Component Designer generated code

@@ -4,12 +4,16 @@ using AlriVex.Controls;
 using PotProcessor.Device;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
-using PotProcessor.Device.Net.NetPacketSmon;
+using static SolteTo.Device.Net.NetPacketSmon;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
-using PotProcessor.Gui.Misc;
 using PotProcessor.AppTasks;
+using SolteTo.AppTasks;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Controls;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {

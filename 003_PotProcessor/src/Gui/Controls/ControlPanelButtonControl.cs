@@ -2,18 +2,16 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PotProcessor.Gui.Controls;
-using PotProcessor.Device.Presets;
 using AlriVex.Controls;
 using System.Resources;
-using PotProcessor.Gui.WndMessages;
-using PotProcessor.Device.Messages;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device;
 using PotProcessor.Device.Config;
-using PotProcessor.Gui.GuiBase;
-using PotProcessor.Gui.Style;
 using PotProcessor.Gui.Sync;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -9,6 +9,7 @@ using PotProcessor.Gui.Localisation;
 using PotProcessor.Device;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

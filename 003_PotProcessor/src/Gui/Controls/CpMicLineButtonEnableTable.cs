@@ -8,6 +8,7 @@ using System.Linq;
 
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -10,13 +10,9 @@ using AlriVex.Controls;
 using PotProcessor.Device;
 using PotProcessor.Device.Config;
 using PotProcessor.Gui.Localisation;
-using PotProcessor.Utilities;
-using PotProcessor.Device.Config.ConfigObjects;
-using PotProcessor.Device.Config.Validation;
-using PotProcessor.Device.Basic;
-using PotProcessor.Device.GlobalNames;
 using PotProcessor.Gui.Controls;
-using AlriVex.Utilities;
+using SolteTo.Gui.Controls;
+using SolteTo.Framework.Controls;
 
 
 namespace PotProcessor.Gui.Controls
@@ -395,7 +391,7 @@ namespace PotProcessor.Gui.Controls
         /// <summary>
         /// Shows the preview form window, attaching the window to the sender (as a Control object)
         /// </summary>
-        private void ShowPreviewBox(object sender, BaseCommsControl ctrl)
+        private void ShowPreviewBox(object sender, BaseConfigControl ctrl)
         {
             // Without a render control there is nothing to draw, so callers must set
             // _tempCtrlStore before calling this.

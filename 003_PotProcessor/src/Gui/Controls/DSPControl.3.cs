@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using AlriVex.Controls;
 using System.Drawing;
 using System.Windows.Forms;
-using PotProcessor.Device.Helpers;
 using PotProcessor.Device.Config;
-using PotProcessor.Device.Obj;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Gui.Localisation;
-using PotProcessor.Gui.Controls.Extensions;
-using PotProcessor.Device.Config.Enums;
 using PotProcessor.Device;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -2,18 +2,11 @@
 using System.Security;
 using System.Windows.Forms;
 // Ixdalin Using Clauses
-using Ixdalin.Cfg;
-using Ixdalin.Cui;
-using Ixdalin.DevHost;
 
 using AlriVex;
 using PotProcessor.Device.Config;
-using PotProcessor.Device.Versions;
 using PotProcessor.Device.PresetObj;
-using PotProcessor.Device.Commands;
-using PotProcessor.Gui.Comms;
-using PotProcessor.Gui.OpcRegistry;
-using PotProcessor.Devices.Matrix.Resources;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -1,21 +1,21 @@
 using System;
 using PotPermissions;
 using PotProcessor.Device;
-using PotProcessor.Device.DevBase;
-using PotProcessor.Device.DevSpec;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Commands;
-using PotProcessor.Gui.Crossover;
-using PotProcessor.Gui.LevelLayout;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
-using PotProcessor.Gui.Sync.ConfigObserver;
+using static SolteTo.Gui.Observer.ConfigObserver;
 using PotProcessor.Gui.Windows;
-using AlriVex.Buttons;
 using System.Windows.Forms;
 using PotProcessor.Gui.Controls;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -175,7 +175,7 @@ namespace PotProcessor.Gui.Controls
 					// These ids must stay in step with the preview table above. Each dialog gets a
 					// new control, and useModalDialogs decides whether Execute blocks.
 					control = new FilterControlLg(60, 69, dspObjs, 7);
-					var window1 = Windows.WindowManager.WindowIdType.ZoneOutput1_Filter;
+					var window1 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput1_Filter;
 					var dlg1 = new ViewDspDialog(useModalDialogs, window1, control, Strings.IdFilterControl);
 					dlg1.Execute();
 					break;
@@ -188,7 +188,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(98);
 					dspObjs.Add(99);
 					control = new FilterControlLg(61, 92, dspObjs, 7);
-					var window2 = Windows.WindowManager.WindowIdType.ZoneOutput2_Filter;
+					var window2 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput2_Filter;
 					var dlg2 = new ViewDspDialog(useModalDialogs, window2, control, Strings.IdFilterControl);
 					dlg2.Execute();
 					break;
@@ -201,7 +201,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(121);
 					dspObjs.Add(122);
 					control = new FilterControlLg(62, 115, dspObjs, 7);
-					var window3 = Windows.WindowManager.WindowIdType.ZoneOutput3_Filter;
+					var window3 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput3_Filter;
 					var dlg3 = new ViewDspDialog(useModalDialogs, window3, control, Strings.IdFilterControl);
 					dlg3.Execute();
 					break;
@@ -214,7 +214,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(144);
 					dspObjs.Add(145);
 					control = new FilterControlLg(63, 138, dspObjs, 7);
-					var window4 = Windows.WindowManager.WindowIdType.ZoneOutput4_Filter;
+					var window4 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput4_Filter;
 					var dlg4 = new ViewDspDialog(useModalDialogs, window4, control, Strings.IdFilterControl);
 					dlg4.Execute();
 					break;
@@ -227,7 +227,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(167);
 					dspObjs.Add(168);
 					control = new FilterControlLg(64, 161, dspObjs, 7);
-					var window5 = Windows.WindowManager.WindowIdType.ZoneOutput5_Filter;
+					var window5 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput5_Filter;
 					var dlg5 = new ViewDspDialog(useModalDialogs, window5, control, Strings.IdFilterControl);
 					dlg5.Execute();
 					break;
@@ -240,7 +240,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(190);
 					dspObjs.Add(191);
 					control = new FilterControlLg(65, 184, dspObjs, 7);
-					var window6 = Windows.WindowManager.WindowIdType.ZoneOutput6_Filter;
+					var window6 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput6_Filter;
 					var dlg6 = new ViewDspDialog(useModalDialogs, window6, control, Strings.IdFilterControl);
 					dlg6.Execute();
 					break;
@@ -253,7 +253,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(213);
 					dspObjs.Add(214);
 					control = new FilterControlLg(66, 207, dspObjs, 7);
-					var window7 = Windows.WindowManager.WindowIdType.ZoneOutput7_Filter;
+					var window7 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput7_Filter;
 					var dlg7 = new ViewDspDialog(useModalDialogs, window7, control, Strings.IdFilterControl);
 					dlg7.Execute();
 					break;
@@ -266,7 +266,7 @@ namespace PotProcessor.Gui.Controls
 					dspObjs.Add(236);
 					dspObjs.Add(237);
 					control = new FilterControlLg(67, 230, dspObjs, 7);
-					var window8 = Windows.WindowManager.WindowIdType.ZoneOutput8_Filter;
+					var window8 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput8_Filter;
 					var dlg8 = new ViewDspDialog(useModalDialogs, window8, control, Strings.IdFilterControl);
 					dlg8.Execute();
 					break;
@@ -346,49 +346,49 @@ namespace PotProcessor.Gui.Controls
 					return;
 				case 1:
 					control = new OutputDelayControl(60, 77);
-					var window1 = Windows.WindowManager.WindowIdType.ZoneOutput1_Delay;
+					var window1 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput1_Delay;
 					var dlg1 = new ViewDspDialog(useModalDialogs, window1, control, Strings.IdDelayControl);
 					dlg1.Execute();
 					break;
 				case 2:
 					control = new OutputDelayControl(61, 100);
-					var window2 = Windows.WindowManager.WindowIdType.ZoneOutput2_Delay;
+					var window2 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput2_Delay;
 					var dlg2 = new ViewDspDialog(useModalDialogs, window2, control, Strings.IdDelayControl);
 					dlg2.Execute();
 					break;
 				case 3:
 					control = new OutputDelayControl(62, 123);
-					var window3 = Windows.WindowManager.WindowIdType.ZoneOutput3_Delay;
+					var window3 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput3_Delay;
 					var dlg3 = new ViewDspDialog(useModalDialogs, window3, control, Strings.IdDelayControl);
 					dlg3.Execute();
 					break;
 				case 4:
 					control = new OutputDelayControl(63, 146);
-					var window4 = Windows.WindowManager.WindowIdType.ZoneOutput4_Delay;
+					var window4 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput4_Delay;
 					var dlg4 = new ViewDspDialog(useModalDialogs, window4, control, Strings.IdDelayControl);
 					dlg4.Execute();
 					break;
 				case 5:
 					control = new OutputDelayControl(64, 169);
-					var window5 = Windows.WindowManager.WindowIdType.ZoneOutput5_Delay;
+					var window5 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput5_Delay;
 					var dlg5 = new ViewDspDialog(useModalDialogs, window5, control, Strings.IdDelayControl);
 					dlg5.Execute();
 					break;
 				case 6:
 					control = new OutputDelayControl(65, 192);
-					var window6 = Windows.WindowManager.WindowIdType.ZoneOutput6_Delay;
+					var window6 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput6_Delay;
 					var dlg6 = new ViewDspDialog(useModalDialogs, window6, control, Strings.IdDelayControl);
 					dlg6.Execute();
 					break;
 				case 7:
 					control = new OutputDelayControl(66, 215);
-					var window7 = Windows.WindowManager.WindowIdType.ZoneOutput7_Delay;
+					var window7 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput7_Delay;
 					var dlg7 = new ViewDspDialog(useModalDialogs, window7, control, Strings.IdDelayControl);
 					dlg7.Execute();
 					break;
 				case 8:
 					control = new OutputDelayControl(67, 238);
-					var window8 = Windows.WindowManager.WindowIdType.ZoneOutput8_Delay;
+					var window8 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput8_Delay;
 					var dlg8 = new ViewDspDialog(useModalDialogs, window8, control, Strings.IdDelayControl);
 					dlg8.Execute();
 					break;
@@ -478,49 +478,49 @@ namespace PotProcessor.Gui.Controls
 					return;
 				case 1:
 					control = new CompressorControl(60, 78, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC1);
-					var window1 = Windows.WindowManager.WindowIdType.ZoneOutput1_Drc;
+					var window1 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput1_Drc;
 					var dlg1 = new ViewDspDialog(useModalDialogs, window1, control, Strings.IdDynamicsControl);
 					dlg1.Execute();
 					break;
 				case 2:
 					control = new CompressorControl(61, 101, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC2);
-					var window2 = Windows.WindowManager.WindowIdType.ZoneOutput2_Drc;
+					var window2 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput2_Drc;
 					var dlg2 = new ViewDspDialog(useModalDialogs, window2, control, Strings.IdDynamicsControl);
 					dlg2.Execute();
 					break;
 				case 3:
 					control = new CompressorControl(62, 124, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC3);
-					var window3 = Windows.WindowManager.WindowIdType.ZoneOutput3_Drc;
+					var window3 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput3_Drc;
 					var dlg3 = new ViewDspDialog(useModalDialogs, window3, control, Strings.IdDynamicsControl);
 					dlg3.Execute();
 					break;
 				case 4:
 					control = new CompressorControl(63, 147, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC4);
-					var window4 = Windows.WindowManager.WindowIdType.ZoneOutput4_Drc;
+					var window4 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput4_Drc;
 					var dlg4 = new ViewDspDialog(useModalDialogs, window4, control, Strings.IdDynamicsControl);
 					dlg4.Execute();
 					break;
 				case 5:
 					control = new CompressorControl(64, 170, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC5);
-					var window5 = Windows.WindowManager.WindowIdType.ZoneOutput5_Drc;
+					var window5 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput5_Drc;
 					var dlg5 = new ViewDspDialog(useModalDialogs, window5, control, Strings.IdDynamicsControl);
 					dlg5.Execute();
 					break;
 				case 6:
 					control = new CompressorControl(65, 193, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC6);
-					var window6 = Windows.WindowManager.WindowIdType.ZoneOutput6_Drc;
+					var window6 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput6_Drc;
 					var dlg6 = new ViewDspDialog(useModalDialogs, window6, control, Strings.IdDynamicsControl);
 					dlg6.Execute();
 					break;
 				case 7:
 					control = new CompressorControl(66, 216, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC7);
-					var window7 = Windows.WindowManager.WindowIdType.ZoneOutput7_Drc;
+					var window7 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput7_Drc;
 					var dlg7 = new ViewDspDialog(useModalDialogs, window7, control, Strings.IdDynamicsControl);
 					dlg7.Execute();
 					break;
 				case 8:
 					control = new CompressorControl(67, 239, NetPacketSmon.SigMonReadbackIndex.DSP_MON_OUTPUT_PREDRC8);
-					var window8 = Windows.WindowManager.WindowIdType.ZoneOutput8_Drc;
+					var window8 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput8_Drc;
 					var dlg8 = new ViewDspDialog(useModalDialogs, window8, control, Strings.IdDynamicsControl);
 					dlg8.Execute();
 					break;
@@ -610,49 +610,49 @@ namespace PotProcessor.Gui.Controls
 					// The meter id passed here must stay one above the output id, as in the
 					// preview table.
 					control = new OutputControl(60, 79, 80);
-					var window1 = Windows.WindowManager.WindowIdType.ZoneOutput1_Output;
+					var window1 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput1_Output;
 					var dlg1 = new ViewDspDialog(useModalDialogs, window1, control, Strings.IdOutputControl);
 					dlg1.Execute();
 					break;
 				case 2:
 					control = new OutputControl(61, 102, 103);
-					var window2 = Windows.WindowManager.WindowIdType.ZoneOutput2_Output;
+					var window2 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput2_Output;
 					var dlg2 = new ViewDspDialog(useModalDialogs, window2, control, Strings.IdOutputControl);
 					dlg2.Execute();
 					break;
 				case 3:
 					control = new OutputControl(62, 125, 126);
-					var window3 = Windows.WindowManager.WindowIdType.ZoneOutput3_Output;
+					var window3 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput3_Output;
 					var dlg3 = new ViewDspDialog(useModalDialogs, window3, control, Strings.IdOutputControl);
 					dlg3.Execute();
 					break;
 				case 4:
 					control = new OutputControl(63, 148, 149);
-					var window4 = Windows.WindowManager.WindowIdType.ZoneOutput4_Output;
+					var window4 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput4_Output;
 					var dlg4 = new ViewDspDialog(useModalDialogs, window4, control, Strings.IdOutputControl);
 					dlg4.Execute();
 					break;
 				case 5:
 					control = new OutputControl(64, 171, 172);
-					var window5 = Windows.WindowManager.WindowIdType.ZoneOutput5_Output;
+					var window5 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput5_Output;
 					var dlg5 = new ViewDspDialog(useModalDialogs, window5, control, Strings.IdOutputControl);
 					dlg5.Execute();
 					break;
 				case 6:
 					control = new OutputControl(65, 194, 195);
-					var window6 = Windows.WindowManager.WindowIdType.ZoneOutput6_Output;
+					var window6 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput6_Output;
 					var dlg6 = new ViewDspDialog(useModalDialogs, window6, control, Strings.IdOutputControl);
 					dlg6.Execute();
 					break;
 				case 7:
 					control = new OutputControl(66, 217, 218);
-					var window7 = Windows.WindowManager.WindowIdType.ZoneOutput7_Output;
+					var window7 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput7_Output;
 					var dlg7 = new ViewDspDialog(useModalDialogs, window7, control, Strings.IdOutputControl);
 					dlg7.Execute();
 					break;
 				case 8:
 					control = new OutputControl(67, 240, 241);
-					var window8 = Windows.WindowManager.WindowIdType.ZoneOutput8_Output;
+					var window8 = SolteTo.Gui.Windows.WindowManager.WindowIdType.ZoneOutput8_Output;
 					var dlg8 = new ViewDspDialog(useModalDialogs, window8, control, Strings.IdOutputControl);
 					dlg8.Execute();
 					break;

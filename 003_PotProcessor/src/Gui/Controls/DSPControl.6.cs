@@ -8,6 +8,10 @@ using PotProcessor.Device.Config;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Sync;
+using SolteTo.AppTasks;
+using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {

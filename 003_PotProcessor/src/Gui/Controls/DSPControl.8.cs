@@ -61,13 +61,13 @@ namespace PotProcessor.Gui.Controls {
             /// </summary>
             /// <param name="config">The PotProcessor config document.</param>
             /// <returns>A list of preset objects.</returns>
-            public System.Collections.Generic.List<PotProcessor.Device.PresetObj.BasePresetObject> GetPresetObjects(PotProcessor.Device.Config.PotProcessorCfgDoc config) {
+            public System.Collections.Generic.List<SolteTo.Device.PresetObj.BasePresetObject> GetPresetObjects(PotProcessor.Device.Config.PotProcessorCfgDoc config) {
                 // The list is built fresh on each call from the live preset of the given config,
                 // so it reflects the current settings at drop time.
-                System.Collections.Generic.List<PotProcessor.Device.PresetObj.BasePresetObject> presetObjects;
+                System.Collections.Generic.List<SolteTo.Device.PresetObj.BasePresetObject> presetObjects;
 
                 //create list
-                presetObjects = new System.Collections.Generic.List<PotProcessor.Device.PresetObj.BasePresetObject>();
+                presetObjects = new System.Collections.Generic.List<SolteTo.Device.PresetObj.BasePresetObject>();
                 // The sequential range takes precedence: when NumSeqObjects is above zero,
                 // SpecificObjectIds is ignored even if set. A zero or negative count falls through
                 // to the specific ids.

@@ -3,7 +3,8 @@ using System.Windows.Forms;
 using AlriVex.Controls;
 using PotProcessor.AppTasks;
 using PotProcessor.Gui.Commands;
-using PotProcessor.Plugins;
+using SolteTo.Gui.Controls;
+using SolteTo.Framework.Controls;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -19,7 +20,7 @@ namespace PotProcessor.Gui.Controls
 		#endregion
 
 		#region Fields
-		private PotProcessor.AppTasks.DeviceStatus _knownStatus;
+		private SolteTo.AppTasks.DeviceStatus _knownStatus;
 		private int _qvDelayCount;
 		private Timer _hoverTimer;
 		private bool _hoverTimerStarted;
@@ -28,7 +29,7 @@ namespace PotProcessor.Gui.Controls
 		private Form _hoverForm;
 		private MultiPreviewForm _hoverFormSummary;
 		private PictureBox _pb;
-		private BaseCommsControl _tempCtrlStore;
+		private BaseConfigControl _tempCtrlStore;
 		private int _dragState;
 		private int _dragStartX;
 		private int _dragStartY;
@@ -278,24 +279,13 @@ namespace PotProcessor.Gui.Controls
 		#endregion
 		#region Inner Classes
 		/// <summary>
-		/// Holds a form together with the control being dragged and the control under the hover. It
-		/// only stores the three references, and all three can be reassigned after construction.
+		/// Drag state of a DSP block button: MouseDown from the press until the drag starts or the
+		/// button is released.
 		/// </summary>
-		private class DragDropHelper
+		private enum DragState
 		{
-			#region Constructors
-			public DragDropHelper(Form form, Control ddControl, Control hoverControl)
-			{
-				DDForm = form;
-				DDControl = ddControl;
-				DDHoverControl = hoverControl;
-			}
-			#endregion
-			#region Properties
-			public Form DDForm { get; set; }
-			public Control DDControl { get; set; }
-			public Control DDHoverControl { get; set; }
-			#endregion
+			None,
+			MouseDown
 		}
 		#endregion
 	}

@@ -5,6 +5,8 @@ using AlriVex.Controls;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Gui.Sync;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using PotProcessor.Gui.Sync;
+using SolteTo.Gui.Controls;
 
 #endregion
 
@@ -129,7 +130,7 @@ namespace PotProcessor.Gui.Controls
             // A non-zero id takes the title from that global name object.
             if (_gObjIdName != 0)
             {
-                ApplyUpdate(true, (Device.GlobalObj.GlobalObjNameString)doc.GlobalObjects.GetGlobalObject(_gObjIdName));
+                ApplyUpdate(true, (SolteTo.Device.GlobalObj.GlobalObjNameString)doc.GlobalObjects.GetGlobalObject(_gObjIdName));
             }
             else
             {
@@ -146,14 +147,14 @@ namespace PotProcessor.Gui.Controls
             {
                 foreach (ushort filterId in _pObjIdFilters)
                 {
-                    ApplyUpdate(true, (Device.PresetObj.PresetObjDspFilter)doc.LivePreset.GetPresetObject(filterId));
+                    ApplyUpdate(true, (SolteTo.Device.PresetObj.PresetObjDspFilter)doc.LivePreset.GetPresetObject(filterId));
                 }
             }
 
-			ApplyUpdate(true, (Device.PresetObj.PresetObjDspBoolean)doc.LivePreset.GetPresetObject(_pObjIdMasterBypass));
+			ApplyUpdate(true, (SolteTo.Device.PresetObj.PresetObjDspBoolean)doc.LivePreset.GetPresetObject(_pObjIdMasterBypass));
         }
 
-        private void ApplyUpdate(bool forceUpdate, Device.GlobalObj.GlobalObjNameString gObj)
+        private void ApplyUpdate(bool forceUpdate, SolteTo.Device.GlobalObj.GlobalObjNameString gObj)
         {
             // Name objects other than the one this panel tracks are ignored.
             if(gObj.GlobalObjectNumber != _gObjIdName)
@@ -170,7 +171,7 @@ namespace PotProcessor.Gui.Controls
             DisableEventsFlag = false;
         }
 
-		private void ApplyUpdate(bool forceUpdate, Device.PresetObj.PresetObjDspBoolean pObj)
+		private void ApplyUpdate(bool forceUpdate, SolteTo.Device.PresetObj.PresetObjDspBoolean pObj)
 		{
 			DisableEventsFlag = true;
 
@@ -180,7 +181,7 @@ namespace PotProcessor.Gui.Controls
 			DisableEventsFlag = false;
 		}
 
-        private void ApplyUpdate(bool forceUpdate, Device.PresetObj.PresetObjDspFilter pObj)
+        private void ApplyUpdate(bool forceUpdate, SolteTo.Device.PresetObj.PresetObjDspFilter pObj)
         {
 			if (null == _pObjIdFilters)
 				return;
@@ -213,7 +214,7 @@ namespace PotProcessor.Gui.Controls
 		/// OnUpdate passes forceUpdate true and refreshes every row. Observer notifications pass
 		/// false and skip the row being edited.
 		/// </summary>
-		private void DoFilterUpdate(Device.PresetObj.PresetObjDspFilter pObj, int filterIndex, bool forceUpdate)
+		private void DoFilterUpdate(SolteTo.Device.PresetObj.PresetObjDspFilter pObj, int filterIndex, bool forceUpdate)
 		{
 			// Don't update that filter's display if it is in table edit mode (since we're currently editing it!)
 			// Instead, that display will be updated when the user clicks on another display.
@@ -235,12 +236,12 @@ namespace PotProcessor.Gui.Controls
 			btnBypassAll.ButtonLedState = ! btnBypassAll.ButtonLedState;
 			// The button was toggled just above, and its new state is copied to the preset object
 			// and the graph dimming.
-			Device.PresetObj.PresetObjDspBoolean pObj = (Device.PresetObj.PresetObjDspBoolean)cfgDoc.LivePreset.GetPresetObject(_pObjIdMasterBypass);
+			SolteTo.Device.PresetObj.PresetObjDspBoolean pObj = (SolteTo.Device.PresetObj.PresetObjDspBoolean)cfgDoc.LivePreset.GetPresetObject(_pObjIdMasterBypass);
 			pObj.Flag = btnBypassAll.ButtonLedState;
 			filterGraph.DrawDimmed = pObj.Flag;
 
 			cfgDoc.IsModified = true;                                                      // Indicate to the framework that we've made a change
-            DoNotifyPresetObjectChange(Gui.Sync.ConfigObserver.NotifySource.User, pObj);   // Notify our peers
+            DoNotifyPresetObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, pObj);   // Notify our peers
             TransmitPresetObject(pObj, false);                                             // Send our parameter change to the target device
 		}
 
@@ -259,7 +260,7 @@ namespace PotProcessor.Gui.Controls
 		private void OnFilterTableBypassChanged(int filterIndex, bool newValue)
 		{
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter-1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter-1]);
 			pObj.Bypass = newValue;
 
 			// The table handlers write to the selected filter. OnFilterChanged then redraws both
@@ -270,7 +271,7 @@ namespace PotProcessor.Gui.Controls
 		private void OnFilterTableFrequencyChanged(int filterIndex, double newValue)
 		{
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter-1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter-1]);
 			pObj.Frequency = newValue;
 
 			OnFilterChanged(null, new EventArgs());
@@ -279,7 +280,7 @@ namespace PotProcessor.Gui.Controls
 		private void OnFilterTableGainChanged(int filterIndex, double newValue)
 		{
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.Gain = newValue;
 
 			OnFilterChanged(null, new EventArgs());
@@ -288,20 +289,20 @@ namespace PotProcessor.Gui.Controls
 		private void OnFilterTableQFChanged(int filterIndex, double newValue)
 		{
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.QFactor = newValue;
 
 			OnFilterChanged(null, new EventArgs());
 		}
 
-		private void OnFilterTableTypeChanged(int filterIndex, PotProcessor.Device.PresetObj.PresetObjDspFilter.GeneralFilterType newValue)
+		private void OnFilterTableTypeChanged(int filterIndex, SolteTo.Device.PresetObj.PresetObjDspFilter.GeneralFilterType newValue)
 		{
 			// Only update the filter that we're visiting.
 			if ((filterIndex + 1) != _selectedFilter)
 				return;
 
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.FilterType = newValue;
 
 			OnFilterChanged(null, new EventArgs());
@@ -318,7 +319,7 @@ namespace PotProcessor.Gui.Controls
 			blockEvents = true;
 
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.Frequency = freq;
 			pObj.Gain = gain;
 
@@ -338,7 +339,7 @@ namespace PotProcessor.Gui.Controls
 			blockEvents = true;
 
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.QFactor = q;
 
 			blockEvents = false;
@@ -363,7 +364,7 @@ namespace PotProcessor.Gui.Controls
             PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
 			// Requires _selectedFilter to be within 1.._pObjIdFilters.Count. Otherwise the index
 			// lookup throws.
-			Device.PresetObj.PresetObjDspFilter pObj = (Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 
 			// Let the graph BE the logic, and then carry the filter state along.
 			this.filterGraph.UpdateGraph(pObj, (this._selectedFilter - 1));
@@ -371,7 +372,7 @@ namespace PotProcessor.Gui.Controls
 
             // Do book-keeping and propagate changes.
             cfgDoc.IsModified = true;                                              // Indicate to the framework that we've made a change.
-            DoNotifyPresetObjectChange(Gui.Sync.ConfigObserver.NotifySource.User, pObj);    // Notify our peers.
+            DoNotifyPresetObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, pObj);    // Notify our peers.
 
 			// We must transmit all for the filter to be updated.  Especially the guarentee from 
 			// this function that the graph was accurate for the filter entered.
@@ -382,7 +383,7 @@ namespace PotProcessor.Gui.Controls
 
         //// Config observer events ///////////////////////////////////////////
         
-        protected override void OnConfigObserverGlobalObjectChanged(Gui.Sync.ConfigObserver.NotifySource src, PotProcessor.Device.GlobalObj.BaseGlobalObject gObj, object notificationSrcObject)
+        protected override void OnConfigObserverGlobalObjectChanged(SolteTo.Gui.Observer.ConfigObserver.NotifySource src, SolteTo.Device.GlobalObj.BaseGlobalObject gObj, object notificationSrcObject)
         {
             base.OnConfigObserverGlobalObjectChanged(src, gObj, notificationSrcObject);
 
@@ -390,10 +391,10 @@ namespace PotProcessor.Gui.Controls
                 return;
 
             if (gObj.GlobalObjectNumber == _gObjIdName)
-                ApplyUpdate(false, gObj as Device.GlobalObj.GlobalObjNameString);
+                ApplyUpdate(false, gObj as SolteTo.Device.GlobalObj.GlobalObjNameString);
         }
 
-        protected override void OnConfigObserverPresetObjectChanged(Gui.Sync.ConfigObserver.NotifySource src, PotProcessor.Device.PresetObj.BasePresetObject pObj, object notificationSrcObject)
+        protected override void OnConfigObserverPresetObjectChanged(SolteTo.Gui.Observer.ConfigObserver.NotifySource src, SolteTo.Device.PresetObj.BasePresetObject pObj, object notificationSrcObject)
         {
             base.OnConfigObserverPresetObjectChanged(src, pObj, notificationSrcObject);
 
@@ -403,7 +404,7 @@ namespace PotProcessor.Gui.Controls
 			// The master bypass and the filter list are checked separately, so one notification
 			// can update both.
 			if (pObj.PresetObjectNumber == _pObjIdMasterBypass)
-				ApplyUpdate(false, pObj as PotProcessor.Device.PresetObj.PresetObjDspBoolean);
+				ApplyUpdate(false, pObj as SolteTo.Device.PresetObj.PresetObjDspBoolean);
 
 
             if (null == _pObjIdFilters)
@@ -414,7 +415,7 @@ namespace PotProcessor.Gui.Controls
             {
 				if (id == pObj.PresetObjectNumber)
 				{
-					ApplyUpdate(false, pObj as PotProcessor.Device.PresetObj.PresetObjDspFilter);
+					ApplyUpdate(false, pObj as SolteTo.Device.PresetObj.PresetObjDspFilter);
 					break;
 				}
             }

@@ -4,8 +4,7 @@ using System;
 using System.Windows.Forms;
 using AlriVex.Controls;
 using PotProcessor.Device.Config;
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework.Gui;
+using SolteTo.Framework.Controls;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Properties;
 

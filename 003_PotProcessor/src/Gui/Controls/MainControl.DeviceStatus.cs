@@ -2,24 +2,19 @@ using System;
 using System.Windows.Forms;
 
 using AlriVex.Controls;
-using AlriVex.Types;
 
-using PotProcessor.Framework.Utility;
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.GlobalObj;
-using PotProcessor.Gui.Devices;
-using PotProcessor.Gui.Monitor;
 using PotProcessor.Gui.Commands;
 using PotProcessor.Gui.Controls;
-using PotProcessor.Gui.Dialogs;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
 using Device = PotProcessor.Device;
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework.Dialogs;
+using SolteTo.Framework.Controls;
+using SolteTo.Framework.Dialogs;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -50,7 +45,7 @@ partial class MainControl
     labelInEmergencyTones.Text = Strings.IdInEmergencyTones;
   }
 
-  private void SetStatusLedsFromSync(Device.Net.NetPacketSync pkt)
+  private void SetStatusLedsFromSync(SolteTo.Device.Net.NetPacketSync pkt)
   {
     bool stateChanged = false;
     bool rs485Changed = false;

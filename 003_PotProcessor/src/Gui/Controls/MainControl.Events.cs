@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using System.Threading;
 
 using AlriVex.Controls;
-using AlriVex.Types;
 
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Properties;
-using PotProcessor.Framework.Utility;
-using PotProcessor.Framework.Constants;
 using PotProcessor.AppTasks;
 
 using PotProcessor.Device.Config;
@@ -18,18 +15,19 @@ using PotProcessor.Device.GlobalObj;
 
 using PotPermissions;
 using Device = PotProcessor.Device;
-using GlobalObj = PotProcessor.Device.GlobalObj;
+using GlobalObj = SolteTo.Device.GlobalObj;
 using PresetObj = PotProcessor.Device.PresetObj;
 
 
-using PotProcessor.Gui.Devices;
-using PotProcessor.Gui.Monitor;
 using PotProcessor.Gui.Commands;
 using PotProcessor.Gui.Controls;
-using PotProcessor.Gui.Dialogs;
 using PotProcessor.Gui.Sync;
-using PotProcessor.Framework.Controls;
-using PotProcessor.Framework.Dialogs;
+using SolteTo.Framework.Controls;
+using SolteTo.Framework.Dialogs;
+using SolteTo.AppTasks;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Observer;
+using SolteTo.Gui.Controls;
 
 
 namespace PotProcessor.Gui.Controls
@@ -63,7 +61,7 @@ partial class MainControl
   }
 
   protected override void OnConfigObserverPresetObjectChanged(ConfigObserver.NotifySource src, 
-    PresetObj.BasePresetObject pObj, object notificationSrcObject)
+    SolteTo.Device.PresetObj.BasePresetObject pObj, object notificationSrcObject)
   {
     base.OnConfigObserverPresetObjectChanged(src, pObj, notificationSrcObject);
     if (notificationSrcObject == (object)this) return;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using PotProcessor.Gui.Controls;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {

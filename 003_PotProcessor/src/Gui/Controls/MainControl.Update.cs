@@ -3,21 +3,18 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using AlriVex.Controls;
-using AlriVex.Types;
 
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.GlobalObj;
-using PotProcessor.Gui.Devices;
-using PotProcessor.Gui.Monitor;
 using PotProcessor.Gui.Commands;
 using PotProcessor.Gui.Controls;
-using PotProcessor.Gui.Dialogs;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
-using GlobalObj = PotProcessor.Device.GlobalObj;
+using GlobalObj = SolteTo.Device.GlobalObj;
 using PresetObj = PotProcessor.Device.PresetObj;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -32,7 +29,7 @@ partial class MainControl
   public override void OnInitialUpdate()
   {
     base.OnInitialUpdate();
-    PotProcessor.Gui.Rendering.DirectRenderControl threadKicker = ControlRenderSet.DrcRenderControl;
+    SolteTo.Gui.Controls.BaseCommsControl threadKicker = ControlRenderSet.DrcRenderControl;
    
     // A Windows Forms timer, so its ticks run on the UI thread.
     _hoverTimer = new Timer();
@@ -66,9 +63,9 @@ partial class MainControl
 
     // The sync queue exists only from here on. Both OnSyncPacketReceived and the monitor tick use
     // it.
-    _queuedSyncs = new List<PotProcessor.Device.Net.NetPacketSync>();
+    _queuedSyncs = new List<SolteTo.Device.Net.NetPacketSync>();
 
-    Sync.SyncSafety.GlobalReset();
+    SolteTo.Gui.Observer.SyncSafety.GlobalReset();
     SetAllMetersToOff();
 
     // Controls
@@ -161,12 +158,12 @@ partial class MainControl
     //
     // MAIN FORM PRESET OBJECTS
     //
-    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine1MixObjId) as PresetObj.PresetObjDspVolumeLut);
-    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine2MixObjId) as PresetObj.PresetObjDspVolumeLut);
-    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine3MixObjId) as PresetObj.PresetObjDspVolumeLut);
-    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine4MixObjId) as PresetObj.PresetObjDspVolumeLut);
-    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MasterMixObjId) as PresetObj.PresetObjDspVolumeLut);
-    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.PagingMixObjId) as PresetObj.PresetObjDspVolumeLut);
+    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine1MixObjId) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine2MixObjId) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine3MixObjId) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MicLine4MixObjId) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.MasterMixObjId) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+    ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.PagingMixObjId) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
     ApplyUpdate(true, doc.LivePreset.GetPresetObject(_idHelper.BgmMutexObjId) as PresetObj.PresetObjDspMutex);
 
     // If the selector has moved, this re-enters OnUpdate once through ChangeSelectedZone. The
@@ -180,7 +177,7 @@ partial class MainControl
     // Indexed by the 0-based SelectedIndex, so the list needs an entry for each of the 8 zones.
     ZoneAccess za = zoneAccessList[foldingZoneSelect.SelectedIndex];
     // An authenticated user gets every control enabled, whatever the zone's access flags say.
-    bool am = PotProcessor.Framework.ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
+    bool am = SolteTo.Framework.ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
 
     labelInputML1.Enabled = (za.MicLine1 || am);
     meterML1.Enabled = (za.MicLine1 || am);
@@ -245,14 +242,14 @@ partial class MainControl
     DisableEventsFlag = true;
 
     // Other flag numbers leave the screen unchanged.
-    switch ((GlobalObj.GlobalObjBooleanFlag.GlobalObjects)gObj.GlobalObjectNumber)
+    switch ((PotProcessorPseudoGlobalObjects)gObj.GlobalObjectNumber)
     {
-      case GlobalObj.GlobalObjBooleanFlag.GlobalObjects.GOBJ_FORCE_STANDBY:
+      case PotProcessorPseudoGlobalObjects.GOBJ_FORCE_STANDBY:
         // Unlike the user path, no confirmation is asked when the device or document sets standby.
         btnSoftStandby.ButtonLedState = gObj.Flag;
         break;
 
-      case GlobalObj.GlobalObjBooleanFlag.GlobalObjects.GOBJ_FORCE_GLOBAL_MUTE:
+      case PotProcessorPseudoGlobalObjects.GOBJ_FORCE_GLOBAL_MUTE:
         btnGlobalMute.ButtonLedState = gObj.Flag;
         UpdateGlobalMuteTextColour(gObj.Flag);
         break;
@@ -356,7 +353,7 @@ partial class MainControl
 
   //----------------------------------------------------------------------------
 
-  private void ApplyUpdate(bool forceUpdate, PresetObj.BasePresetObject pObj)
+  private void ApplyUpdate(bool forceUpdate, SolteTo.Device.PresetObj.BasePresetObject pObj)
   {
     DisableEventsFlag = true;
 
@@ -371,8 +368,8 @@ partial class MainControl
       {
         // The LUT index is turned into dB for the text box and into a fader percentage for the
         // fader.
-        faderBgm.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(bm.VolumeIndex));
-        tbBgm.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(bm.VolumeIndex);
+        faderBgm.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(bm.VolumeIndex));
+        tbBgm.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(bm.VolumeIndex);
       }
 
       btnMuteBgm.ButtonLedState = bm.Muted;
@@ -412,12 +409,12 @@ partial class MainControl
     }
     else if (pObj.PresetObjectNumber == _idHelper.MicLine1MixObjId)
     {
-      PresetObj.PresetObjDspVolumeLut vl = pObj as PresetObj.PresetObjDspVolumeLut;
+      SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut;
       // Same rule as BGM: a focused text box keeps the user's entry unless forced.
       if (forceUpdate || (tbML1.Focused == false))
       {
-        faderML1.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
-        tbML1.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
+        faderML1.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
+        tbML1.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
       }
 
       btnMuteML1.ButtonLedState = vl.Muted;
@@ -425,11 +422,11 @@ partial class MainControl
     }
     else if (pObj.PresetObjectNumber == _idHelper.MicLine2MixObjId)
     {
-      PresetObj.PresetObjDspVolumeLut vl = pObj as PresetObj.PresetObjDspVolumeLut;
+      SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut;
       if (forceUpdate || (tbML2.Focused == false))
       {
-        faderML2.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
-        tbML2.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
+        faderML2.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
+        tbML2.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
       }
 
       btnMuteML2.ButtonLedState = vl.Muted;
@@ -437,11 +434,11 @@ partial class MainControl
     }
     else if (pObj.PresetObjectNumber == _idHelper.MicLine3MixObjId)
     {
-      PresetObj.PresetObjDspVolumeLut vl = pObj as PresetObj.PresetObjDspVolumeLut;
+      SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut;
       if (forceUpdate || (tbML3.Focused == false))
       {
-        faderML3.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
-        tbML3.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
+        faderML3.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
+        tbML3.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
       }
 
       btnMuteML3.ButtonLedState = vl.Muted;
@@ -449,11 +446,11 @@ partial class MainControl
     }
     else if (pObj.PresetObjectNumber == _idHelper.MicLine4MixObjId)
     {
-      PresetObj.PresetObjDspVolumeLut vl = pObj as PresetObj.PresetObjDspVolumeLut;
+      SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut;
       if (forceUpdate || (tbML4.Focused == false))
       {
-        faderML4.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
-        tbML4.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
+        faderML4.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
+        tbML4.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
       }
 
       btnMuteML4.ButtonLedState = vl.Muted;
@@ -461,11 +458,11 @@ partial class MainControl
     }
     else if (pObj.PresetObjectNumber == _idHelper.MasterMixObjId)
     {
-      PresetObj.PresetObjDspVolumeLut vl = pObj as PresetObj.PresetObjDspVolumeLut;
+      SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut;
       if (forceUpdate || (tbMaster.Focused == false))
       {
-        faderMaster.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
-        tbMaster.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
+        faderMaster.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
+        tbMaster.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
       }
 
       btnMuteMaster.ButtonLedState = vl.Muted;
@@ -473,11 +470,11 @@ partial class MainControl
     }
     else if (pObj.PresetObjectNumber == _idHelper.PagingMixObjId)
     {
-      PresetObj.PresetObjDspVolumeLut vl = pObj as PresetObj.PresetObjDspVolumeLut;
+      SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut;
       if (forceUpdate || (tbPaging.Focused == false))
       {
-        faderPaging.Value = FaderLut.ConvertValueToFaderPercentage(PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
-        tbPaging.Volume = PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
+        faderPaging.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex));
+        tbPaging.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(vl.VolumeIndex);
       }
 
       btnMutePaging.ButtonLedState = vl.Muted;

@@ -3,21 +3,20 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using AlriVex.Controls;
-using AlriVex.Types;
 
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.GlobalObj;
-using PotProcessor.Gui.Devices;
-using PotProcessor.Gui.Monitor;
 using PotProcessor.Gui.Commands;
 using PotProcessor.Gui.Controls;
-using PotProcessor.Gui.Dialogs;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
-using GlobalObj = PotProcessor.Device.GlobalObj;
+using GlobalObj = SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Controls;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -59,7 +58,7 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.GlobalObj.GlobalObjBooleanFlag gObj = doc.GlobalObjects.GObjForceStandby;
+    SolteTo.Device.GlobalObj.GlobalObjBooleanFlag gObj = doc.GlobalObjects.GObjForceStandby;
 
     // Order: write the document object, mark the document modified, notify observers, then
     // transmit.
@@ -96,7 +95,7 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.GlobalObj.GlobalObjBooleanFlag gObj = doc.GlobalObjects.GObjForceGlobalMute;
+    SolteTo.Device.GlobalObj.GlobalObjBooleanFlag gObj = doc.GlobalObjects.GObjForceGlobalMute;
 
     gObj.Flag = btnGlobalMute.ButtonLedState;
     // The zone master header is updated here directly, together with the LED.
@@ -132,12 +131,12 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.PresetObj.PresetObjDspVolumeLut vl = (PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine1MixObjId);
+    SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = (SolteTo.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine1MixObjId);
 
     vl.Muted = btnMuteML1.ButtonLedState;
     // Stored as a LUT index, so the level sent is quantised to table steps. The text box keeps the
     // unquantised value.
-    vl.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML1.Volume);
+    vl.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML1.Volume);
     doc.IsModified = true;
 
     DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, vl);
@@ -168,10 +167,10 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.PresetObj.PresetObjDspVolumeLut vl = (PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine2MixObjId);
+    SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = (SolteTo.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine2MixObjId);
 
     vl.Muted = btnMuteML2.ButtonLedState;
-    vl.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML2.Volume);
+    vl.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML2.Volume);
     doc.IsModified = true;
 
     DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, vl);
@@ -201,10 +200,10 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.PresetObj.PresetObjDspVolumeLut vl = (PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine3MixObjId);
+    SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = (SolteTo.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine3MixObjId);
 
     vl.Muted = btnMuteML3.ButtonLedState;
-    vl.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML3.Volume);
+    vl.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML3.Volume);
     doc.IsModified = true;
 
     DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, vl);
@@ -234,10 +233,10 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.PresetObj.PresetObjDspVolumeLut vl = (PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine4MixObjId);
+    SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = (SolteTo.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MicLine4MixObjId);
 
     vl.Muted = btnMuteML4.ButtonLedState;
-    vl.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML4.Volume);
+    vl.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbML4.Volume);
     doc.IsModified = true;
 
     DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, vl);
@@ -267,10 +266,10 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.PresetObj.PresetObjDspVolumeLut vl = (PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MasterMixObjId);
+    SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = (SolteTo.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.MasterMixObjId);
 
     vl.Muted = btnMuteMaster.ButtonLedState;
-    vl.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbMaster.Volume);
+    vl.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbMaster.Volume);
     doc.IsModified = true;
 
     DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, vl);
@@ -301,10 +300,10 @@ partial class MainControl
 
     // Update in memory and send
     PotProcessor.Device.Config.PotProcessorCfgDoc doc = (PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document;
-    PotProcessor.Device.PresetObj.PresetObjDspVolumeLut vl = (PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.PagingMixObjId);
+    SolteTo.Device.PresetObj.PresetObjDspVolumeLut vl = (SolteTo.Device.PresetObj.PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject(_idHelper.PagingMixObjId);
 
     vl.Muted = btnMutePaging.ButtonLedState;
-    vl.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbPaging.Volume);
+    vl.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbPaging.Volume);
     doc.IsModified = true;
 
     DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, vl);
@@ -360,7 +359,7 @@ partial class MainControl
     PotProcessor.Device.PresetObj.PresetObjDspMutex bm = (PotProcessor.Device.PresetObj.PresetObjDspMutex)doc.LivePreset.GetPresetObject(_idHelper.BgmMutexObjId);
 
     bm.Muted = btnMuteBgm.ButtonLedState;
-    bm.VolumeIndex = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbBgm.Volume);
+    bm.VolumeIndex = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertDoubleToLutIndex(tbBgm.Volume);
 
     // The mutex value comes from the lit button. If none is lit, MutexValue keeps its previous
     // value.

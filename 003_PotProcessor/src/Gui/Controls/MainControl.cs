@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using PotProcessor.Gui.Localisation;
+using SolteTo.AppTasks;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {

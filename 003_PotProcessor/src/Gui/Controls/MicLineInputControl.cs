@@ -6,9 +6,14 @@ using PotProcessor.AppTasks;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
-using PotProcessor.Framework;
+using SolteTo.Framework;
 using PotProcessor.Device.Config;
 using PotProcessor.Gui.Sync;
+using SolteTo.AppTasks;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {

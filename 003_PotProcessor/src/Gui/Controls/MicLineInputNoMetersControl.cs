@@ -7,8 +7,11 @@ using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Sync;
-using PotProcessor.Device.Net.NetPacketSmon;
+using static SolteTo.Device.Net.NetPacketSmon;
 using AlriVex.Controls;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -25,8 +28,8 @@ namespace PotProcessor.Gui.Controls
         /// <summary>
         /// Readback index
         /// </summary>
-        private PotProcessor.Device.Net.NetPacketSmon.SigMonReadbackIndex _rbIndex;
-        private PotProcessor.AppTasks.DeviceStatus _knownStatus;
+        private SolteTo.Device.Net.NetPacketSmon.SigMonReadbackIndex _rbIndex;
+        private SolteTo.AppTasks.DeviceStatus _knownStatus;
 
         #region Constructors
 

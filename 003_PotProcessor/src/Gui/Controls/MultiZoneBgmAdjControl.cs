@@ -5,15 +5,17 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AlriVex.Controls;
-using PotProcessor.Framework;
-using PotProcessor.Framework.FdrLut;
-using PotProcessor.Gui.Config;
+using SolteTo.Framework;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Properties;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {

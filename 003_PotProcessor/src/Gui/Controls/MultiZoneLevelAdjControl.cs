@@ -8,9 +8,13 @@ using PotProcessor.Device;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;
-using PotProcessor.Framework;
+using SolteTo.Framework;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Observer;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -88,7 +88,7 @@ namespace PotProcessor.Gui.Controls
         /// output rows 0–7. Any other number leaves every table unchanged. For example, object 62
         /// lands in output row 2 with the label "output 3".
         /// </summary>
-        void ApplyUpdate(bool forceUpdate, PotProcessor.Device.GlobalObj.GlobalObjNameString gObj)
+        void ApplyUpdate(bool forceUpdate, SolteTo.Device.GlobalObj.GlobalObjNameString gObj)
         {
             // While this is set, TableNameChanged returns at once, so no name change it receives
             // during this refresh is written back, marked as modified or transmitted.
@@ -203,7 +203,7 @@ namespace PotProcessor.Gui.Controls
 
             PotProcessor.Device.Config.PotProcessorCfgDoc config = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
 
-            PotProcessor.Device.GlobalObj.GlobalObjNameString gObj = null;
+            SolteTo.Device.GlobalObj.GlobalObjNameString gObj = null;
 
             if (sender == inputTable)
             {
@@ -255,7 +255,7 @@ namespace PotProcessor.Gui.Controls
                 // source, then send the object to the device.
                 config.IsModified = true;
 
-                DoNotifyGlobalObjectChange(PotProcessor.Gui.Sync.ConfigObserver.NotifySource.User, gObj);
+                DoNotifyGlobalObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.User, gObj);
                 TransmitGlobalObject(gObj, false);
             }
         }
@@ -265,7 +265,7 @@ namespace PotProcessor.Gui.Controls
 
         #region Config Observer Methods
 
-        protected override void OnConfigObserverGlobalObjectChanged(PotProcessor.Gui.Sync.ConfigObserver.NotifySource src, PotProcessor.Device.GlobalObj.BaseGlobalObject gObj, object notificationSrcObject)
+        protected override void OnConfigObserverGlobalObjectChanged(SolteTo.Gui.Observer.ConfigObserver.NotifySource src, SolteTo.Device.GlobalObj.BaseGlobalObject gObj, object notificationSrcObject)
         {
             base.OnConfigObserverGlobalObjectChanged(src, gObj, notificationSrcObject);
 
@@ -274,14 +274,14 @@ namespace PotProcessor.Gui.Controls
 
             // Only name-string objects affect this screen, and ApplyUpdate also ignores any number
             // it does not list.
-            if (gObj is PotProcessor.Device.GlobalObj.GlobalObjNameString)
+            if (gObj is SolteTo.Device.GlobalObj.GlobalObjNameString)
             {
                 // The is check above guarantees this cast is not null.
-                ApplyUpdate(false, gObj as PotProcessor.Device.GlobalObj.GlobalObjNameString);
+                ApplyUpdate(false, gObj as SolteTo.Device.GlobalObj.GlobalObjNameString);
             }
         }
 
-        protected override void OnConfigObserverPresetObjectChanged(PotProcessor.Gui.Sync.ConfigObserver.NotifySource src, PotProcessor.Device.PresetObj.BasePresetObject pObj, object notificationSrcObject)
+        protected override void OnConfigObserverPresetObjectChanged(SolteTo.Gui.Observer.ConfigObserver.NotifySource src, SolteTo.Device.PresetObj.BasePresetObject pObj, object notificationSrcObject)
         {
             base.OnConfigObserverPresetObjectChanged(src, pObj, notificationSrcObject);
         }

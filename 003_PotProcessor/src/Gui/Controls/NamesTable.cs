@@ -214,7 +214,7 @@ namespace PotProcessor.Gui.Controls
                 
                 // Names are limited by the encoding helper with a limit of 31. When the result
                 // differs from the input, the cell shows the shortened text.
-                string shortName = PotProcessor.Device.Config.NameStringEncodingHelper.CheckStringToEncode(name, 31, ref hasBeenTruncated);
+                string shortName = SolteTo.Device.Config.NameStringEncodingHelper.CheckStringToEncode(name, 31, ref hasBeenTruncated);
                 if (shortName != name)
                 {
                     this.namesGrid.Rows[e.RowIndex].Cells[(int)ColumnId.Name].Value = shortName;

@@ -6,6 +6,8 @@ using System;
 using System.Windows.Forms;
 
 using Localise = PotProcessor.Gui.Localisation;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -6,10 +6,14 @@ using AlriVex.Controls;
 using PotProcessor.Gui.Sync;
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
-using PotProcessor.Framework;
+using SolteTo.Framework;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Windows;
 using PotProcessor.Device.GlobalObj;
+using SolteTo.AppTasks;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using PotProcessor.Gui.Localisation;
-using PotProcessor.Framework.Controls;
+using SolteTo.Framework.Controls;
 using AlriVex.Controls;
 using System.Net.NetworkInformation;
 using System.Net;
-using PotProcessor.Framework.Config;
+using SolteTo.Framework.Config;
 
 namespace PotProcessor.Gui.Controls
 {

@@ -1,3 +1,6 @@
+using SolteTo.Device.Config;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.PresetObj;
 namespace PotProcessor.Gui.Controls
 {
     using System;
@@ -7,7 +10,7 @@ namespace PotProcessor.Gui.Controls
     using System.IO;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using Framework.Controls;
+    using SolteTo.Framework.Controls;
     using Device.Config;
     using Device.GlobalObj;
     using Device.PresetObj;

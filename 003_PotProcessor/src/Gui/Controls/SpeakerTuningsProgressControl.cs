@@ -10,6 +10,9 @@ using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
 using PotProcessor.Properties;
 using PotProcessor.Gui.Controls;
+using SolteTo.Device.Config;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Controls
 {
@@ -97,7 +100,7 @@ namespace PotProcessor.Gui.Controls
             {
                 // Each checked item must be a GlobalObjNameString. Any other item throws an
                 // invalid cast, which ends the run with the error dialog.
-                GlobalObj.GlobalObjNameString globalObjNameStr = (GlobalObj.GlobalObjNameString)checkedItem;
+                SolteTo.Device.GlobalObj.GlobalObjNameString globalObjNameStr = (SolteTo.Device.GlobalObj.GlobalObjNameString)checkedItem;
                 ushort objectNumber = globalObjNameStr.GlobalObjectNumber;
                 // Channel n (60–67) owns a block of 23 preset numbers starting at 66 + 23 × (n −
                 // 60). The crossover bypass takes the block start, the crossovers take start+1 and

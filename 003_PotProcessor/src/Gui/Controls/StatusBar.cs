@@ -2,13 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PotProcessor.AppTasks;
-using PotProcessor.Commons;
 using PotProcessor.Device.Config;
-using PotProcessor.Device.Config.NonVolatile;
-using PotProcessor.Framework.ApplicationManager;
-using PotProcessor.Framework.Commands;
+using SolteTo.Framework;
+using SolteTo.Framework.Commands;
 using PotProcessor.Gui.Commands;
 using PotProcessor.Gui.Localisation;
+using SolteTo.AppTasks;
+using SolteTo.Gui.Commands;
 
 
 

@@ -1,12 +1,14 @@
 using System;
 using System.Windows.Forms;
 using AlriVex.Controls;
-using PotProcessor.Framework;
-using PotProcessor.Gui.Sync.ConfigObserver;
+using SolteTo.Framework;
+using static SolteTo.Gui.Observer.ConfigObserver;
+using SolteTo.Gui.Observer;
+using SolteTo.Gui.Controls;
 
 namespace PotProcessor.Gui.Controls
 {
-  public partial class ZoneSummaryControl : PotProcessor.Gui.BaseCommsControl
+  public partial class ZoneSummaryControl : BaseCommsControl
   {
     /// <summary>
     /// Object numbers for the shown zone. They hold 0 until OnUpdate runs with a zone of 1 to 8.
@@ -188,17 +190,17 @@ namespace PotProcessor.Gui.Controls
       }
 
       // Update control
-      ApplyUpdate(true, cfg.GlobalObjects.GetGlobalObject(_gObjNameZone) as PotProcessor.Device.GlobalObj.GlobalObjNameString);
+      ApplyUpdate(true, cfg.GlobalObjects.GetGlobalObject(_gObjNameZone) as SolteTo.Device.GlobalObj.GlobalObjNameString);
 
       // These run with forceUpdate true, so values are written even into a text box that has
       // focus.
-      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl1) as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
-      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl2) as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
-      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl3) as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
-      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl4) as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
+      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl1) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl2) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl3) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMl4) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
       ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjBgm) as PotProcessor.Device.PresetObj.PresetObjDspMutex);
-      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMix) as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
-      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjPag) as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
+      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjMix) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+      ApplyUpdate(true, cfg.LivePreset.GetPresetObject(_pObjPag) as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
 
       // Apply access to controls
       try
@@ -255,7 +257,7 @@ namespace PotProcessor.Gui.Controls
       catch { }
     }
 
-    private void ApplyUpdate(bool forceUpdate, PotProcessor.Device.GlobalObj.GlobalObjNameString gObj)
+    private void ApplyUpdate(bool forceUpdate, SolteTo.Device.GlobalObj.GlobalObjNameString gObj)
     {
       // DisableEventsFlag is raised while config values are written into the controls, and is
       // cleared at the end of the method.
@@ -324,7 +326,7 @@ namespace PotProcessor.Gui.Controls
       DisableEventsFlag = false;
     }
 
-    private void ApplyUpdate(bool forceUpdate, PotProcessor.Device.PresetObj.PresetObjDspVolumeLut pObj)
+    private void ApplyUpdate(bool forceUpdate, SolteTo.Device.PresetObj.PresetObjDspVolumeLut pObj)
     {
       DisableEventsFlag = true;
 
@@ -338,8 +340,8 @@ namespace PotProcessor.Gui.Controls
         {
           // The fader takes a percentage and the text box takes the dB value, so the same LUT
           // value goes through FaderLut only for the fader.
-          faderML1.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbML1.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderML1.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbML1.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -353,8 +355,8 @@ namespace PotProcessor.Gui.Controls
         // the value is currently being edited).
         if (forceUpdate || !tbML2.Focused)
         {
-          faderML2.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbML2.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderML2.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbML2.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -368,8 +370,8 @@ namespace PotProcessor.Gui.Controls
         // the value is currently being edited).
         if (forceUpdate || !tbML3.Focused)
         {
-          faderML3.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbML3.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderML3.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbML3.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -383,8 +385,8 @@ namespace PotProcessor.Gui.Controls
         // the value is currently being edited).
         if (forceUpdate || !tbML4.Focused)
         {
-          faderML4.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbML4.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderML4.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbML4.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -398,8 +400,8 @@ namespace PotProcessor.Gui.Controls
         // the value is currently being edited).
         if (forceUpdate || !tbMix.Focused)
         {
-          faderMix.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbMix.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderMix.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbMix.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -413,8 +415,8 @@ namespace PotProcessor.Gui.Controls
         // the value is currently being edited).
         if (forceUpdate || !tbCall.Focused)
         {
-          faderCall.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbCall.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderCall.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbCall.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -439,8 +441,8 @@ namespace PotProcessor.Gui.Controls
         {
           // The BGM level comes from the mutex object's own VolumeIndex and uses the same LUT
           // conversion as the volume objects.
-          faderBgm.Value = FaderLut.ConvertValueToFaderPercentage(PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
-          tbBgm.Volume = PotProcessor.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
+          faderBgm.Value = FaderLut.ConvertValueToFaderPercentage(SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex));
+          tbBgm.Volume = SolteTo.Device.PresetObj.PresetObjDspVolumeLut.ConvertLutIndexToDouble(pObj.VolumeIndex);
         }
 
         // Update button
@@ -488,7 +490,7 @@ namespace PotProcessor.Gui.Controls
     }
 
     protected override void OnConfigObserverGlobalObjectChanged(NotifySource src,
-      PotProcessor.Device.GlobalObj.BaseGlobalObject gObj,
+      SolteTo.Device.GlobalObj.BaseGlobalObject gObj,
       System.Object notificationSrcObject)
     {
       base.OnConfigObserverGlobalObjectChanged(src, gObj, notificationSrcObject);
@@ -501,11 +503,11 @@ namespace PotProcessor.Gui.Controls
       // refreshed by OnUpdate.
       if (gObj.GlobalObjectNumber == _gObjNameZone)
       {
-        ApplyUpdate(false, gObj as PotProcessor.Device.GlobalObj.GlobalObjNameString);
+        ApplyUpdate(false, gObj as SolteTo.Device.GlobalObj.GlobalObjNameString);
       }
     }
 
-    protected override void OnConfigObserverPresetObjectChanged(NotifySource src, PotProcessor.Device.PresetObj.BasePresetObject pObj, System.Object notificationSrcObject)
+    protected override void OnConfigObserverPresetObjectChanged(NotifySource src, SolteTo.Device.PresetObj.BasePresetObject pObj, System.Object notificationSrcObject)
     {
       base.OnConfigObserverPresetObjectChanged(src, pObj, notificationSrcObject);
 
@@ -515,9 +517,9 @@ namespace PotProcessor.Gui.Controls
 
       // Only PresetObjDspVolumeLut changes are routed here. The BGM mutex panel is refreshed
       // through OnUpdate.
-      if (pObj is PotProcessor.Device.PresetObj.PresetObjDspVolumeLut)
+      if (pObj is SolteTo.Device.PresetObj.PresetObjDspVolumeLut)
       {
-        ApplyUpdate(false, pObj as PotProcessor.Device.PresetObj.PresetObjDspVolumeLut);
+        ApplyUpdate(false, pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
       }
     }
   }

@@ -4,6 +4,10 @@ using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using System.Collections.Generic;
 using System.Linq;
+using SolteTo.Device.Net;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.PresetObj;
+using SolteTo.Gui.Observer;
 
 namespace PotProcessor.Gui.Sync
 {

@@ -3,14 +3,31 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
-using PotProcessor.Framework.ApplicationManager;
-using PotProcessor.Framework.Commands;
-using PotProcessor.Framework.Config;
-using PotProcessor.Framework.FrameWindow;
+using SolteTo.Framework;
+using SolteTo.Framework.Commands;
+using SolteTo.Framework.Config;
+using SolteTo.Framework.FrameWindow;
 using PotProcessor.Gui.Commands;
 using PotProcessor.Gui.Controls;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
+using SolteTo.AppTasks;
+using SolteTo.Gui.Commands;
+using SolteTo.Gui.Controls;
+using SolteTo.Gui.Observer;
+using SolteTo.Gui.Windows;
+using MainControl = PotProcessor.Gui.Controls.MainControl;
+using AuthoriseHardwareAccess = PotProcessor.Gui.Commands.AuthoriseHardwareAccess;
+using AutoConnect = PotProcessor.Gui.Commands.AutoConnect;
+using HelpAboutCommand = PotProcessor.Gui.Commands.HelpAboutCommand;
+using SendOrRetrieveConfig = PotProcessor.Gui.Commands.SendOrRetrieveConfig;
+using ViewChannelNames = PotProcessor.Gui.Commands.ViewChannelNames;
+using ViewCommandConst = PotProcessor.Gui.Commands.ViewCommandConst;
+using ViewConnectedDeviceInfo = PotProcessor.Gui.Commands.ViewConnectedDeviceInfo;
+using ViewDSPSetup = PotProcessor.Gui.Commands.ViewDSPSetup;
+using ViewFileDescription = PotProcessor.Gui.Commands.ViewFileDescription;
+using ViewPresets = PotProcessor.Gui.Commands.ViewPresets;
+using WaitForOffline = PotProcessor.Gui.Commands.WaitForOffline;
 
 namespace PotProcessor.Gui.Windows
 {
@@ -182,7 +199,7 @@ namespace PotProcessor.Gui.Windows
 																		// behaviour is OnStart and no admin session is
 																		// authenticated.
 																		if (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online &&
-																			DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == ConnectionBehaviour.OnStart &&
+																			DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == DeviceConnectionBehaviour.KeepAlive &&
 																			!ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated)
 																		{
 																			PerformConnection();
@@ -244,7 +261,7 @@ namespace PotProcessor.Gui.Windows
 						if (!_autoConnecting &&
 							!_openingDocument &&
 							DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online &&
-							DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == ConnectionBehaviour.OnStart)
+							DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour == DeviceConnectionBehaviour.KeepAlive)
 						{
 							PerformConnection();
 						}
