@@ -458,6 +458,8 @@ partial class MainControl
     // The 0-based selector index becomes a 1-based zone.
     int newZone = foldingZoneSelect.SelectedIndex + 1;
     ChangeSelectedZone(newZone, true);
+    // No document yet while the frame's OnInitialUpdate runs; OnUpdate applies the access then.
+    if (this.Document == null) return;
     ApplyUpdate(((PotProcessor.Device.Config.PotProcessorCfgDoc)this.Document).ZoneAccessList);
   }
 
