@@ -145,6 +145,43 @@ namespace Tests
         }
     }
 
+    public class DeviceConfigTests
+    {
+        private static T XmlRoundTrip<T>(T value)
+        {
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
+            var text = new System.IO.StringWriter();
+            serializer.Serialize(text, value);
+            return (T)serializer.Deserialize(new System.IO.StringReader(text.ToString()));
+        }
+
+        // The blocks SolteToCfgDoc saves: every global and preset object goes through XML.
+        [Fact]
+        public void ObjectBlocksSaveToXmlAndOpenBackWithTheSameValues()
+        {
+            var globals = new MasterGlobalObjectsBlock();
+            globals.Build();
+            globals.GObjNameOutput3.NameString = "Sub left";
+            globals.GObjStandbySetup.Timeout = 90;
+            globals.GObjAvbSetupChan2.StreamId = 0x0123456789ABCDEF;
+            globals.GObjPresetInUse4.Flag = true;
+            var openedGlobals = XmlRoundTrip(globals);
+            var before = new List<byte>();
+            var after = new List<byte>();
+            globals.GetBulkNvMemoryPages(before);
+            openedGlobals.GetBulkNvMemoryPages(after);
+            Assert.Equal(before, after);
+            Assert.Equal(8, openedGlobals.GObjNameOutput3.GlobalObjectNumber);
+
+            var preset = new MasterPresetObjectsBlock(2);
+            preset.Build();
+            preset.PObjAmpCh3DspDelay.Delay = 7.5;
+            var openedPreset = XmlRoundTrip(preset);
+            Assert.Equal(7.5, openedPreset.PObjAmpCh3DspDelay.Delay, 1);
+            Assert.Equal(preset.PObjAmpCh3DspDelay.GetPresetObjectWriteRawData(), openedPreset.PObjAmpCh3DspDelay.GetPresetObjectWriteRawData());
+        }
+    }
+
     public class DeviceCommsTests
     {
         [Fact]

@@ -137,7 +137,7 @@ namespace SolteTo.Device.Net
         }
 
         /// <summary>
-        /// The name the root-level layer (UdpChannel, DeviceDiscoveryTask) and ChangeHwDetailsControl use.
+        /// The name ChangeHwDetailsControl (and the root-level UdpChannel and DeviceDiscoveryTask) use.
         /// </summary>
         public static NetPacketGenericReply CreatePacket(byte[] bs)
         {
