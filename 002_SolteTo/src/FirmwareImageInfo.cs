@@ -119,7 +119,7 @@ internal class FirmwareImageInfo
                 var nvWritePkt = new NetPacketFcmd
                                      {
                                          ProgrammingCommand = 81,
-                                         Data = ByteCodec.EncodeUInt16((ushort)cnt)
+                                         Data = NetDataStream.ConvertUInt16ToBytes((ushort)cnt)
                                      };
                 pktList.Add(nvWritePkt);
             }
