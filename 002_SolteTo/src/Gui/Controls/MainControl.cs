@@ -9,11 +9,9 @@ using SolteTo.Device.PresetObj;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.Net;
 using SolteTo.Gui.Commands;
-using SolteTo.Framework.ApplicationManager;
+using SolteTo.Framework;
 using AlriVex.Controls;
 using SolteTo.Gui.Localisation;
-using AlriVex.Popups;
-using SolteTo.Device.Utilities;
 
 namespace SolteTo.Gui.Controls
 {
@@ -80,7 +78,7 @@ namespace SolteTo.Gui.Controls
         {
             base.OnInitialUpdate();
 
-            UInt16 wframe = ControlRenderSet.DrcRenderControl;
+            var wframe = ControlRenderSet.DrcRenderControl;
 
             // The sync queue must exist before any sync packet can be handled. Meters are cleared
             // so that no stale level shows before the first monitor packet.
