@@ -155,17 +155,23 @@ namespace Tests
             return (T)serializer.Deserialize(new System.IO.StringReader(text.ToString()));
         }
 
-        // The blocks SolteToCfgDoc saves: every global and preset object goes through XML.
+        // Saved and opened as BaseConfigDocument does it: XmlSerializer of the document type.
         [Fact]
-        public void ObjectBlocksSaveToXmlAndOpenBackWithTheSameValues()
+        public void SolteToCfgDocSavesToXmlAndOpensBackWithTheSameValues()
         {
-            var globals = new MasterGlobalObjectsBlock();
-            globals.Build();
+            var doc = new SolteToCfgDoc();
+            Assert.True(doc.OnNewDocument());
+            var globals = doc.GlobalObjects;
             globals.GObjNameOutput3.NameString = "Sub left";
             globals.GObjStandbySetup.Timeout = 90;
             globals.GObjAvbSetupChan2.StreamId = 0x0123456789ABCDEF;
             globals.GObjPresetInUse4.Flag = true;
-            var openedGlobals = XmlRoundTrip(globals);
+            doc.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay = 7.5;
+            doc.UserFileDescription = "Hall B";
+            var opened = XmlRoundTrip(doc);
+            var openedGlobals = opened.GlobalObjects;
+            Assert.Equal("Hall B", opened.UserFileDescription);
+            Assert.Equal(6, opened.PresetObjects.Count);
             var before = new List<byte>();
             var after = new List<byte>();
             globals.GetBulkNvMemoryPages(before);
@@ -173,12 +179,10 @@ namespace Tests
             Assert.Equal(before, after);
             Assert.Equal(8, openedGlobals.GObjNameOutput3.GlobalObjectNumber);
 
-            var preset = new MasterPresetObjectsBlock(2);
-            preset.Build();
-            preset.PObjAmpCh3DspDelay.Delay = 7.5;
-            var openedPreset = XmlRoundTrip(preset);
-            Assert.Equal(7.5, openedPreset.PObjAmpCh3DspDelay.Delay, 1);
-            Assert.Equal(preset.PObjAmpCh3DspDelay.GetPresetObjectWriteRawData(), openedPreset.PObjAmpCh3DspDelay.GetPresetObjectWriteRawData());
+            Assert.Equal(7.5, opened.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay, 1);
+            // Everything the document would write to the device's EEPROM is the same.
+            Assert.Equal(doc.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data),
+                opened.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data));
         }
     }
 
