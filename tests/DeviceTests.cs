@@ -169,16 +169,9 @@ namespace Tests
             doc.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay = 7.5;
             doc.UserFileDescription = "Hall B";
             var opened = XmlRoundTrip(doc);
-            var openedGlobals = opened.GlobalObjects;
             Assert.Equal("Hall B", opened.UserFileDescription);
-            Assert.Equal(6, opened.PresetObjects.Count);
-            var before = new List<byte>();
-            var after = new List<byte>();
-            globals.GetBulkNvMemoryPages(before);
-            openedGlobals.GetBulkNvMemoryPages(after);
-            Assert.Equal(before, after);
-            Assert.Equal(8, openedGlobals.GObjNameOutput3.GlobalObjectNumber);
-
+            Assert.Equal("Sub left", opened.GlobalObjects.GObjNameOutput3.NameString);
+            Assert.Equal(8, opened.GlobalObjects.GObjNameOutput3.GlobalObjectNumber);
             Assert.Equal(7.5, opened.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay, 1);
             // Everything the document would write to the device's EEPROM is the same.
             Assert.Equal(doc.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data),
