@@ -37,6 +37,9 @@ namespace SolteTo
                 ApplicationManager.ConfigProgressTheme.ForeColour = System.Drawing.Color.WhiteSmoke;
 
                 var docController = new SingleDocumentController(mainWin, typeof(SolteToCfgDoc), Gui.Localisation.Strings.Idpota, Gui.Localisation.Strings.IdPlenaMatrixAmplifierConfigFile);
+                // MainControl reads the document in OnInitialUpdate, which InitInstance runs before
+                // it opens the start-up file into this same document.
+                docController.AddConfigDocument(new SolteToCfgDoc());
 
                 var strings = new Gui.Localisation.Strings();
 

@@ -188,7 +188,7 @@ namespace SolteTo.Gui.Commands
         /// <returns>true if the document may be opened, otherwise false</returns>
         public override bool Execute()
         {
-            if (DevCommsStatusData.DeviceInfoSet.DeviceStatus == DeviceStatus.Offline)
+            if (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online)
             {
                 return true;
             }
