@@ -1,12 +1,9 @@
-using System;
-using System.Security.Cryptography;
-using System.Text;
 using SolteTo.Framework.Config;
 
 namespace SolteTo.Framework.Authorisation
 {
     /// <summary>
-    /// Admin sign-in. The admin password is kept (as a SHA-256 hash) in the profile under
+    /// Admin sign-in. The admin password is kept in the profile under
     /// ApplicationManager.ApplicationName; it is empty until an admin sets one, and while it is
     /// empty the empty password signs in.
     /// </summary>
@@ -31,7 +28,7 @@ namespace SolteTo.Framework.Authorisation
         /// </summary>
         public AuthenticationToken TestAuthenticate(string password)
         {
-            AuthenticationToken token = new AuthenticationToken(Encode(password) == ReadPassword());
+            AuthenticationToken token = new AuthenticationToken((password ?? string.Empty) == ReadPassword());
             if (token.IsAuthenticated)
             {
                 authenticationToken = token;
@@ -50,29 +47,17 @@ namespace SolteTo.Framework.Authorisation
         /// <returns>False, and nothing changed, when currentPassword is wrong.</returns>
         public bool ChangePassword(string currentPassword, string newPassword)
         {
-            if (Encode(currentPassword) != ReadPassword())
+            if ((currentPassword ?? string.Empty) != ReadPassword())
             {
                 return false;
             }
-            Profile.WriteString(ApplicationManager.ApplicationName, PROFILE_KEY, PASSWORD_VALUE, Encode(newPassword));
+            Profile.WriteString(ApplicationManager.ApplicationName, PROFILE_KEY, PASSWORD_VALUE, newPassword ?? string.Empty);
             return true;
         }
 
         private static string ReadPassword()
         {
             return Profile.ReadString(ApplicationManager.ApplicationName, PROFILE_KEY, PASSWORD_VALUE, string.Empty);
-        }
-
-        private static string Encode(string password)
-        {
-            if (string.IsNullOrEmpty(password))
-            {
-                return string.Empty;
-            }
-            using (SHA256 sha = SHA256.Create())
-            {
-                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(password))).Replace("-", string.Empty);
-            }
         }
     }
 
