@@ -63,7 +63,7 @@ namespace SolteTo.AppTasks
             }
             try
             {
-                IPEndPoint ip = new IPEndPoint(IPAddress.Broadcast, DEFAULT_PORT);
+                IPEndPoint ip = new IPEndPoint(IPAddress.Parse(SolteTo.Properties.Settings.Default.DiscoveryBroadcastAddress), DEFAULT_PORT);
 
                 udpSend = new UdpClient();
                 udpSend.ExclusiveAddressUse = false;
@@ -164,7 +164,7 @@ namespace SolteTo.AppTasks
             }
             try
             {
-                IPEndPoint ip = new IPEndPoint(IPAddress.Broadcast, DEFAULT_PORT);
+                IPEndPoint ip = new IPEndPoint(IPAddress.Parse(SolteTo.Properties.Settings.Default.DiscoveryBroadcastAddress), DEFAULT_PORT);
                 // Each local adapter address gets its own socket pair, bound to that address. The
                 // broadcast then leaves through that adapter, and only replies arriving on it are
                 // read.

@@ -48,6 +48,33 @@ namespace SolteTo.Properties {
                 this["RecentConnections"] = value;
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string DiscoveryBroadcastAddress {
+            get {
+                return ((string)(this["DiscoveryBroadcastAddress"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("192.168.1.10")]
+        public string DefaultTargetAddress {
+            get {
+                return ((string)(this["DefaultTargetAddress"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string IpChangeBroadcastAddress {
+            get {
+                return ((string)(this["IpChangeBroadcastAddress"]));
+            }
+        }
     }
 }
 
