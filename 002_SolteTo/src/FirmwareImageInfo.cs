@@ -14,7 +14,7 @@ internal class FirmwareImageInfo
 
     public FirmwareImageInfo()
     {
-        var data = Resources.Amplifier_FwImage;
+        var data = Resources.Amplifier_FwImage_Hw_RevAD_1_1_3;
 
         _versionMajor = data[0x5D1C0];
         _versionMinor = data[0x5D1C1];
@@ -56,7 +56,7 @@ internal class FirmwareImageInfo
             pktList.Add(_fwEnable());
         }
 
-        byte[] fileData = Resources.Amplifier_FwImage;
+        byte[] fileData = Resources.Amplifier_FwImage_Hw_RevAD_1_1_3;
         // Partitions are sent in the order 0x20000, 0x60000, 0x40000. The image offset equals the
         // target address, so the image must reach 0x80000.
         for (var partitionNum = 0; partitionNum < 3; partitionNum++)
