@@ -155,30 +155,27 @@ namespace Tests
             return (T)serializer.Deserialize(new System.IO.StringReader(text.ToString()));
         }
 
-        // The blocks SolteToCfgDoc saves: every global and preset object goes through XML.
+        // Saved and opened as BaseConfigDocument does it: XmlSerializer of the document type.
         [Fact]
-        public void ObjectBlocksSaveToXmlAndOpenBackWithTheSameValues()
+        public void SolteToCfgDocSavesToXmlAndOpensBackWithTheSameValues()
         {
-            var globals = new MasterGlobalObjectsBlock();
-            globals.Build();
+            var doc = new SolteToCfgDoc();
+            Assert.True(doc.OnNewDocument());
+            var globals = doc.GlobalObjects;
             globals.GObjNameOutput3.NameString = "Sub left";
             globals.GObjStandbySetup.Timeout = 90;
             globals.GObjAvbSetupChan2.StreamId = 0x0123456789ABCDEF;
             globals.GObjPresetInUse4.Flag = true;
-            var openedGlobals = XmlRoundTrip(globals);
-            var before = new List<byte>();
-            var after = new List<byte>();
-            globals.GetBulkNvMemoryPages(before);
-            openedGlobals.GetBulkNvMemoryPages(after);
-            Assert.Equal(before, after);
-            Assert.Equal(8, openedGlobals.GObjNameOutput3.GlobalObjectNumber);
-
-            var preset = new MasterPresetObjectsBlock(2);
-            preset.Build();
-            preset.PObjAmpCh3DspDelay.Delay = 7.5;
-            var openedPreset = XmlRoundTrip(preset);
-            Assert.Equal(7.5, openedPreset.PObjAmpCh3DspDelay.Delay, 1);
-            Assert.Equal(preset.PObjAmpCh3DspDelay.GetPresetObjectWriteRawData(), openedPreset.PObjAmpCh3DspDelay.GetPresetObjectWriteRawData());
+            doc.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay = 7.5;
+            doc.UserFileDescription = "Hall B";
+            var opened = XmlRoundTrip(doc);
+            Assert.Equal("Hall B", opened.UserFileDescription);
+            Assert.Equal("Sub left", opened.GlobalObjects.GObjNameOutput3.NameString);
+            Assert.Equal(8, opened.GlobalObjects.GObjNameOutput3.GlobalObjectNumber);
+            Assert.Equal(7.5, opened.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay, 1);
+            // Everything the document would write to the device's EEPROM is the same.
+            Assert.Equal(doc.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data),
+                opened.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data));
         }
     }
 
