@@ -3,7 +3,7 @@ using PotProcessor.Device.Net;
 using PotProcessor.Device.Tools;
 using SolteTo.Framework.Config;
 using PotProcessor.Protocol.Config;
-using PotProcessor.Protocol.PresetObj;
+using SolteTo.Protocol.PresetObj;
 
 namespace PotProcessor.Device.Config
 {

@@ -20,7 +20,6 @@ using SolteTo.AppTasks;
 using SolteTo.Device.Net;
 using SolteTo.Gui.Commands;
 using SolteTo.Gui.Observer;
-using SelectNetAdapterControl = PotProcessor.Gui.Controls.SelectNetAdapterControl;
 
 namespace PotProcessor.Gui.Commands
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using PotProcessor.Protocol.PresetObj;
+using SolteTo.Protocol.PresetObj;
 
 namespace PotProcessor.Protocol.Config
 {

@@ -146,15 +146,15 @@ namespace PotProcessor.Protocol.PresetObj
         /// Up-convert if necessary
         /// </summary>
         /// <returns>the latest version</returns>
-        public SolteTo.Device.PresetObj.PresetObjDspAdvCrossover GetNewVersion()
+        public Device.PresetObj.PresetObjDspAdvCrossover GetNewVersion()
         {
             // Only the four crossover settings are copied. PresetId and PresetObjectNumber are not
             // set on the returned object.
-            SolteTo.Device.PresetObj.PresetObjDspAdvCrossover currentVersion = new SolteTo.Device.PresetObj.PresetObjDspAdvCrossover();
+            Device.PresetObj.PresetObjDspAdvCrossover currentVersion = new Device.PresetObj.PresetObjDspAdvCrossover();
             currentVersion.Bypass = Bypass;
             currentVersion.Frequency = Frequency;
-            currentVersion.AdvCrossoverPassType = (SolteTo.Device.PresetObj.PresetObjDspAdvCrossover.AdvCrossoverFilterPassType)AdvCrossoverPassType;
-            currentVersion.AdvCrossoverType = (SolteTo.Device.PresetObj.PresetObjDspAdvCrossover.AdvCrossoverFilterType)AdvCrossoverType;
+            currentVersion.AdvCrossoverPassType = (Device.PresetObj.PresetObjDspAdvCrossover.AdvCrossoverFilterPassType)AdvCrossoverPassType;
+            currentVersion.AdvCrossoverType = (Device.PresetObj.PresetObjDspAdvCrossover.AdvCrossoverFilterType)AdvCrossoverType;
             return currentVersion;
         }
     }

@@ -47,11 +47,11 @@ namespace PotProcessor.Protocol.PresetObj
         /// Up-convert if necessary
         /// </summary>
         /// <returns>the latest version</returns>
-        public SolteTo.Device.PresetObj.PresetObjDspBoolean GetNewVersion()
+        public Device.PresetObj.PresetObjDspBoolean GetNewVersion()
         {
             // Only Flag is copied. PresetId and PresetObjectNumber are not set on the returned
             // object.
-            SolteTo.Device.PresetObj.PresetObjDspBoolean currentVersion = new SolteTo.Device.PresetObj.PresetObjDspBoolean();
+            Device.PresetObj.PresetObjDspBoolean currentVersion = new Device.PresetObj.PresetObjDspBoolean();
             currentVersion.Flag = Flag;
             return currentVersion;
         }

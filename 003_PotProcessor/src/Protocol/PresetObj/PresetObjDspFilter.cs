@@ -263,13 +263,13 @@ namespace PotProcessor.Protocol.PresetObj
         /// Up-convert if necessary
         /// </summary>
         /// <returns>the latest version</returns>
-        public SolteTo.Device.PresetObj.PresetObjDspFilter GetNewVersion()
+        public Device.PresetObj.PresetObjDspFilter GetNewVersion()
         {
             // Only the five filter settings are copied. PresetId and PresetObjectNumber are not
             // set on the returned object.
-            SolteTo.Device.PresetObj.PresetObjDspFilter currentVersion = new SolteTo.Device.PresetObj.PresetObjDspFilter();
+            Device.PresetObj.PresetObjDspFilter currentVersion = new Device.PresetObj.PresetObjDspFilter();
             currentVersion.Bypass = Bypass;
-            currentVersion.FilterType = (SolteTo.Device.PresetObj.PresetObjDspFilter.GeneralFilterType)FilterType;
+            currentVersion.FilterType = (Device.PresetObj.PresetObjDspFilter.GeneralFilterType)FilterType;
             currentVersion.Frequency = Frequency;
             currentVersion.Gain = Gain;
             currentVersion.QFactor = QFactor;
