@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using PotProcessor.Gui.Localisation;
-using SolteTo.Framework.Controls;
+using PotProcessor.Framework.Controls;
 using AlriVex.Controls;
 using System.Net.NetworkInformation;
 using System.Net;
-using SolteTo.Framework.Config;
+using PotProcessor.Framework.Config;
 
 namespace PotProcessor.Gui.Controls
 {
