@@ -9,7 +9,7 @@ namespace SolteTo.Device.Config
     /// Holds every device-wide global object. It can give them out as one packet per object, or lay
     /// them out as five 128-byte NV pages written to or read from the main or backup image address.
     /// </summary>
-    public class MasterGlobalObjectsBlock
+    public class MasterGlobalObjectsBlock : IGlobalObjectsBlock
     {
         public const Int32 GLOBAL_OBJECTS_NV_PAGE_SIZE = 128;
         /// <summary>

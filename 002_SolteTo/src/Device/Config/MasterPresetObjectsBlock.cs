@@ -13,7 +13,7 @@ namespace SolteTo.Device.Config
     //
     // All preset objects of the four amplifier channels are built into this block record.
     //
-    public class MasterPresetObjectsBlock
+    public class MasterPresetObjectsBlock : IPresetObjectsBlock
     {
         #region Read/Write Preset Object Packet Factory Methods
 

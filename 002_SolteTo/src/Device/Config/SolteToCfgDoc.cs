@@ -16,7 +16,7 @@ namespace SolteTo.Device.Config
     /// indexes 1 to 5 are the stored presets.
     /// </summary>
     [XmlInclude(typeof(SolteToCfgDoc))]
-    public class SolteToCfgDoc : BaseConfigDocument
+    public class SolteToCfgDoc : BaseConfigDocument, IDspConfigDocument
     {
         /// <summary>
         /// Public constants
@@ -165,6 +165,9 @@ namespace SolteTo.Device.Config
             // This is always list index 0. An empty list throws here instead of returning null.
             get { return _masterPresetObjects[0]; }
         }
+
+        IGlobalObjectsBlock IDspConfigDocument.GlobalObjects { get { return GlobalObjects; } }
+        IPresetObjectsBlock IDspConfigDocument.LivePreset { get { return LivePreset; } }
 
         public MasterPresetObjectsBlock GetStoredPreset(int presetNum)
         {

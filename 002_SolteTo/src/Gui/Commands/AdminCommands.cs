@@ -218,7 +218,7 @@ namespace SolteTo.Gui.Commands
                 return false;
             }
 
-            SolteToCfgDoc cfgDocument = ApplicationManager.DocumentManager.ConfigDocument as SolteToCfgDoc;
+            IDspConfigDocument cfgDocument = ApplicationManager.DocumentManager.ConfigDocument as IDspConfigDocument;
             if (cfgDocument != null)
             {
                 cfgDocument.CachedConnectionStr = newPassword;

@@ -269,8 +269,8 @@ namespace SolteTo.Gui.Controls
     
     private void OnGridSelectionChanged(Object sender, EventArgs e)
     {
-      //If the event handler is assigned, we will do it.
-      if (FilterTableSelectionChanged != null)
+      //If the event handler is assigned, we will do it (SelectedFilter needs a selected row).
+      if (FilterTableSelectionChanged != null && filterGrid.SelectedRows.Count > 0)
       {
         FilterTableSelectionChanged(this, e);
       }

@@ -136,7 +136,7 @@ namespace SolteTo.Gui.Controls
 		{
 			base.OnUpdate();
 
-			var deviceConfig = (Document as SolteToCfgDoc);
+			var deviceConfig = (Document as IDspConfigDocument);
 
 			// OnUpdate forces every slider to load from the live preset, even one with focus.
 			ApplyUpdate(true, deviceConfig.GlobalObjects.GetGlobalObject(_gObjIdName) as GlobalObjNameString);
@@ -206,7 +206,7 @@ namespace SolteTo.Gui.Controls
 
 			blockUpdates = true;
 
-			var deviceConfig = (Document as SolteToCfgDoc);
+			var deviceConfig = (Document as IDspConfigDocument);
 
 			// The LED is toggled before DynamicsEnabled is read from it, so the object receives
 			// the new bypass state.
@@ -228,7 +228,7 @@ namespace SolteTo.Gui.Controls
 			// to send every value together.
 			blockUpdates = true;
 
-			var deviceConfig = (Document as SolteToCfgDoc);
+			var deviceConfig = (Document as IDspConfigDocument);
 
 			var pObj = deviceConfig.LivePreset.GetPresetObject(_pObjIdDrc) as PresetObjDspDynamics;
 
@@ -260,7 +260,7 @@ namespace SolteTo.Gui.Controls
 
 			blockUpdates = true;
 
-			var deviceConfig = (Document as SolteToCfgDoc);
+			var deviceConfig = (Document as IDspConfigDocument);
 
 			var pObj = deviceConfig.LivePreset.GetPresetObject(_pObjIdDrc) as PresetObjDspDynamics;
 

@@ -126,7 +126,7 @@ namespace SolteTo.Gui.Controls
         {
             base.OnUpdate();
 
-            SolteToCfgDoc doc = Document as SolteToCfgDoc;
+            IDspConfigDocument doc = Document as IDspConfigDocument;
             // A name object number of 0 means there is no name object, so the window title is left
             // unchanged.
             if (_gObjIdName != 0)
@@ -208,7 +208,7 @@ namespace SolteTo.Gui.Controls
             // back.
             btnBypass.ButtonLedState = !btnBypass.ButtonLedState;
 
-            SolteToCfgDoc doc = Document as SolteToCfgDoc;
+            IDspConfigDocument doc = Document as IDspConfigDocument;
             PresetObjDspDynamics pObj = doc.LivePreset.GetPresetObject(_pObjIdDrc) as PresetObjDspDynamics;
 
             pObj.DynamicsEnabled = !btnBypass.ButtonLedState;
@@ -228,7 +228,7 @@ namespace SolteTo.Gui.Controls
             // Keeps each slider's ValueChanged from sending its own packet while the graph values
             // are copied in; one packet follows below.
             blockUpdates = true;
-            SolteToCfgDoc doc = Document as SolteToCfgDoc;
+            IDspConfigDocument doc = Document as IDspConfigDocument;
             PresetObjDspDynamics pObj = doc.LivePreset.GetPresetObject(_pObjIdDrc) as PresetObjDspDynamics;
 
             if (ratioChangeOnly)
@@ -255,7 +255,7 @@ namespace SolteTo.Gui.Controls
 
             blockUpdates = true;
 
-            SolteToCfgDoc doc = Document as SolteToCfgDoc;
+            IDspConfigDocument doc = Document as IDspConfigDocument;
             PresetObjDspDynamics pObj = doc.LivePreset.GetPresetObject(_pObjIdDrc) as PresetObjDspDynamics;
 
             // Every field is copied from the panel each time, so one packet always carries the

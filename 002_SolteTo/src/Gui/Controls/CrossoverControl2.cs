@@ -104,9 +104,9 @@ namespace SolteTo.Gui.Controls
         {
             base.OnInitialUpdate();
 
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
 
-            doc = this.Document as SolteToCfgDoc;
+            doc = this.Document as IDspConfigDocument;
 
             _selectedFilter = 1;
             
@@ -127,9 +127,9 @@ namespace SolteTo.Gui.Controls
         {
             base.OnUpdate();
 
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
 
-            doc = this.Document as SolteToCfgDoc;
+            doc = this.Document as IDspConfigDocument;
 
             // Forced updates replace every row, even one being edited, with the live preset
             // values.
@@ -249,10 +249,10 @@ namespace SolteTo.Gui.Controls
             // toggle button
             btnBypassAll.ButtonLedState = !btnBypassAll.ButtonLedState;
             // update filter(s) bypass state
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
             PresetObjDspBoolean pObj;
 
-            doc = this.Document as SolteToCfgDoc;
+            doc = this.Document as IDspConfigDocument;
             pObj = (PresetObjDspBoolean)doc.LivePreset.GetPresetObject(_pObjIdMasterBypass);
             // The bypass flag takes the LED state that was just toggled above.
             pObj.Flag = this.btnBypassAll.ButtonLedState;
@@ -284,10 +284,10 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableBypassChanged(int filterIndex, bool newValue)
         {
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
 
-            doc = (this.Document as SolteToCfgDoc);
+            doc = (this.Document as IDspConfigDocument);
             pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             pObj.Bypass = newValue;
             this.OnFilterChanged(null, new EventArgs());
@@ -296,10 +296,10 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableFrequencyChanged(int filterIndex, double newValue)
         {
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
             
-            doc = (this.Document as SolteToCfgDoc);
+            doc = (this.Document as IDspConfigDocument);
             pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             pObj.Frequency = newValue;
             this.OnFilterChanged(null, new EventArgs());   
@@ -311,10 +311,10 @@ namespace SolteTo.Gui.Controls
             if (filterIndex + 1 != _selectedFilter)
                 return;
 
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
 
-            doc = (this.Document as SolteToCfgDoc);
+            doc = (this.Document as IDspConfigDocument);
             pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             pObj.AdvCrossoverType = newValue;
             this.OnFilterChanged(null, new EventArgs());
@@ -330,10 +330,10 @@ namespace SolteTo.Gui.Controls
                 this.filterTable.SelectFilter(filterIndex);
             }
 
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
 
-            doc = (this.Document as SolteToCfgDoc);
+            doc = (this.Document as IDspConfigDocument);
             pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             pObj.Frequency = freq;
             this.OnFilterChanged(null, new EventArgs());
@@ -359,11 +359,11 @@ namespace SolteTo.Gui.Controls
                 return;
             }
             blockEvents = true;
-            SolteToCfgDoc doc;
+            IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
 
             // beware - selectedFilter is 1 based, filterIndex param is 0 based
-            doc = (this.Document as SolteToCfgDoc);
+            doc = (this.Document as IDspConfigDocument);
             pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 
             // The table and graph are redrawn from the stored object before observers are told and

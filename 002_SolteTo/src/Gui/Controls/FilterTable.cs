@@ -381,7 +381,7 @@ namespace SolteTo.Gui.Controls
                 return;
             }
 
-            if (this.FilterTableSelectionChanged != null)
+            if (this.FilterTableSelectionChanged != null && this.filterGrid.SelectedRows.Count > 0)
             {
                 this.FilterTableSelectionChanged(this, e);
             }

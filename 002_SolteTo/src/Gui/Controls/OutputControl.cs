@@ -98,7 +98,7 @@ namespace SolteTo.Gui.Controls
         {
             base.OnUpdate();
 
-            var cfgDoc = (SolteToCfgDoc)Document;
+            var cfgDoc = (IDspConfigDocument)Document;
             GlobalObjNameString gObjName = (GlobalObjNameString)cfgDoc.GlobalObjects.GetGlobalObject(_gObjIdName);
 
             // Updates are forced on load or switch, so the trim slider is refreshed even while its
@@ -194,7 +194,7 @@ namespace SolteTo.Gui.Controls
             if (sender == btnInvert)
                 btnInvert.ButtonLedState = !btnInvert.ButtonLedState;
 
-            SolteToCfgDoc dspConfig = (SolteToCfgDoc)Document;
+            IDspConfigDocument dspConfig = (IDspConfigDocument)Document;
             PresetObjDspInvert pObj = (PresetObjDspInvert)dspConfig.LivePreset.GetPresetObject(_pObjIdInvert);
             pObj.Invert = btnInvert.ButtonLedState;
             dspConfig.IsModified = true;
@@ -231,7 +231,7 @@ namespace SolteTo.Gui.Controls
             if (sender == btnMute)
                 btnMute.ButtonLedState = !btnMute.ButtonLedState;
 
-            SolteToCfgDoc dspConfig = (SolteToCfgDoc)Document;
+            IDspConfigDocument dspConfig = (IDspConfigDocument)Document;
             PresetObjDspVolume pObj = (PresetObjDspVolume)dspConfig.LivePreset.GetPresetObject(_pObjIdTrim);
             pObj.Muted = btnMute.ButtonLedState;
             pObj.Volume = sliderTrim.Value;

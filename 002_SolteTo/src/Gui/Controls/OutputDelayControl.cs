@@ -94,7 +94,7 @@ namespace SolteTo.Gui.Controls
         {
             base.OnInitialUpdate();
 
-            SolteToCfgDoc dspConfig = (SolteToCfgDoc)Document;
+            IDspConfigDocument dspConfig = (IDspConfigDocument)Document;
 
             // Handlers are attached after InitializeComponent, so the designer's initial values
             // are not written to the preset.
@@ -125,7 +125,7 @@ namespace SolteTo.Gui.Controls
             base.OnUpdate();
 
             //update our gui
-            var cfgDoc = (SolteToCfgDoc)Document;
+            var cfgDoc = (IDspConfigDocument)Document;
             GlobalObjNameString gObj = (GlobalObjNameString)cfgDoc.GlobalObjects.GetGlobalObject(_gObjIdName);
 
             ApplyUpdate(true, gObj);
@@ -216,7 +216,7 @@ namespace SolteTo.Gui.Controls
                 btnBypass.ButtonLedState = !btnBypass.ButtonLedState;
 
             //update the config object
-            SolteToCfgDoc dspConfig = (SolteToCfgDoc)Document;
+            IDspConfigDocument dspConfig = (IDspConfigDocument)Document;
             PresetObjDspDelay pObj = (PresetObjDspDelay)dspConfig.LivePreset.GetPresetObject(_pObjIdDelay);
             // The stored delay is always read from the slider, which the metric and imperial
             // handlers set first. The slider is therefore the single source of the stored value.

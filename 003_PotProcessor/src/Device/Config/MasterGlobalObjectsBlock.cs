@@ -10,7 +10,7 @@ namespace PotProcessor.Device.Config
 	/// <summary>
 	/// Master Global Objects storage for P* and X* series.
 	/// </summary>
-	public class MasterGlobalObjectsBlock
+	public class MasterGlobalObjectsBlock : SolteTo.Device.Config.IGlobalObjectsBlock
 	{
 		/// <summary>
 		/// Nvsave global objects page size 

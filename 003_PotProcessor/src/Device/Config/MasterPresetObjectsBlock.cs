@@ -15,7 +15,7 @@ namespace PotProcessor.Device.Config
     /// CREATES A MASTER CLASS WHICH HOLDS AN INSTANCE OF ALL THE PRESET OBJECTS USED IN THE DEVICE
     /// THIS CLASS IS THEN BETTER ABLE TO RUN PROCESSING ON ALL THE PRESET OBJECTS
     /// </summary>
-    public partial class MasterPresetObjectsBlock
+    public partial class MasterPresetObjectsBlock : SolteTo.Device.Config.IPresetObjectsBlock
     {
         #region CONSTANT DECLARATIONS
 

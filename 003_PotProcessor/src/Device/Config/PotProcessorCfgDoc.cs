@@ -20,7 +20,7 @@ namespace PotProcessor.Device.Config
     /// Main file data class.
     /// </summary>
     [XmlInclude(typeof(PotProcessorCfgDoc))]
-    public class PotProcessorCfgDoc : BaseConfigDocument
+    public class PotProcessorCfgDoc : BaseConfigDocument, SolteTo.Device.Config.IDspConfigDocument
     {
         #region Definitions
 
@@ -234,6 +234,9 @@ namespace PotProcessor.Device.Config
             set { _cachedConnectionStr = value; }
         }
 
+
+        SolteTo.Device.Config.IGlobalObjectsBlock SolteTo.Device.Config.IDspConfigDocument.GlobalObjects { get { return GlobalObjects; } }
+        SolteTo.Device.Config.IPresetObjectsBlock SolteTo.Device.Config.IDspConfigDocument.LivePreset { get { return LivePreset; } }
 
         /// Returns Master preset objects.
         public MasterPresetObjectsBlock GetStoredPreset (int presetNum)
