@@ -1,11 +1,13 @@
 using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
 
 namespace SolteTo.Device.Config
 {
     /// <summary>
-    /// What the DSP pages both programs share (crossover, delay, DRC, output) and the hardware
-    /// password change read from the open document, the amplifier's or the processor's.
+    /// What the DSP pages both programs share (crossover, delay, DRC, output), the preset store
+    /// progress and the hardware password change read from the open document, the amplifier's
+    /// or the processor's.
     /// </summary>
     public interface IDspConfigDocument
     {
@@ -13,6 +15,7 @@ namespace SolteTo.Device.Config
         IPresetObjectsBlock LivePreset { get; }
         bool IsModified { get; set; }
         string CachedConnectionStr { get; set; }
+        IPresetObjectsBlock GetStoredPreset(int presetNum);
     }
 
     /// <summary>
@@ -29,5 +32,6 @@ namespace SolteTo.Device.Config
     public interface IPresetObjectsBlock
     {
         BasePresetObject GetPresetObject(ushort id);
+        BaseNetPacket[] GetBulkEncoding(bool isWrite, bool atRealImageLoc);
     }
 }

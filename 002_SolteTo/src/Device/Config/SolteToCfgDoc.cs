@@ -168,6 +168,7 @@ namespace SolteTo.Device.Config
 
         IGlobalObjectsBlock IDspConfigDocument.GlobalObjects { get { return GlobalObjects; } }
         IPresetObjectsBlock IDspConfigDocument.LivePreset { get { return LivePreset; } }
+        IPresetObjectsBlock IDspConfigDocument.GetStoredPreset(int presetNum) { return GetStoredPreset(presetNum); }
 
         public MasterPresetObjectsBlock GetStoredPreset(int presetNum)
         {

@@ -145,7 +145,7 @@ namespace SolteTo.Gui.Controls {
 				_statusMessage = Strings.IdDeviceDidNotBecomeReady;
 				return;
 			}
-			SolteToCfgDoc doc = (SolteToCfgDoc)Document;
+			IDspConfigDocument doc = (IDspConfigDocument)Document;
 			// Dress packet
 			_commandSet = new List<BaseNetPacket>();
 			// Block old preset switching

@@ -237,6 +237,7 @@ namespace PotProcessor.Device.Config
 
         SolteTo.Device.Config.IGlobalObjectsBlock SolteTo.Device.Config.IDspConfigDocument.GlobalObjects { get { return GlobalObjects; } }
         SolteTo.Device.Config.IPresetObjectsBlock SolteTo.Device.Config.IDspConfigDocument.LivePreset { get { return LivePreset; } }
+        SolteTo.Device.Config.IPresetObjectsBlock SolteTo.Device.Config.IDspConfigDocument.GetStoredPreset(int presetNum) { return GetStoredPreset(presetNum); }
 
         /// Returns Master preset objects.
         public MasterPresetObjectsBlock GetStoredPreset (int presetNum)

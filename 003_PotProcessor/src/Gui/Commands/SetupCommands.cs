@@ -11,6 +11,9 @@ using SolteTo.Framework.Controls;
 using SolteTo.AppTasks;
 using DSPControl = PotProcessor.Gui.Controls.DSPControl;
 using NamesControl = PotProcessor.Gui.Controls.NamesControl;
+using PresetsControl = PotProcessor.Gui.Controls.PresetsControl;
+using SpeakerTuningExportControl = PotProcessor.Gui.Controls.SpeakerTuningExportControl;
+using SpeakerTuningImportControl = PotProcessor.Gui.Controls.SpeakerTuningImportControl;
 
 
 namespace PotProcessor.Gui.Commands
@@ -459,6 +462,60 @@ namespace PotProcessor.Gui.Commands
                     dlg.ShowDialog();
                 }
             }
+
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Command class that imports speaker tunings (.axfm) into zone outputs
+    /// </summary>
+    internal class AdminImportSpeakerTuningsFile : BaseAction
+    {
+        /// <summary>
+        /// Enable/disable command
+        /// </summary>
+        public override bool Enabled
+        {
+            get { return enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated; }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Executes the command.
+        /// </summary>
+        /// <returns>true of the operation was successful, false otherwise</returns>
+        public override bool Execute()
+        {
+            BaseConfigDialog dlg = new BaseConfigDialog(new SpeakerTuningImportControl(), null, Strings.IdImportOutputChannelDSP, false, BaseContentDialog.OnCloseAction.DontCallOnSave, true);
+            dlg.ShowDialog();
+
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Command class that exports the speaker tunings of one zone output (.axfm)
+    /// </summary>
+    internal class AdminGenerateSpeakerTuningsFile : BaseAction
+    {
+        /// <summary>
+        /// Enable/disable command
+        /// </summary>
+        public override bool Enabled
+        {
+            get { return enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated; }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Executes the command.
+        /// </summary>
+        /// <returns>true of the operation was successful, false otherwise</returns>
+        public override bool Execute()
+        {
+            BaseConfigDialog dlg = new BaseConfigDialog(new SpeakerTuningExportControl(), null, Strings.IdExportOutputChannelDSP, false, BaseContentDialog.OnCloseAction.DontCallOnSave, true);
+            dlg.ShowDialog();
 
             return true;
         }

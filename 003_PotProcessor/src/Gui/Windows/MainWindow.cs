@@ -17,6 +17,8 @@ using SolteTo.Gui.Controls;
 using SolteTo.Gui.Observer;
 using SolteTo.Gui.Windows;
 using MainControl = PotProcessor.Gui.Controls.MainControl;
+using AdminGenerateSpeakerTuningsFile = PotProcessor.Gui.Commands.AdminGenerateSpeakerTuningsFile;
+using AdminImportSpeakerTuningsFile = PotProcessor.Gui.Commands.AdminImportSpeakerTuningsFile;
 using AuthoriseHardwareAccess = PotProcessor.Gui.Commands.AuthoriseHardwareAccess;
 using AutoConnect = PotProcessor.Gui.Commands.AutoConnect;
 using HelpAboutCommand = PotProcessor.Gui.Commands.HelpAboutCommand;
