@@ -1,0 +1,418 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AlriVex.Controls;
+using SolteTo.AppTasks;
+using SolteTo.Device.Config;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.Net;
+using SolteTo.Device.PresetObj;
+using SolteTo.Device.Tools;
+using SolteTo.Framework;
+using SolteTo.Framework.Config;
+using SolteTo.Gui.Commands;
+using SolteTo.Gui.Controls;
+using SolteTo.Gui.Observer;
+using SolteTo.Gui.Windows;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Drives the program's own controls: private handlers and fields by name, modal forms answered by a timer.</summary>
+    internal static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        /// <summary>The tasks MainWindow registers that the screens and the observer look up (the scheduler finds the comms task when built).</summary>
+        public static void RegisterTasks()
+        {
+            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
+            if (scm.GetTask<AppTaskComms>() == null)
+                scm.AddTask(new AppTaskComms());
+            if (scm.GetTask<AppTaskCommsStatus>() == null)
+                scm.AddTask(new AppTaskCommsStatus());
+            if (scm.GetTask<AppTaskNvScheduler>() == null)
+                scm.AddTask(new AppTaskNvScheduler());
+        }
+
+        public static SolteToCfgDoc NewDocument()
+        {
+            RegisterTasks();
+            var doc = new SolteToCfgDoc();
+            Assert.True(doc.OnNewDocument());
+            return doc;
+        }
+
+        /// <summary>Answers the next modal form of type TForm (as a user would) while <paramref name="open"/> shows it.</summary>
+        public static void Answer<TForm>(Action open, Action<TForm> answer) where TForm : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault();
+                if (form == null || !form.Visible)
+                    return;
+                timer.Stop();
+                answer(form);
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+    }
+
+    /// <summary>Edits made on SolteTo's screens, with the device stand-in as the unit.</summary>
+    [Collection("Device stand-in")]
+    public class SolteToOnlineEditTests : IDisposable
+    {
+        private readonly Process _standIn;
+        private readonly AppTaskComms _comms;
+        private readonly AppTaskNvScheduler _nv;
+
+        public SolteToOnlineEditTests()
+        {
+            int port = FreePortPair();
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(SolteToOnlineEditTests).Assembly.Location),
+                                      "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
+            var listening = new ManualResetEvent(false);
+            _standIn = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product amplifier --listen 127.0.0.1:{1}", exe, port))
+                                                 { UseShellExecute = false, RedirectStandardOutput = true } };
+            _standIn.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
+            _standIn.Start();
+            _standIn.BeginOutputReadLine();
+            Assert.True(listening.WaitOne(20000), "the stand-in did not start");
+
+            // Driven by hand here.
+            Ui.RegisterTasks();
+            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
+            _comms = scm.GetTask<AppTaskComms>();
+            _nv = scm.GetTask<AppTaskNvScheduler>();
+            Assert.True(_comms.InitialiseDevice("127.0.0.1", "127.0.0.1", port));
+            Assert.IsType<NetPacketWhat>(Exchange(new NetPacketPing(), CommsAction.ACTION_ONLINE));
+            Assert.Equal(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+        }
+
+        public void Dispose()
+        {
+            _nv.Clear();
+            _comms.CloseDevice();
+            DevCommsStatusData.DeviceInfoSet.DeviceStatus = DeviceStatus.Offline;
+            if (!_standIn.HasExited)
+                _standIn.Kill();
+            _standIn.Dispose();
+        }
+
+        /// <summary>
+        /// Main screen: a volume typed for output 1 and its mute button reach the document and, through
+        /// AppTaskNvScheduler's POBJ write and commit, the unit; leaving soft standby writes GOBJ 1.
+        /// </summary>
+        [Fact]
+        public void MainScreenVolumeMuteAndSoftStandbyReachDocumentAndUnit()
+        {
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var main = new MainControl { Document = doc };
+            main.OnInitialUpdate();
+
+            Ui.Field<VolumeTextEdit>(main, "tbCh1").Volume = -12.0;
+            Ui.Call(main, "OnCh1Changed", Ui.Field<ButtonControl>(main, "btnMuteCh1"), EventArgs.Empty);
+            var lut = (PresetObjDspVolumeLut)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_DSP_CB_EXTENDED_AMP_CH1_OUT_LEVEL_LUT);
+            Assert.Equal(177, lut.VolumeIndex);
+            Assert.True(lut.Muted);
+
+            // The unit is put in standby; the lit button then takes it out.
+            doc.GlobalObjects.GObjForceStandby.Flag = true;
+            Assert.IsType<NetPacketAckn>(Exchange(doc.GlobalObjects.GObjForceStandby.GetGlobalObjectWritePacket(true), CommsAction.ACTION_ONLINE_OBJ_WRITE));
+            ButtonControl standby = Ui.Field<ButtonControl>(main, "btnSoftStandby");
+            standby.ButtonLedState = true;
+            Ui.Call(main, "OnSoftStandbyChanged", standby, EventArgs.Empty);
+            Assert.False(doc.GlobalObjects.GObjForceStandby.Flag);
+
+            // The scheduler writes at once and commits once the edits rest for a second.
+            DateTime until = DateTime.Now.AddSeconds(2.5);
+            while (DateTime.Now < until)
+            {
+                _nv.OnServiceDoWork();
+                _comms.OnServiceDoWork();
+                Application.DoEvents();    // the observer's edit protection counts down on UI timers
+                Thread.Sleep(20);
+            }
+
+            // Read back as the program retrieves the unit: its SYNC buckets decoded into another document.
+            SolteToCfgDoc unit = Ui.NewDocument();
+            foreach (var id in new[] { NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_1 })
+                SyncDecoder.DecodeIncomingSync(Assert.IsType<NetPacketSync>(Exchange(new NetPacketSync { SyncId = id }, CommsAction.ACTION_ONLINE_SYNC)), unit);
+            var unitLut = (PresetObjDspVolumeLut)unit.LivePreset.GetPresetObject(lut.PresetObjectNumber);
+            Assert.Equal(177, unitLut.VolumeIndex);
+            Assert.True(unitLut.Muted);
+            Assert.False(unit.GlobalObjects.GObjForceStandby.Flag);
+            main.OnClose(null);
+        }
+
+        private BaseNetPacket Exchange(BaseNetPacket packet, CommsAction verb)
+        {
+            BaseNetPacket reply = null;
+            var data = new DevCommsData { Packet = packet, Verb = verb };
+            data.CompletionRoutine += (p, ok) => reply = p;
+            Assert.True(_comms.Notify(data));
+            DateTime giveUp = DateTime.Now.AddSeconds(10);
+            while (reply == null && DateTime.Now < giveUp)
+            {
+                _comms.OnServiceDoWork();
+                Thread.Sleep(10);
+            }
+            Assert.True(reply != null, packet.GetType().Name + " unanswered, " + DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+            return reply;
+        }
+
+        private static int FreePortPair()
+        {
+            while (true)
+            {
+                using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                {
+                    int port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+                    try
+                    {
+                        using (new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1)))
+                            return port;
+                    }
+                    catch (SocketException)
+                    {
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>The Config menu's jobs on the document (offline).</summary>
+    [Collection("Device stand-in")]
+    public class SolteToOfflineEditTests
+    {
+        /// <summary>
+        /// DSP setup: output 1's delay block dropped on output 2 copies the delay there; output 1's
+        /// page (OutputControl, as ViewDspDialog shows it) inverts the channel in the document.
+        /// </summary>
+        [Fact]
+        public void DspSetupCopiesABlockByDragAndDropAndAPageEditsTheDocument()
+        {
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var dsp = new DSPControl { Document = doc };
+            dsp.OnInitialUpdate();
+
+            var delay1 = (PresetObjDspDelay)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_DELAY);
+            var delay2 = (PresetObjDspDelay)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH2_DSP_DELAY);
+            delay1.Delay = 12.5;
+            delay1.Bypass = false;
+
+            // The payload StartDragDrop builds for output 1's delay button, dropped on output 2's.
+            Control from = Ui.Field<Control>(dsp, "btnDelay1"), to = Ui.Field<Control>(dsp, "btnDelay2");
+            Type payloadType = typeof(DSPControl).GetNestedType("ActiveDragDropData", BindingFlags.NonPublic);
+            object payload = Activator.CreateInstance(payloadType);
+            object helper = ((System.Collections.IEnumerable)Ui.Field<object>(dsp, "_ddHelperList")).Cast<object>()
+                            .First(h => Ui.Field<Control>(h, "Button") == from);
+            payloadType.GetField("Data").SetValue(payload, Ui.Call(helper, "GetPresetObjects", doc));
+            payloadType.GetField("DataContentId").SetValue(payload, Ui.Field<object>(helper, "Content"));
+            payloadType.GetField("Sender").SetValue(payload, from);
+            var drop = new DragEventArgs(new DataObject(payload), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            Ui.Call(dsp, "OnDspButtonEndDragDrop", to, drop);
+            Assert.Equal(12.5, delay2.Delay);
+            Assert.False(delay2.Bypass);
+            Assert.True(doc.IsModified);
+            dsp.OnClose(null);
+
+            var page = new OutputControl((ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1,
+                                         (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_INVERT,
+                                         (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_VOLUME) { Document = doc };
+            page.OnInitialUpdate();
+            Ui.Call(page, "OnInvertChanged", Ui.Field<ButtonControl>(page, "btnInvert"), EventArgs.Empty);
+            Assert.True(((PresetObjDspInvert)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_INVERT)).Invert);
+            page.OnClose(null);
+        }
+
+        /// <summary>Channel names: an edited cell renames the channel; a name over 31 encoded bytes is cut to fit.</summary>
+        [Fact]
+        public void ChannelNamesRenameAndCutANameTooLongForItsEncoding()
+        {
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var names = new NamesControl { Document = doc };
+            var form = new Form();
+            form.Controls.Add(names);
+            form.Show();
+            names.OnInitialUpdate();
+            names.OnUpdate();
+
+            NamesTable outputs = Ui.Field<NamesTable>(names, "outputTable");
+            DataGridView grid = Ui.Field<DataGridView>(outputs, "filterGrid");
+            grid.Rows[2].Cells[1].Value = "Sub left";
+            Ui.Call(outputs, "OnCellEndEdit", grid, new DataGridViewCellEventArgs(1, 2));
+            Assert.Equal("Sub left", doc.GlobalObjects.GObjNameOutput3.NameString);
+
+            grid.Rows[3].Cells[1].Value = new string('x', 30) + "\u00e9\u00e9";
+            Ui.Call(outputs, "OnCellEndEdit", grid, new DataGridViewCellEventArgs(1, 3));
+            Assert.Equal(new string('x', 30), doc.GlobalObjects.GObjNameOutput4.NameString);
+            names.OnClose(null);
+            form.Dispose();
+        }
+
+        /// <summary>Standby settings: the buttons and period slider set GOBJ 14 in the document.</summary>
+        [Fact]
+        public void StandbySettingsSetTheStandbySetupObject()
+        {
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var standby = new AmpStandbyControl { Document = doc };
+            standby.OnInitialUpdate();
+            standby.OnUpdate();
+            bool wasEnabled = doc.GlobalObjects.GObjStandbySetup.Enabled;
+
+            Ui.Field<SliderEditControl>(standby, "sliderPeriod").Value = 30;
+            Ui.Call(standby, "OnStandbySettingsChanged", Ui.Field<ButtonControl>(standby, "btnEnabled"), EventArgs.Empty);
+            Ui.Call(standby, "OnStandbySettingsChanged", Ui.Field<ButtonControl>(standby, "btnPolNc"), EventArgs.Empty);
+            Ui.Call(standby, "OnStandbySettingsChanged", Ui.Field<ButtonControl>(standby, "btnModeSensor"), EventArgs.Empty);
+
+            GlobalObjStandbySetup setup = doc.GlobalObjects.GObjStandbySetup;
+            Assert.NotEqual(wasEnabled, setup.Enabled);
+            Assert.True(setup.IsNcPolarity);
+            Assert.False(setup.IsInstantMode);
+            Assert.Equal(30u, setup.Timeout);
+            standby.OnClose(null);
+        }
+
+        /// <summary>
+        /// Presets offline: Store names the slot, copies the live preset into it and flags it in use;
+        /// Recall brings it back into the live preset; Clear drops the flag and the name.
+        /// </summary>
+        [Fact]
+        public void PresetsStoreRecallRenameAndClearOnTheDocument()
+        {
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var presets = new PresetsControl { Document = doc };
+            var form = new Form();
+            form.Controls.Add(presets);
+            form.Show();
+            presets.OnInitialUpdate();
+            presets.OnUpdate();
+            var delay = (PresetObjDspDelay)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_DELAY);
+            delay.Delay = 40.0;
+
+            Ui.Answer<TextFieldForm>(() => Ui.Call(presets, "OnStoreClick", Ui.Field<Control>(presets, "btnStore2"), EventArgs.Empty),
+                                     f => { f.EditBoxText = "Evening"; f.DialogResult = DialogResult.OK; });
+            Assert.True(doc.GlobalObjects.GObjPresetInUse2.Flag);
+            Assert.Equal("Evening", doc.GlobalObjects.GObjNamePreset2.NameString);
+            Assert.Equal(40.0, ((PresetObjDspDelay)doc.GetStoredPreset(2).GetPresetObject(delay.PresetObjectNumber)).Delay);
+
+            delay.Delay = 0.0;
+            Ui.Call(presets, "OnRecallClick", Ui.Field<Control>(presets, "btnRecall2"), EventArgs.Empty);
+            Assert.Equal(40.0, ((PresetObjDspDelay)doc.LivePreset.GetPresetObject(delay.PresetObjectNumber)).Delay);
+
+            Ui.Answer<TextFieldForm>(() => Ui.Call(presets, "OnNameClick", Ui.Field<Control>(presets, "labelPresetName2"), null),
+                                     f => { f.EditBoxText = "Late"; f.DialogResult = DialogResult.OK; });
+            Assert.Equal("Late", doc.GlobalObjects.GObjNamePreset2.NameString);
+
+            Ui.Call(presets, "OnClearClick", Ui.Field<Control>(presets, "btnClear2"), EventArgs.Empty);
+            Assert.False(doc.GlobalObjects.GObjPresetInUse2.Flag);
+            Assert.Equal("Preset 2", doc.GlobalObjects.GObjNamePreset2.NameString);
+            presets.OnClose(null);
+            form.Dispose();
+        }
+
+        /// <summary>File description: Config > File Annotation edits the open document's description.</summary>
+        [Fact]
+        public void FileDescriptionEditsTheDocumentsAnnotation()
+        {
+            FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
+            object previous = manager.GetValue(null);
+            var controller = new SingleDocumentController(null, typeof(SolteToCfgDoc), ".pota", "SolteTo");
+            SolteToCfgDoc doc = Ui.NewDocument();
+            controller.AddConfigDocument(doc);
+            manager.SetValue(null, controller);
+            try
+            {
+                Ui.Answer<MultiLineTextFieldForm>(() => new ViewFileDescription().Execute(),
+                                                  f => { f.EditBoxText = "Hall B, rack 2"; f.DialogResult = DialogResult.OK; });
+                Assert.Equal("Hall B, rack 2", doc.UserFileDescription);
+                Assert.True(doc.IsModified);
+            }
+            finally
+            {
+                manager.SetValue(null, previous);
+            }
+        }
+    }
+
+    /// <summary>The conversions the DSP pages and the main screen rest on.</summary>
+    public class SolteToDspRuleTests
+    {
+        [Fact]
+        public void FixedPointConversionsScaleBy2Pow23()
+        {
+            Assert.Equal(8388608u, FixedPointConversion.DecibelsToFixed(0.0));
+            Assert.Equal(4194304u, FixedPointConversion.FracToFixed(0.5));
+            Assert.Equal(0xFFC00000u, FixedPointConversion.FilterCoeffToFixed(-0.5));
+            Assert.Equal(174763u, FixedPointConversion.FrequencyToFixed(1000.0, false));
+            Assert.Equal(1000.0, FixedPointConversion.FixedToFrequency(FixedPointConversion.FrequencyToFixed(1000.0, true), true), 1);
+            Assert.Equal(524287u, FixedPointConversion.DecibelsToFixedMon(0.0));
+        }
+
+        [Fact]
+        public void VolumeLookUpTableStepsHalfDecibelsBetweenMinusInfinityAnd24()
+        {
+            Assert.Equal(0, PresetObjDspVolumeLut.ConvertDoubleToLutIndex(-120.0));
+            Assert.Equal(1, PresetObjDspVolumeLut.ConvertDoubleToLutIndex(-100.0));
+            Assert.Equal(189, PresetObjDspVolumeLut.ConvertDoubleToLutIndex(-6.0));
+            Assert.Equal(-6.0, PresetObjDspVolumeLut.ConvertLutIndexToDouble(189));
+            Assert.Equal(24.0, PresetObjDspVolumeLut.ConvertLutIndexToDouble(255));
+            Assert.True(double.IsNegativeInfinity(PresetObjDspVolumeLut.ConvertLutIndexToDouble(0)) || PresetObjDspVolumeLut.ConvertLutIndexToDouble(0) < -100.0);
+        }
+
+        /// <summary>
+        /// A bell filter's write data: frequency x10 under the type byte, gain +15 dB and Q x100 in 12 bits each,
+        /// then its coefficients in fixed point with the feedback pair negated (at 0 dB: b0 = 1, b1 = a1, b2 = a2).
+        /// A 2nd-order Butterworth low-pass crossover is -3 dB at its frequency and falls 12 dB per octave.
+        /// </summary>
+        [Fact]
+        public void FilterAndCrossoverCoefficientConversions()
+        {
+            var bell = new PresetObjDspFilter(0, (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_FILTER1,
+                                              PresetObjDspFilter.GeneralFilterType.Bell, 1000.0, 0.0, 1.0, false);
+            byte[] raw = bell.GetPresetObjectWriteRawData().ToArray();
+            Assert.Equal(NetDataStream.ConvertUInt32ToBytes(10000u), raw.Take(4));
+            Assert.Equal(new byte[] { 0x5D, 0xC0, 0x64 }, raw.Skip(4).Take(3));
+            Func<int, uint> word = i => BitConverter.ToUInt32(raw.Skip(7 + 4 * i).Take(4).Reverse().ToArray(), 0);
+            Assert.Equal(NetDataStream.ConvertUInt32ToBytes(8388608u), raw.Skip(7).Take(4));
+            Assert.Equal(0u, unchecked(word(1) + word(3)));
+            Assert.Equal(0u, unchecked(word(2) + word(4)));
+
+            var xover = new PresetObjDspCrossover(0, (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER1,
+                                                  PresetObjDspCrossover.CrossoverFilterType.Butterworth2,
+                                                  PresetObjDspCrossover.CrossoverFilterPassType.LowPass, 1000.0, false);
+            double[] x = { 100.0, 1000.0, 2000.0, 4000.0 }, y = new double[4];
+            CrossoverTool.FilterMagResp(x, y, CrossoverTool.Compute(xover, 48000.0, false), 48000.0, false);
+            Assert.InRange(y[0], -0.1, 0.0);
+            Assert.InRange(y[1], -3.2, -2.8);
+            Assert.InRange(y[3] - y[2], -13.0, -11.0);
+        }
+    }
+}
