@@ -5,6 +5,7 @@ using SolteTo.Device;
 using SolteTo.Device.Config;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.PresetObj;
+using SolteTo.Gui;
 
 /// <summary>
 /// Keeps recently user-changed config objects from being overwritten by sync updates.
@@ -42,10 +43,10 @@ static partial class ChangeSuppressor
 
 		lockoutList = new List<SuppressionEntry>();
 
-        // The static constructor needs the device status task (AppTaskCommsStatus, the one the
-        // main window registers) to be available when this class is first used.
-        SolteTo.AppTasks.AppTaskCommsStatus statusTask = SolteTo.Framework.ApplicationManager.ServiceControlManager.GetTask<SolteTo.AppTasks.AppTaskCommsStatus>();
-        statusTask.DeviceStatusChanged += new SolteTo.AppTasks.CommsStatusChangedHandler(OnDeviceStatusChanged);
+        // The static constructor needs DeviceStatusTask to be available when this class is first
+        // used.
+        DeviceStatusTask statusTask = SolteTo.Framework.ApplicationManager.ServiceControlManager.GetTask<DeviceStatusTask>();
+        statusTask.AddStatusListener(new DeviceStatusHandler(OnDeviceStatusChanged));
 	}
 
 	/// <summary>

@@ -67,7 +67,7 @@ namespace SolteTo.Gui.Observer
                     {
                         // The mark is made before handlers run, so a handler that triggers a sync
                         // check already sees this object as suppressed.
-                        ChangeSuppressor.MarkLocalChange(gObj);
+                        SyncSafety.ProtectObject(gObj);
                         break;
                     }
             }
@@ -95,7 +95,7 @@ namespace SolteTo.Gui.Observer
             {
                 case NotifySource.User:
                     {
-                        ChangeSuppressor.MarkLocalChange(pObj);
+                        SyncSafety.ProtectObject(pObj);
                         break;
                     }
             }
