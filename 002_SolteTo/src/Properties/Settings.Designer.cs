@@ -38,6 +38,38 @@ namespace SolteTo.Properties {
             }
         }
         
+        /// <summary>
+        /// Where discovery and the unit's IP settings are broadcast (the device's own broadcast
+        /// is 255.255.255.255); this machine by default.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string DiscoveryAddress {
+            get {
+                return ((string)(this["DiscoveryAddress"]));
+            }
+            set {
+                this["DiscoveryAddress"] = value;
+            }
+        }
+        
+        /// <summary>
+        /// The address auto-connect tries when the file holds none (the unit's factory address is
+        /// 192.168.1.10); this machine by default.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string DefaultTargetAddress {
+            get {
+                return ((string)(this["DefaultTargetAddress"]));
+            }
+            set {
+                this["DefaultTargetAddress"] = value;
+            }
+        }
+        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
         public global::System.Collections.Specialized.StringCollection RecentConnections {

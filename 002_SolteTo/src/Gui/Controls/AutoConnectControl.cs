@@ -75,7 +75,7 @@ namespace SolteTo.Gui.Controls
             {
                 // An empty address or a zero port replaces both, so a saved address with port 0 is
                 // discarded as well.
-                cfgDoc.ConnectionInfo.LastIpAddress = "192.168.1.10";
+                cfgDoc.ConnectionInfo.LastIpAddress = Properties.Settings.Default.DefaultTargetAddress;
                 cfgDoc.ConnectionInfo.LastPort = 12128;
             }
 

@@ -149,7 +149,7 @@ namespace SolteTo.Gui.Controls
 
             // This is the send destination: broadcast on port 12128. Replies are expected on port
             // 12129.
-            mListenEp = new IPEndPoint(IPAddress.Broadcast, 12128);
+            mListenEp = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DiscoveryAddress), 12128);
             mSendUdp = new UdpClient();
             mSendUdp.ExclusiveAddressUse = false; // only if you want to send/receive on same machine.
             mSendUdp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);

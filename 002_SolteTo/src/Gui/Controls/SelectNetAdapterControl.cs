@@ -232,7 +232,8 @@ namespace SolteTo.Gui.Controls
                 const NetworkInterfaceType ethernet = NetworkInterfaceType.Ethernet;
                 const NetworkInterfaceType wireless = NetworkInterfaceType.Wireless80211;
                 NetworkInterfaceType type = adapter.NetworkInterfaceType;
-                if (type == ethernet || type == wireless)
+                // Loopback too, so a unit (or the stand-in) on this machine can be reached.
+                if (type == ethernet || type == wireless || type == NetworkInterfaceType.Loopback)
                 {
                     if (adapter.OperationalStatus == realised)
                     {
