@@ -232,10 +232,11 @@ namespace SolteTo.Gui.Controls
                 const NetworkInterfaceType ethernet = NetworkInterfaceType.Ethernet;
                 const NetworkInterfaceType wireless = NetworkInterfaceType.Wireless80211;
                 NetworkInterfaceType type = adapter.NetworkInterfaceType;
-                // Loopback too, so a unit (or the stand-in) on this machine can be reached.
+                // Loopback too (its status can read Unknown), so a unit or the stand-in on this
+                // machine can be reached.
                 if (type == ethernet || type == wireless || type == NetworkInterfaceType.Loopback)
                 {
-                    if (adapter.OperationalStatus == realised)
+                    if (adapter.OperationalStatus == realised || type == NetworkInterfaceType.Loopback)
                     {
                         IPInterfaceProperties properties = adapter.GetIPProperties();
                         foreach (UnicastIPAddressInformation addr in
