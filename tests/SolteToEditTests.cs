@@ -17,6 +17,7 @@ using SolteTo.Device.PresetObj;
 using SolteTo.Device.Tools;
 using SolteTo.Framework;
 using SolteTo.Framework.Config;
+using SolteTo.Framework.Services;
 using SolteTo.Gui.Commands;
 using SolteTo.Gui.Controls;
 using SolteTo.Gui.Observer;
@@ -60,6 +61,24 @@ namespace Tests
             return doc;
         }
 
+        /// <summary>Runs <paramref name="job"/> with <paramref name="doc"/> as the open document (the document manager InitInstance sets up).</summary>
+        public static void WithOpenDocument(SolteToCfgDoc doc, Action job)
+        {
+            FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
+            object previous = manager.GetValue(null);
+            var controller = new SingleDocumentController(null, typeof(SolteToCfgDoc), ".pota", "SolteTo");
+            controller.AddConfigDocument(doc);
+            manager.SetValue(null, controller);
+            try
+            {
+                job();
+            }
+            finally
+            {
+                manager.SetValue(null, previous);
+            }
+        }
+
         /// <summary>Answers the next modal form of type TForm (as a user would) while <paramref name="open"/> shows it.</summary>
         public static void Answer<TForm>(Action open, Action<TForm> answer) where TForm : Form
         {
@@ -84,6 +103,18 @@ namespace Tests
         }
     }
 
+    /// <summary>The classes below drive windows: each runs in an xunit process of its own, as SolteToGuiProcesses runs the GUI tests.</summary>
+    public class SolteToEditProcesses
+    {
+        [Theory]
+        [InlineData("Tests.SolteToOnlineEditTests")]
+        [InlineData("Tests.SolteToOfflineEditTests")]
+        public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
+        {
+            new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);
+        }
+    }
+
     /// <summary>Edits made on SolteTo's screens, with the device stand-in as the unit.</summary>
     [Collection("Device stand-in")]
     public class SolteToOnlineEditTests : IDisposable
@@ -91,9 +122,12 @@ namespace Tests
         private readonly Process _standIn;
         private readonly AppTaskComms _comms;
         private readonly AppTaskNvScheduler _nv;
+        private bool _threaded;
 
         public SolteToOnlineEditTests()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             int port = FreePortPair();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(SolteToOnlineEditTests).Assembly.Location),
                                       "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
@@ -117,6 +151,8 @@ namespace Tests
 
         public void Dispose()
         {
+            if (_standIn == null)
+                return;
             _nv.Clear();
             _comms.CloseDevice();
             DevCommsStatusData.DeviceInfoSet.DeviceStatus = DeviceStatus.Offline;
@@ -132,6 +168,8 @@ namespace Tests
         [Fact]
         public void MainScreenVolumeMuteAndSoftStandbyReachDocumentAndUnit()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             SolteToCfgDoc doc = Ui.NewDocument();
             var main = new MainControl { Document = doc };
             main.OnInitialUpdate();
@@ -162,13 +200,58 @@ namespace Tests
 
             // Read back as the program retrieves the unit: its SYNC buckets decoded into another document.
             SolteToCfgDoc unit = Ui.NewDocument();
-            foreach (var id in new[] { NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_1 })
+            foreach (var id in new[] { NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_2, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_1 })
                 SyncDecoder.DecodeIncomingSync(Assert.IsType<NetPacketSync>(Exchange(new NetPacketSync { SyncId = id }, CommsAction.ACTION_ONLINE_SYNC)), unit);
             var unitLut = (PresetObjDspVolumeLut)unit.LivePreset.GetPresetObject(lut.PresetObjectNumber);
             Assert.Equal(177, unitLut.VolumeIndex);
             Assert.True(unitLut.Muted);
             Assert.False(unit.GlobalObjects.GObjForceStandby.Flag);
             main.OnClose(null);
+        }
+
+        /// <summary>
+        /// Presets online: Store asks the name, then PresetsStoreProgressControl seizes the unit and writes the
+        /// in-use flag, the name and the preset's EEPROM image; the unit then reports the slot in use and recalls it.
+        /// </summary>
+        [Fact]
+        public void PresetsStoreOnTheUnitThroughTheStoreProgressAndRecallsIt()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
+            if (scm.GetTask<AppTaskHwSeize>() == null)
+                scm.AddTask(new AppTaskHwSeize());
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var presets = new PresetsControl { Document = doc };
+            var form = new Form();
+            form.Controls.Add(presets);
+            form.Show();
+            presets.OnInitialUpdate();
+            presets.OnUpdate();
+
+            // The store progress waits on the comms task's own thread, as in the program.
+            _comms.HandleControlCode(TaskControlCode.SERVICE_CONTROL_CONTINUE);
+            _threaded = true;
+            try
+            {
+                Ui.WithOpenDocument(doc, () => Ui.Answer<TextFieldForm>(() => Ui.Call(presets, "OnStoreClick", Ui.Field<Control>(presets, "btnStore3"), EventArgs.Empty),
+                                                                        f => { f.EditBoxText = "Matinee"; f.DialogResult = DialogResult.OK; }));
+                Assert.True(doc.GlobalObjects.GObjPresetInUse3.Flag);
+
+                var poll = Assert.IsType<NetPacketPset>(Exchange(new NetPacketPset { IsPresetInUsePollType = true }, CommsAction.ACTION_ONLINE_SYNC));
+                Assert.True(poll.GetReadbackInUseFlag(3));
+                Assert.False(poll.GetReadbackInUseFlag(4));
+                Assert.IsType<NetPacketAckn>(Exchange(new NetPacketPset { TargetNum = 3 }, CommsAction.ACTION_CONFIG_SEND));
+                SolteToCfgDoc unit = Ui.NewDocument();
+                SyncDecoder.DecodeIncomingSync(Assert.IsType<NetPacketSync>(Exchange(new NetPacketSync { SyncId = NetPacketSync.SyncIdType.SYNC_PKT_REMOTE_2 }, CommsAction.ACTION_ONLINE_SYNC)), unit);
+                Assert.Equal("Matinee", unit.GlobalObjects.GObjNamePreset3.NameString);
+            }
+            finally
+            {
+                _comms.HandleControlCode(TaskControlCode.SERVICE_CONTROL_STOP);
+                presets.OnClose(null);
+                form.Dispose();
+            }
         }
 
         private BaseNetPacket Exchange(BaseNetPacket packet, CommsAction verb)
@@ -180,7 +263,8 @@ namespace Tests
             DateTime giveUp = DateTime.Now.AddSeconds(10);
             while (reply == null && DateTime.Now < giveUp)
             {
-                _comms.OnServiceDoWork();
+                if (!_threaded)
+                    _comms.OnServiceDoWork();
                 Thread.Sleep(10);
             }
             Assert.True(reply != null, packet.GetType().Name + " unanswered, " + DevCommsStatusData.DeviceInfoSet.DeviceStatus);
@@ -218,9 +302,13 @@ namespace Tests
         [Fact]
         public void DspSetupCopiesABlockByDragAndDropAndAPageEditsTheDocument()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             SolteToCfgDoc doc = Ui.NewDocument();
             var dsp = new DSPControl { Document = doc };
             dsp.OnInitialUpdate();
+            dsp.OnUpdate();
+            Assert.Equal("Output 2", Ui.Field<Control>(dsp, "linkLabelOutput2").Text);
 
             var delay1 = (PresetObjDspDelay)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_DELAY);
             var delay2 = (PresetObjDspDelay)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH2_DSP_DELAY);
@@ -256,6 +344,8 @@ namespace Tests
         [Fact]
         public void ChannelNamesRenameAndCutANameTooLongForItsEncoding()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             SolteToCfgDoc doc = Ui.NewDocument();
             var names = new NamesControl { Document = doc };
             var form = new Form();
@@ -281,6 +371,8 @@ namespace Tests
         [Fact]
         public void StandbySettingsSetTheStandbySetupObject()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             SolteToCfgDoc doc = Ui.NewDocument();
             var standby = new AmpStandbyControl { Document = doc };
             standby.OnInitialUpdate();
@@ -307,6 +399,8 @@ namespace Tests
         [Fact]
         public void PresetsStoreRecallRenameAndClearOnTheDocument()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             SolteToCfgDoc doc = Ui.NewDocument();
             var presets = new PresetsControl { Document = doc };
             var form = new Form();
@@ -342,23 +436,13 @@ namespace Tests
         [Fact]
         public void FileDescriptionEditsTheDocumentsAnnotation()
         {
-            FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
-            object previous = manager.GetValue(null);
-            var controller = new SingleDocumentController(null, typeof(SolteToCfgDoc), ".pota", "SolteTo");
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             SolteToCfgDoc doc = Ui.NewDocument();
-            controller.AddConfigDocument(doc);
-            manager.SetValue(null, controller);
-            try
-            {
-                Ui.Answer<MultiLineTextFieldForm>(() => new ViewFileDescription().Execute(),
-                                                  f => { f.EditBoxText = "Hall B, rack 2"; f.DialogResult = DialogResult.OK; });
-                Assert.Equal("Hall B, rack 2", doc.UserFileDescription);
-                Assert.True(doc.IsModified);
-            }
-            finally
-            {
-                manager.SetValue(null, previous);
-            }
+            Ui.WithOpenDocument(doc, () => Ui.Answer<MultiLineTextFieldForm>(() => new ViewFileDescription().Execute(),
+                                                                             f => { f.EditBoxText = "Hall B, rack 2"; f.DialogResult = DialogResult.OK; }));
+            Assert.Equal("Hall B, rack 2", doc.UserFileDescription);
+            Assert.True(doc.IsModified);
         }
     }
 
