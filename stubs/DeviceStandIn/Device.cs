@@ -129,16 +129,15 @@ namespace DeviceStandIn
                     return Reply(rq, expl ? "EXPL" : "WHAT", WhatData(expl ? IPAddress.Parse(sender.Split(':')[0]) : null));
 
                 case "SYNC":
-                    IEnumerable<object> objects = _model.SyncObjects(p[0]);
-                    if (objects == null)
-                        return Nack(rq);
+                    // An id the product has no bucket for (the other product's) carries no objects.
+                    IEnumerable<object> objects = _model.SyncObjects(p[0]) ?? Enumerable.Empty<object>();
                     byte faults = 0;    // no channel is in fault; thermal bits would follow the temperature log
                     return Reply(rq, "SYNC", new[] { p[0], faults, Flag(_model.Override), Flag(_model.Standby) }
-                                                 .Concat(objects.SelectMany(Model.SyncData)));
+                                                 .Concat(objects.SelectMany(Model.SyncData)).Concat(_model.SyncTrailer()));
 
                 case "SMON":
                     return Reply(rq, "SMON", _model.Levels().SelectMany(db => NetDataStream.ConvertUInt32ToBytes(Raw(db)))
-                                                 .Concat(Address.GetAddressBytes()));
+                                                 .Concat(_model.SmonTrailer()).Concat(Address.GetAddressBytes()));
 
                 case "GOBJ":
                     {

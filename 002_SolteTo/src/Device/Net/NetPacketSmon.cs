@@ -169,10 +169,10 @@ namespace SolteTo.Device.Net
 
                 try
                 {
-                    srcIpBytes[0] = _rxData[SRC_IP_LOC];
-                    srcIpBytes[1] = _rxData[SRC_IP_LOC + 1];
-                    srcIpBytes[2] = _rxData[SRC_IP_LOC + 2];
-                    srcIpBytes[3] = _rxData[SRC_IP_LOC + 3];
+                    srcIpBytes[0] = _rxData[_rxData.Count - 4];
+                    srcIpBytes[1] = _rxData[_rxData.Count - 4 + 1];
+                    srcIpBytes[2] = _rxData[_rxData.Count - 4 + 2];
+                    srcIpBytes[3] = _rxData[_rxData.Count - 4 + 3];
 
                     return srcIpBytes;
                 }

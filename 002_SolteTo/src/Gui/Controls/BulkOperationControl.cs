@@ -73,7 +73,6 @@ namespace SolteTo.Gui.Controls
 
         public override void OnUpdate()
         {
-            SolteToCfgDoc cfgDoc = (SolteToCfgDoc) Document;
             AppTaskHwSync hwSyn = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwSync>();
 
             // The list is rebuilt on every update, so packets queued by an earlier run are not
@@ -91,7 +90,7 @@ namespace SolteTo.Gui.Controls
             // Construct the writing list of NVC packets, or the reading list of FCMD packets
             if (_isBulkSend)
             {
-                _packetList.AddRange(cfgDoc.GetAllBulkNvWritePackets());
+                _packetList.AddRange(GetAllBulkNvWritePackets());
 
                 // This is sent last, after every NV write packet in the document.
                 NetPacketPset p = new NetPacketPset();
@@ -389,14 +388,7 @@ namespace SolteTo.Gui.Controls
                 {
                     if (presetList[i - 1])
                     {
-                        const int baseAddrEvenAligned = 8192;
-                        const int NUM_OF_BYTES_DELIMITER = 3328;
-                        // Each preset sits at a fixed offset in the image: 8192 + i * 3328. Preset
-                        // 1 is at 11520 and preset 5 is at 24832.
-                        int presetAddress = (int)baseAddrEvenAligned + (i) * (NUM_OF_BYTES_DELIMITER);
-
-                        SolteToCfgDoc cfgDoc = (SolteToCfgDoc) Document;
-                        cfgDoc.PresetObjects[i].DecodeBulkData(_eepromImage, presetAddress);
+                        DecodeStoredPreset(i, _eepromImage);
                     }
                 }
             }
@@ -565,16 +557,37 @@ namespace SolteTo.Gui.Controls
             //  that we need to read from the target device.
             List<BaseNetPacket> pktList = new List<BaseNetPacket>();
 
-            SolteToCfgDoc cfgDoc = (SolteToCfgDoc) Document;
             for (int i = 0; i < inUseList.Count; i++)
             {
                 if (inUseList[i])
                 {
-                    pktList.AddRange(cfgDoc.GetStoredPreset((i + 1)).GetBulkEncoding(false, true));
+                    pktList.AddRange(GetStoredPresetReadPackets(i + 1));
                 }
             }
 
             return pktList;
+        }
+
+        // The document's part: the amplifier's SolteToCfgDoc here; PotProcessor's control overrides these.
+        protected virtual IEnumerable<BaseNetPacket> GetAllBulkNvWritePackets()
+        {
+            return ((SolteToCfgDoc) Document).GetAllBulkNvWritePackets();
+        }
+
+        protected virtual IEnumerable<BaseNetPacket> GetStoredPresetReadPackets(int preset)
+        {
+            return ((SolteToCfgDoc) Document).GetStoredPreset(preset).GetBulkEncoding(false, true);
+        }
+
+        protected virtual void DecodeStoredPreset(int preset, byte[] eepromImage)
+        {
+            const int baseAddrEvenAligned = 8192;
+            const int NUM_OF_BYTES_DELIMITER = 3328;
+            // Each preset sits at a fixed offset in the image: 8192 + i * 3328. Preset
+            // 1 is at 11520 and preset 5 is at 24832.
+            int presetAddress = (int)baseAddrEvenAligned + (preset) * (NUM_OF_BYTES_DELIMITER);
+
+            ((SolteToCfgDoc) Document).PresetObjects[preset].DecodeBulkData(eepromImage, presetAddress);
         }
 
         protected bool CheckForOffline()

@@ -232,9 +232,11 @@ namespace SolteTo.Gui.Controls
                 const NetworkInterfaceType ethernet = NetworkInterfaceType.Ethernet;
                 const NetworkInterfaceType wireless = NetworkInterfaceType.Wireless80211;
                 NetworkInterfaceType type = adapter.NetworkInterfaceType;
-                if (type == ethernet || type == wireless)
+                // Loopback too, so a unit (or the stand-in) on this machine can be reached.
+                if (type == ethernet || type == wireless || type == NetworkInterfaceType.Loopback)
                 {
-                    if (adapter.OperationalStatus == realised)
+                    // Linux reports the loopback's status as Unknown, never Up.
+                    if (adapter.OperationalStatus == realised || type == NetworkInterfaceType.Loopback)
                     {
                         IPInterfaceProperties properties = adapter.GetIPProperties();
                         foreach (UnicastIPAddressInformation addr in

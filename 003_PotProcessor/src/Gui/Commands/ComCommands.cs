@@ -20,6 +20,8 @@ using SolteTo.AppTasks;
 using SolteTo.Device.Net;
 using SolteTo.Gui.Commands;
 using SolteTo.Gui.Observer;
+using AutoConnectControl = PotProcessor.Gui.Controls.AutoConnectControl;
+using BulkOperationControl = PotProcessor.Gui.Controls.BulkOperationControl;
 
 namespace PotProcessor.Gui.Commands
 {
@@ -573,6 +575,115 @@ namespace PotProcessor.Gui.Commands
         }
     }
 
+
+    /// <summary>
+    /// Command - the user picks a unit found by discovery (or types an address) and connects to
+    /// it, then the configuration is retrieved from or sent to it (SolteTo's command, on the
+    /// processor's document).
+    /// </summary>
+    internal class DeviceAuthoriseConnect : BaseAction
+    {
+        /// <summary>
+        /// Shows the connect dialog as a direct connection (typed address) when true.
+        /// </summary>
+        protected bool directConnect = false;
+
+        /// <summary>
+        /// Enable command only if the device is not online
+        /// </summary>
+        public override bool Enabled
+        {
+            get { return enabled = (DevCommsStatusData.DeviceInfoSet.DeviceStatus != DeviceStatus.Online); }
+            set { base.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Executes the command.
+        /// </summary>
+        /// <returns>true if the unit came online and the transfer completed, false otherwise</returns>
+        public override bool Execute()
+        {
+            if (Enabled == false)
+            {
+                return false;
+            }
+
+            IpConnectControl connectControl = new IpConnectControl(directConnect);
+            BaseContentDialog dialog = new BaseContentDialog(connectControl, null,
+                directConnect ? Gui.Localisation.Strings.IdConnectWithIp : Gui.Localisation.Strings.IdConnectToDevice,
+                false, BaseContentDialog.OnCloseAction.DontCallOnSave, false);
+
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return false;
+            }
+
+            IpConnectControl.TargetDetails target = connectControl.SelectedTarget;
+
+            // An explicit connection by the user lets the main window reconnect again.
+            DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour = DeviceConnectionBehaviour.KeepAlive;
+
+            WaitForOnline waitCmd = new WaitForOnline(target.IPAddress, connectControl.Port);
+            if (!waitCmd.Execute())
+            {
+                if (DevCommsStatusData.DeviceInfoSet.IncompatibleFirmware)
+                {
+                    MessageBox.Show(
+                        Gui.Localisation.Strings.IdFirmwareIncompatibleMsg,
+                        Gui.Localisation.Strings.IdDeviceFirmwareError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show(Gui.Localisation.Strings.IdFailedToConnectToDeviceUsingIP,
+                        Gui.Localisation.Strings.IdConnectionFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return false;
+            }
+
+            // Save the connection for the next auto-connect
+            PotProcessorCfgDoc cfgDoc = (PotProcessorCfgDoc)ApplicationManager.DocumentManager.ConfigDocument;
+            cfgDoc.ConnectionInfo.LastIpAddress = target.IPAddress;
+            cfgDoc.ConnectionInfo.LastPort = connectControl.Port;
+            cfgDoc.ConnectionInfo.LastConnection = DateTime.Now;
+            if (!string.IsNullOrEmpty(target.MacAddress))
+            {
+                cfgDoc.ConnectionInfo.LastMacAddress = target.MacAddress;
+            }
+            cfgDoc.ConnectionInfo.LastUserHwName = target.UserHwName;
+            cfgDoc.IsModified = true;
+
+            MainWindow mainWindow = (ApplicationManager.FrameWindow as MainWindow);
+            if (mainWindow != null)
+            {
+                mainWindow.SetUserHardwareNameOnMainScreen(target.UserHwName);
+            }
+
+            AuthoriseHardwareAccess authCmd = new AuthoriseHardwareAccess();
+            if (!authCmd.Execute())
+            {
+                WaitForOffline waitOffCmd = new WaitForOffline();
+                waitOffCmd.Execute();
+                return false;
+            }
+
+            SendOrRetrieveConfig transfer = new SendOrRetrieveConfig(connectControl.Request);
+            return transfer.Execute();
+        }
+    }
+
+    /// <summary>
+    /// Command - connect to a unit at a typed address and port.
+    /// </summary>
+    internal class DeviceAuthoriseDirectConnect : DeviceAuthoriseConnect
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public DeviceAuthoriseDirectConnect()
+        {
+            directConnect = true;
+        }
+    }
 
     /// <summary>
     /// Command class all about displaying the help about box

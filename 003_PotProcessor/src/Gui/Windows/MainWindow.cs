@@ -19,6 +19,8 @@ using SolteTo.Gui.Windows;
 using MainControl = PotProcessor.Gui.Controls.MainControl;
 using AuthoriseHardwareAccess = PotProcessor.Gui.Commands.AuthoriseHardwareAccess;
 using AutoConnect = PotProcessor.Gui.Commands.AutoConnect;
+using DeviceAuthoriseConnect = PotProcessor.Gui.Commands.DeviceAuthoriseConnect;
+using DeviceAuthoriseDirectConnect = PotProcessor.Gui.Commands.DeviceAuthoriseDirectConnect;
 using HelpAboutCommand = PotProcessor.Gui.Commands.HelpAboutCommand;
 using SendOrRetrieveConfig = PotProcessor.Gui.Commands.SendOrRetrieveConfig;
 using ViewChannelNames = PotProcessor.Gui.Commands.ViewChannelNames;
