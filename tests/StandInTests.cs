@@ -99,7 +99,7 @@ namespace Tests
         }
 
         /// <summary>A port p with p + 1 free as well (the replies go to the sender's port + 1).</summary>
-        private static int FreePortPair()
+        internal static int FreePortPair()
         {
             while (true)
             {

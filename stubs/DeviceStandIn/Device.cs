@@ -104,6 +104,13 @@ namespace DeviceStandIn
             SavePreset(0, _model.PresetAt(0));
         }
 
+        /// <summary>The hardware password the unit enforces (as the program's hardware password change leaves it).</summary>
+        public void EnforceHardwarePassword(string password)
+        {
+            _nv[Nv.ITEM_NV_XCL_HARDWARE_PASSWORD] = NetPacketPass.EncodeHardwarePassword(password);
+            _nv[Nv.ITEM_NV_XCL_HW_PASSWORD_ENFORCED] = new byte[] { 1 };
+        }
+
         /// <summary>The unit's IP (NV item); the listener follows it.</summary>
         public IPAddress Address
         {

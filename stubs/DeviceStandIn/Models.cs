@@ -51,10 +51,10 @@ namespace DeviceStandIn
         public virtual IEnumerable<byte> SmonTrailer() { return Enumerable.Empty<byte>(); }
 
         /// <summary>
-        /// One NV page as GetBulkNvMemoryPages lays it out; a record whose CRC fails is left as it
-        /// is. Returns the start of the next page.
+        /// One NV page as GetBulkNvMemoryPages lays it out, from its start; a record whose CRC
+        /// fails is left as it is.
         /// </summary>
-        protected static int LoadGlobalPage(IEnumerable<BaseGlobalObject> page, byte[] image, int at)
+        protected static void LoadGlobalPage(IEnumerable<BaseGlobalObject> page, byte[] image, int at)
         {
             foreach (BaseGlobalObject obj in page)
             {
@@ -64,7 +64,6 @@ namespace DeviceStandIn
                     obj.AttemptToSet(image, at);
                 at += length;
             }
-            return (at + PAGE - 1) / PAGE * PAGE;
         }
 
         /// <summary>An object's data as SYNC carries it: its record without the trailing CRC.</summary>
@@ -143,8 +142,8 @@ namespace DeviceStandIn
 
         public override void LoadGlobals(byte[] image, int at)
         {
-            foreach (ushort[] group in GlobalPageGroups)
-                at = LoadGlobalPage(group.Select(id => Global(id)), image, at);
+            for (int page = 0; page < GlobalPageGroups.Length; page++)
+                LoadGlobalPage(GlobalPageGroups[page].Select(id => Global(id)), image, at + page * PAGE);
         }
 
         public override void LoadPreset(int preset, byte[] image, int at)
@@ -218,6 +217,7 @@ namespace DeviceStandIn
         private const int ZONE_BASE = 64, ZONE_OBJECTS = 23;
         private const int ZONE_ML1_LEVEL = 17, ZONE_BGM = 21, ZONE_MASTER = 22;
         private const double SIGNAL_DBFS = -20.0;    // the level of the test signal at each input
+        private const int COPY_PLACEHOLDER = 7;
 
         private readonly PotConfig.MasterGlobalObjectsBlock _globals;
         private readonly PotConfig.MasterPresetObjectsBlock[] _presets;
@@ -281,12 +281,15 @@ namespace DeviceStandIn
             return pages;
         }
 
+        /// <summary>The copy image (GetBulkEncoding) is the real one 7 bytes later: the loader's version placeholder leads it.</summary>
         public override void LoadGlobals(byte[] image, int at)
         {
+            if (at == GlobalsCopyAt)
+                at += COPY_PLACEHOLDER;
             for (int page = 0; page + 1 < GlobalPageStarts.Length; page++)
             {
                 var ids = Enumerable.Range(GlobalPageStarts[page], GlobalPageStarts[page + 1] - GlobalPageStarts[page]);
-                at = LoadGlobalPage(ids.Select(id => Global((ushort)id)), image, at);
+                LoadGlobalPage(ids.Select(id => Global((ushort)id)), image, at + page * PAGE);
             }
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the device, not the device: a console program that answers the programs' UDP protocol
 // on a loopback address so that SolteTo and PotProcessor can be run and tested on this machine.
-//   mono DeviceStandIn.exe --product amplifier|processor --listen 127.0.0.1:12128 [--rs485 "cp=1,2 cs=1 page=1"]
+//   mono DeviceStandIn.exe --product amplifier|processor --listen 127.0.0.1:12128 [--rs485 "cp=1,2 cs=1 page=1"] [--password secret]
 // It receives on the given address and answers each request to the sender's address on port + 1.
 using System;
 using System.Net;
@@ -16,6 +16,7 @@ namespace DeviceStandIn
             string product = "amplifier";
             string listen = "127.0.0.1:12128";
             string rs485 = null;
+            string password = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--product")
@@ -24,6 +25,8 @@ namespace DeviceStandIn
                     listen = args[i + 1];
                 else if (args[i] == "--rs485")
                     rs485 = args[i + 1];
+                else if (args[i] == "--password")
+                    password = args[i + 1];
             }
 
             Model model = Model.Create(product);
@@ -39,7 +42,10 @@ namespace DeviceStandIn
 
             if (rs485 != null && model is ProcessorModel)
                 ((ProcessorModel)model).SetRs485(rs485);
-            Serve(new Device(model, address), port);
+            var device = new Device(model, address);
+            if (password != null)
+                device.EnforceHardwarePassword(password);
+            Serve(device, port);
             return 0;
         }
 

@@ -1,0 +1,273 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PotProcessor.Device.Config;
+using PotProcessor.Gui.Commands;
+using PotProcessor.Gui.Sync;
+using SolteTo.AppTasks;
+using SolteTo.Device.Net;
+using SolteTo.Framework;
+using SolteTo.Framework.Config;
+using SolteTo.Framework.Services;
+using SolteTo.Gui.Commands;
+using SolteTo.Gui.ConfigurationEditor;
+using SolteTo.Gui.Controls;
+using Xunit;
+using WaitForOnline = PotProcessor.Gui.Commands.WaitForOnline;
+using WaitForOffline = PotProcessor.Gui.Commands.WaitForOffline;
+using AuthoriseHardwareAccess = PotProcessor.Gui.Commands.AuthoriseHardwareAccess;
+using SendOrRetrieveConfig = PotProcessor.Gui.Commands.SendOrRetrieveConfig;
+
+namespace Tests
+{
+    /// <summary>
+    /// PotProcessor's connect, password, send / retrieve and status paths, through its own
+    /// commands and the tasks MainWindow starts, against the stand-in playing the processor.
+    /// </summary>
+    [Collection("Device stand-in")]
+    public class PotProcessorCommsTests : IDisposable
+    {
+        private static readonly ITask[] Tasks = Register();
+        private readonly int _port = StandInTests.FreePortPair();
+        private readonly object _previousManager;
+        private readonly PotProcessorCfgDoc _doc = new PotProcessorCfgDoc();
+        private Process _standIn;
+
+        public PotProcessorCommsTests()
+        {
+            if (InvokeControl != null)
+            {
+                var control = new Control();
+                IntPtr handle = control.Handle;
+                InvokeControl.SetValue(null, control);
+            }
+            FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
+            _previousManager = manager.GetValue(null);
+            var controller = new SingleDocumentController(null, typeof(PotProcessorCfgDoc), ".potp", "PotProcessor");
+            manager.SetValue(null, controller);
+            _doc.OnNewDocument();
+            controller.AddConfigDocument(_doc);
+            DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour = DeviceConnectionBehaviour.KeepAlive;
+            foreach (ITask task in Tasks)
+                task.HandleControlCode(TaskControlCode.SERVICE_CONTROL_CONTINUE);
+        }
+
+        /// <summary>
+        /// The dialogs' workers report back through WindowsFormsSynchronizationContext, which mono
+        /// posts to the thread that first used it (another test's): here, to this test's thread.
+        /// </summary>
+        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object _previousInvokeControl = InvokeControl == null ? null : InvokeControl.GetValue(null);
+
+        /// <summary>The comms tasks MainWindow.OnInitialUpdate registers, once per process; paused between tests.</summary>
+        private static ITask[] Register()
+        {
+            var comms = new AppTaskComms();
+            ApplicationManager.ServiceControlManager.AddTask(comms);
+            ITask[] tasks = { comms, new AppTaskHwPassword(), new AppTaskHwSeize(), new AppTaskHwSync(), new AppTaskHwSigMon(false, 125), new AppTaskCommsStatus() };
+            foreach (ITask task in tasks.Skip(1))
+                ApplicationManager.ServiceControlManager.AddTask(task);
+            return tasks;
+        }
+
+        public void Dispose()
+        {
+            new WaitForOffline().Execute();
+            foreach (ITask task in Tasks)
+                task.HandleControlCode(TaskControlCode.SERVICE_CONTROL_PAUSE);
+            ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>().CloseDevice();
+            DevCommsStatusData.DeviceInfoSet.DeviceStatus = DeviceStatus.Offline;
+            DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour = DeviceConnectionBehaviour.KeepAlive;
+            typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, _previousManager);
+            if (_standIn != null && !_standIn.HasExited)
+                _standIn.Kill();
+            if (InvokeControl != null)
+                InvokeControl.SetValue(null, _previousInvokeControl);
+        }
+
+        private void StartStandIn(string options = "")
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(PotProcessorCommsTests).Assembly.Location),
+                                      "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
+            var listening = new ManualResetEvent(false);
+            _standIn = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product processor --listen 127.0.0.1:{1} {2}", exe, _port, options))
+                                                 { UseShellExecute = false, RedirectStandardOutput = true } };
+            _standIn.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
+            _standIn.Start();
+            _standIn.BeginOutputReadLine();
+            Assert.True(listening.WaitOne(20000), "the stand-in did not start");
+        }
+
+        /// <summary>Queues one packet on the running comms task and waits for its reply.</summary>
+        private static BaseNetPacket Exchange(BaseNetPacket packet, CommsAction verb)
+        {
+            BaseNetPacket reply = null;
+            var data = new DevCommsData { Packet = packet, Verb = verb };
+            data.CompletionRoutine += (p, ok) => reply = p;
+            Assert.True(ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>().Notify(data));
+            for (int i = 0; i < 300 && reply == null; i++)
+                Thread.Sleep(10);
+            Assert.NotNull(reply);
+            return reply;
+        }
+
+        /// <summary>The next SYNC or SMON the running tasks bring in that matches (as BaseCommsControl receives them).</summary>
+        private static T Next<T>(Func<T, bool> match) where T : BaseNetPacket
+        {
+            T found = null;
+            AppTaskComms comms = ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>();
+            PacketReceivedHandler handler = (p, verb) => { T t = p as T; if (t != null && match(t)) found = t; };
+            comms.SyncPacket += handler;
+            comms.MonitorPacket += handler;
+            try
+            {
+                for (int i = 0; i < 1500 && found == null; i++)
+                    Thread.Sleep(10);
+            }
+            finally
+            {
+                comms.SyncPacket -= handler;
+                comms.MonitorPacket -= handler;
+            }
+            Assert.NotNull(found);
+            return found;
+        }
+
+        private static NetPacketSync NextSync(NetPacketSync.SyncIdType id)
+        {
+            return Next<NetPacketSync>(p => p.SyncId == id);
+        }
+
+        private void Connect()
+        {
+            Assert.True(new WaitForOnline("127.0.0.1", _port).Execute());
+            Assert.Equal(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+        }
+
+        /// <summary>Connect (as Connect with IP and auto-connect do), hardware login, retrieve, then Device > Disconnect.</summary>
+        [Fact]
+        public void ConnectRetrievesTheUnitsDetailsAndDisconnectGoesOfflineForGood()
+        {
+            StartStandIn("--rs485 \"cp=1,2,9 cs=1,3 page=3\"");
+            Connect();
+            Assert.True(new AuthoriseHardwareAccess().Execute());
+            Assert.True(new SendOrRetrieveConfig(IpConnectControl.UserConnectRequest.Retrieve).Execute());
+            Assert.Equal("PotProcessor", ConnectedDevInfo.DevProductName);
+            Assert.Equal("127.0.0.1", ConnectedDevInfo.DevIpAddr);
+            Assert.Equal("v1.1.17", ConnectedDevInfo.DevFirmwareVersion);
+
+            // RS485 status: the SYNC status bytes and the SMON paging table (RS485OnlineControl's sources).
+            NetPacketSync sync = NextSync(NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1);
+            Assert.Equal(0x05, sync.ProcCallStationStatus);     // stations 1 and 3
+            Assert.Equal(0x01, sync.ProcCtrlPanelStatus916);    // panel 9
+            Assert.Equal(0x03, sync.ProcCtrlPanelStatus18);     // panels 1 and 2
+            NetPacketSmon smon = Next<NetPacketSmon>(p => true);
+            Assert.Equal(new byte[] { 127, 0, 0, 1 }, smon.SmonSrcIpAddress);
+            byte map = _doc.GlobalObjects.GObjPagingConfigCs3.ButtonZoneMap1;
+            for (int zone = 1; zone <= 8; zone++)
+                Assert.Equal((map & (1 << (zone - 1))) != 0 ? 3 : 0, smon.GetZonePagingTableEntry(zone));
+
+            Assert.True(new DeviceOfflineByAdmin().Execute());
+            Assert.Equal(DeviceStatus.Offline, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+            Assert.Equal(DeviceConnectionBehaviour.Idle, DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour);
+        }
+
+        /// <summary>Send writes the document to the unit; a retrieve into a new document reads it back (globals and live preset by SYNC, stored presets from the EEPROM).</summary>
+        [Fact]
+        public void SentConfigurationIsWhatARetrieveReadsBack()
+        {
+            StartStandIn();
+            Connect();
+            _doc.GlobalObjects.GObjNameOutputZ3.NameString = "Hall";
+            _doc.LivePreset.PObjZ3CbMl2Level.VolumeIndex = 150;
+            _doc.GlobalObjects.GObjPresetInUse2.Flag = true;
+            _doc.GetStoredPreset(2).PObjZ5CbBgmMutex.MutexValue = 3;
+            Assert.True(new SendOrRetrieveConfig(IpConnectControl.UserConnectRequest.Send).Execute());
+
+            var fresh = new PotProcessorCfgDoc();
+            fresh.OnNewDocument();
+            ((SingleDocumentController)ApplicationManager.DocumentManager).AddConfigDocument(fresh);
+            Assert.True(new SendOrRetrieveConfig(IpConnectControl.UserConnectRequest.Retrieve).Execute());
+            Assert.Equal(3, fresh.GetStoredPreset(2).PObjZ5CbBgmMutex.MutexValue);
+            foreach (var id in new[] { NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_2, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_4 })
+                SyncDecoder.DecodeIncomingSync(NextSync(id), fresh);
+            Assert.Equal("Hall", fresh.GlobalObjects.GObjNameOutputZ3.NameString);
+            Assert.Equal(150, fresh.LivePreset.PObjZ3CbMl2Level.VolumeIndex);
+        }
+
+        /// <summary>A main-page edit goes out as MainControl sends it and changes the unit: zone 1's full mix follows its master.</summary>
+        [Fact]
+        public void ZoneEditReachesTheUnitAndItsMeter()
+        {
+            StartStandIn();
+            Connect();
+            Func<double> zone1 = () => Next<NetPacketSmon>(p => true).GetMonitoringValue(NetPacketSmon.SigMonReadbackIndex.DSP_MON_FULLMIX_ZONE1);
+            Assert.True(zone1() > -30.0);
+            _doc.LivePreset.PObjZ1CbMasterLevel.Muted = true;
+            Assert.IsType<NetPacketAckn>(Exchange(_doc.LivePreset.PObjZ1CbMasterLevel.GetPresetObjectWritePacket(false), CommsAction.ACTION_ONLINE_OBJ_WRITE));
+            Assert.Equal(-100.0, zone1());
+        }
+
+        /// <summary>The unit's enforced password is read and checked: the cached one passes, a wrong one is refused, no backdoor key matches.</summary>
+        [Fact]
+        public void EnforcedHardwarePasswordAdmitsOnlyItself()
+        {
+            StartStandIn("--password secret");
+            Connect();
+            NetPacketPass pass = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwPassword>().GetHardwarePasswordPacket();
+            Assert.True(pass.IsHwPasswordEnforced);
+            Assert.Equal("secret", pass.HwPassword);
+            Assert.DoesNotContain(pass.HwPassword, new[] { PotPermissions.BackdoorKeys.BackDoorHwPwd1, PotPermissions.BackdoorKeys.BackDoorHwPwd2, PotPermissions.BackdoorKeys.BackDoorHwPwd3 });
+
+            _doc.CachedConnectionStr = "secret";
+            Assert.True(new AuthoriseHardwareAccess().Execute());
+
+            // A wrong password typed into the login dialog: refused with a message, then the user gives up.
+            _doc.CachedConnectionStr = string.Empty;
+            int logins = 0, refusals = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var login = form.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Control>().Concat(new[] { c }))
+                                    .OfType<SendConfigAuthenticationControl>().FirstOrDefault();
+                    if (login != null)
+                    {
+                        ((Control)typeof(SendConfigAuthenticationControl).GetField("txtPassword", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login)).Text = "wrong";
+                        form.DialogResult = logins++ == 0 ? DialogResult.OK : DialogResult.Cancel;
+                    }
+                    else if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        refusals++;
+                        form.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                Assert.False(new AuthoriseHardwareAccess().Execute());
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            Assert.Equal(2, logins);
+            Assert.Equal(1, refusals);
+        }
+
+        /// <summary>No unit answers: connecting fails and the status stays offline.</summary>
+        [Fact]
+        public void NoReplyLeavesTheProgramOffline()
+        {
+            Assert.False(new WaitForOnline("127.0.0.1", _port).Execute());
+            Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+            Assert.False(new AuthoriseHardwareAccess().Execute());
+        }
+    }
+}
