@@ -1,0 +1,283 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using PotProcessor.Device.Config;
+using PotProcessor.Gui.Controls;
+using SolteTo.AppTasks;
+using SolteTo.Device.Config;
+using SolteTo.Device.GlobalObj;
+using SolteTo.Device.PresetObj;
+using SolteTo.Framework;
+using SolteTo.Framework.Config;
+using SolteTo.Framework.Controls;
+using SolteTo.Gui.Observer;
+using OutputDelayControl = SolteTo.Gui.Controls.OutputDelayControl;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The pages lay out text with pango, which must not run beside the other GUI tests.
+    /// </summary>
+    [CollectionDefinition("PotProcessor pages", DisableParallelization = true)]
+    public class PotProcessorPagesCollection
+    {
+    }
+
+    /// <summary>
+    /// PotProcessor's setup pages driven through their own controls on a processor document that
+    /// the document manager holds, as the program opens them.
+    /// </summary>
+    [Collection("PotProcessor pages")]
+    public class PotProcessorPagesTests : IDisposable
+    {
+        private static readonly FieldInfo Manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object _previousManager = Manager.GetValue(null);
+        private readonly PotProcessorCfgDoc _doc = new PotProcessorCfgDoc();
+        private readonly List<Control> _pages = new List<Control>();
+
+        public PotProcessorPagesTests()
+        {
+            SingleDocumentController manager = new SingleDocumentController(null, typeof(PotProcessorCfgDoc), ".potp", "PotProcessor");
+            Manager.SetValue(null, manager);
+            // The pages' change notices need the device status task the main window registers.
+            if (ApplicationManager.ServiceControlManager.GetTask<AppTaskCommsStatus>() == null)
+            {
+                ApplicationManager.ServiceControlManager.AddTask(new AppTaskCommsStatus());
+            }
+            _doc.OnNewDocument();
+            manager.AddConfigDocument(_doc);
+        }
+
+        public void Dispose()
+        {
+            // The pages stop listening to the observers, as closing them does.
+            foreach (Control page in _pages)
+            {
+                MethodInfo detach = page.GetType().GetMethod("DetachObserver", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (detach != null) detach.Invoke(page, null);
+            }
+            Manager.SetValue(null, _previousManager);
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private T Open<T>(T page) where T : BaseConfigControl
+        {
+            _pages.Add(page);
+            new Form().Controls.Add(page);
+            page.OnInitialUpdate();
+            page.OnUpdate();
+            return page;
+        }
+
+        private PresetObjDspDelay Delay(ushort number)
+        {
+            return (PresetObjDspDelay)_doc.LivePreset.GetPresetObject(number);
+        }
+
+        [Fact]
+        public void DspSetup_SharedOutputDelayPageEditsTheZoneDelayOfTheProcessorDocument()
+        {
+            OutputDelayControl page = Open(new OutputDelayControl(61, 100));
+
+            AlriVex.Controls.SliderEditControl slider = (AlriVex.Controls.SliderEditControl)Field(page, "sliderTime");
+            slider.Value = 20.0;
+            slider.OnValueChanged(new AlriVex.Controls.ValueChangedEventArgs());
+
+            Assert.Equal(20.0, Delay(100).Delay, 1);
+            Assert.Equal(0.0, Delay(77).Delay, 1);
+            Assert.True(_doc.IsModified);
+        }
+
+        [Fact]
+        public void DspSetup_DroppingZone1DelayOnZone2CopiesItAndOtherBlocksRefuseIt()
+        {
+            DSPControl dsp = Open(new DSPControl());
+            Delay(77).Delay = 35.0;
+            Control delay1 = (Control)Field(dsp, "btnDelay1");
+            List<byte> drc3 = _doc.LivePreset.GetPresetObject(124).GetPresetObjectWriteRawData();
+
+            Drop(dsp, delay1, (Control)Field(dsp, "btnDelay2"));
+            Drop(dsp, delay1, (Control)Field(dsp, "btnDrc3"));
+
+            Assert.Equal(35.0, Delay(100).Delay, 1);
+            Assert.Equal(0.0, Delay(123).Delay, 1);
+            Assert.Equal(drc3, _doc.LivePreset.GetPresetObject(124).GetPresetObjectWriteRawData());
+        }
+
+        private void Drop(DSPControl dsp, Control source, Control target)
+        {
+            object helper = ((IEnumerable)Field(dsp, "_ddHelperList")).Cast<object>().First(h => Field(h, "Button") == source);
+            object data = Activator.CreateInstance(typeof(DSPControl).GetNestedType("ActiveDragDropData", BindingFlags.NonPublic));
+            data.GetType().GetField("Data").SetValue(data, helper.GetType().GetMethod("GetPresetObjects").Invoke(helper, new object[] { _doc }));
+            data.GetType().GetField("DataContentId").SetValue(data, Field(helper, "Content"));
+            data.GetType().GetField("Sender").SetValue(data, source);
+            DataObject dataObject = new DataObject();
+            dataObject.SetData(data.GetType(), data);
+            Call(dsp, "OnDspButtonEndDragDrop", target, new DragEventArgs(dataObject, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        /// <summary>
+        /// Drag and drop pairs the dragged block's objects with the target's by position: every
+        /// block of one kind must hold as many objects, of the same types in the same order.
+        /// </summary>
+        [Fact]
+        public void DspSetup_EveryDropTargetAcceptsEachObjectOfItsKind()
+        {
+            DSPControl dsp = Open(new DSPControl());
+            var helpers = ((IEnumerable)Field(dsp, "_ddHelperList")).Cast<object>()
+                .Select(h => new { Kind = Field(h, "Content"), Objects = (List<BasePresetObject>)h.GetType().GetMethod("GetPresetObjects").Invoke(h, new object[] { _doc }) })
+                .ToList();
+            Assert.Equal(10, helpers.Select(h => h.Kind).Distinct().Count());
+
+            foreach (var kind in helpers.GroupBy(h => h.Kind))
+            {
+                var first = kind.First();
+                foreach (var other in kind.Skip(1))
+                {
+                    Assert.Equal(first.Objects.Select(o => o.GetType()), other.Objects.Select(o => o.GetType()));
+                    Assert.DoesNotContain(null, other.Objects);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Names are kept to 31 UTF-8 bytes, cut at a whole character.
+        /// </summary>
+        [Fact]
+        public void Names_ZoneNameIsStoredAndShortenedTo31EncodedBytes()
+        {
+            NamesControl page = Open(new NamesControl());
+            NamesTable zones = (NamesTable)Field(page, "zoneTable");
+            DataGridView grid = (DataGridView)Field(zones, "namesGrid");
+
+            grid.Rows[2].Cells[1].Value = "Hall";
+            Call(zones, "OnCellEndEdit", grid, new DataGridViewCellEventArgs(1, 2));
+            grid.Rows[4].Cells[1].Value = new string('\u00e9', 20);
+            Call(zones, "OnCellEndEdit", grid, new DataGridViewCellEventArgs(1, 4));
+
+            Assert.Equal("Hall", _doc.GlobalObjects.GObjNameOutputZ3.NameString);
+            Assert.Equal(new string('\u00e9', 15), _doc.GlobalObjects.GObjNameOutputZ5.NameString);
+            Assert.Equal(32, _doc.GlobalObjects.GObjNameOutputZ5.GetGlobalObjectWriteRawData().Count);
+        }
+
+        [Fact]
+        public void CallStationSetup_ButtonZoneSelectionIsKeptInTheStationConfig()
+        {
+            CallStationButtonControl page = Open(new CallStationButtonControl(3));
+            ZoneSelectTable table = (ZoneSelectTable)Field(page, "zoneSelectTable1");
+            List<byte> maps = table.GetButtonZoneSelects();
+            maps[0] = 0x05;
+            table.SetButtonZoneSelects(maps);
+
+            page.Commit();
+
+            Assert.Equal(0x05, _doc.GlobalObjects.GObjPagingConfigCs3.ButtonZoneMap1);
+            Assert.Equal(0x05, Open(new CallStationButtonControl(3)).Commit().ButtonZoneMap1);
+        }
+
+        [Fact]
+        public void Presets_StoreThenRecallBringsTheLivePresetBackAndClearFreesTheSlot()
+        {
+            PresetsControl page = Open(new PresetsControl());
+            _doc.LivePreset.PObjZ1CbMl1Level.VolumeIndex = 120;
+            Click(((Control[])Field(page, "btnStore"))[1]);
+            _doc.LivePreset.PObjZ1CbMl1Level.VolumeIndex = 10;
+
+            Click(((Control[])Field(page, "btnRecall"))[1]);
+
+            Assert.Equal(120, _doc.LivePreset.PObjZ1CbMl1Level.VolumeIndex);
+            Assert.True(_doc.GlobalObjects.GObjPresetInUse2.Flag);
+            Click(((Control[])Field(page, "btnClear"))[1]);
+            Assert.False(_doc.GlobalObjects.GObjPresetInUse2.Flag);
+        }
+
+        /// <summary>
+        /// Zone 1's output DSP, exported to an .axfm file, is read by the import chooser and applied
+        /// to zone 3; a file that is no tunings file is refused.
+        /// </summary>
+        [Fact]
+        public void SpeakerTunings_ExportedZoneImportsOntoAnotherZone()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                SpeakerTuningsAXF zone1 = new SpeakerTuningsAXF();
+                zone1.DspBypassCrossovers = (PresetObjDspBoolean)_doc.LivePreset.GetPresetObject(66);
+                zone1.DspBypassFilters = (PresetObjDspBoolean)_doc.LivePreset.GetPresetObject(69);
+                zone1.DspAdvCrossovers.AddRange(new ushort[] { 67, 68 }.Select(n => (PresetObjDspAdvCrossover)_doc.LivePreset.GetPresetObject(n)));
+                zone1.DspFilters.AddRange(Enumerable.Range(70, 7).Select(n => (PresetObjDspFilter)_doc.LivePreset.GetPresetObject((ushort)n)));
+                zone1.DspFilters[1].Frequency = 333.0;
+                using (Stream s = File.Create(path))
+                {
+                    new XmlSerializer(typeof(SpeakerTuningsAXF)).Serialize(s, SpeakerTuningsAXF.DeepCopy(zone1));
+                }
+
+                SpeakerTuningsAXF read = SpeakerTuningImportControl.ReadFile(path);
+                CheckedListBox outputs = new CheckedListBox();
+                outputs.Items.Add(_doc.GlobalObjects.GetGlobalObject(62), true);
+                SpeakerTuningsProgressControl progress = new SpeakerTuningsProgressControl();
+                progress.Document = _doc;
+                typeof(SpeakerTuningsProgressControl).GetField("_speakerTuningsObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, read);
+                typeof(SpeakerTuningsProgressControl).GetField("_lstChannel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, outputs);
+                progress.OnWorkerDoWork(null, null);
+
+                Assert.Equal(333.0, ((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(117)).Frequency, 1);
+                File.WriteAllText(path, "not a tunings file");
+                Assert.Null(SpeakerTuningImportControl.ReadFile(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// Limit zone access: what the administrator unticks is locked on the main page for a user
+        /// who is not signed in, and open again once an administrator signs in.
+        /// </summary>
+        [Fact]
+        public void LimitZoneAccess_LocksTheUntickedZoneInputsForANonAdminUser()
+        {
+            ZoneAccessControl access = Open(new ZoneAccessControl());
+            DataGridView grid = (DataGridView)Field(access, "accessGrid");
+            grid.Rows[0].Cells[1].Value = false;
+            Assert.False(_doc.ZoneAccessList[0].MicLine1);
+
+            MainControl main = Open(new MainControl());
+            Control fader = (Control)Field(main, "faderML1");
+            ApplicationManager.AuthenticationProvider.Logout();
+            ConfigObserver.NotifyZoneAccessChanged();
+            Assert.False(fader.Enabled);
+            Assert.True(((Control)Field(main, "faderML2")).Enabled);
+
+            Assert.True(ApplicationManager.AuthenticationProvider.TestAuthenticate(string.Empty).IsAuthenticated);
+            ConfigObserver.NotifyZoneAccessChanged();
+            Assert.True(fader.Enabled);
+        }
+    }
+}
