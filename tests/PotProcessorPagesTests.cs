@@ -201,6 +201,30 @@ namespace Tests
         }
 
         [Fact]
+        public void DuckingSetup_ZoneBgmDuckButtonTogglesTheZonesDuckFlag()
+        {
+            DuckingSetupControl page = Open(new DuckingSetupControl());
+            bool before = _doc.GlobalObjects.GObjDuckFlagsZ3.BgmDuckerEnabled;
+
+            Click((Control)((IList)Field(page, "duckBgmButtons"))[2]);
+
+            Assert.Equal(!before, _doc.GlobalObjects.GObjDuckFlagsZ3.BgmDuckerEnabled);
+            Assert.Equal(before, _doc.GlobalObjects.GObjDuckFlagsZ2.BgmDuckerEnabled);
+        }
+
+        [Fact]
+        public void OverrideAndTones_TrimsPageSetsTheZonesOverrideTrim()
+        {
+            OverrideTrimControl page = Open(new OverrideTrimControl(true));
+            AlriVex.Controls.SliderEditControl slider = (AlriVex.Controls.SliderEditControl)Field(page, "sliderTrim3");
+            slider.Value = -6.0;
+            slider.OnValueChanged(new AlriVex.Controls.ValueChangedEventArgs());
+
+            Assert.Equal(-6.0, _doc.GlobalObjects.GObjOverrideTrimZ3.Level, 1);
+            Assert.Equal(0.0, _doc.GlobalObjects.GObjTonesTrimZ3.Level, 1);
+        }
+
+        [Fact]
         public void Presets_StoreThenRecallBringsTheLivePresetBackAndClearFreesTheSlot()
         {
             PresetsControl page = Open(new PresetsControl());
