@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using PotProcessor.Device.Config;
+using PotProcessor.Device.GlobalObj;
 using PotProcessor.Gui.Controls;
 using SolteTo.AppTasks;
 using SolteTo.Device.Config;
@@ -198,6 +199,23 @@ namespace Tests
 
             Assert.Equal(0x05, _doc.GlobalObjects.GObjPagingConfigCs3.ButtonZoneMap1);
             Assert.Equal(0x05, Open(new CallStationButtonControl(3)).Commit().ButtonZoneMap1);
+        }
+
+        [Fact]
+        public void ControlPanelSetup_ButtonEnableTableIsCommittedToThePanelsAccessFlags()
+        {
+            ControlPanelButtonControl page = Open(new ControlPanelButtonControl());
+            GlobalObjCpAccessFlags flags = new GlobalObjCpAccessFlags();
+            CpBgmButtonEnableTable table = (CpBgmButtonEnableTable)Field(page, "btnBgmEnableTable");
+            table.GetButtonSelects(2, flags);
+            flags.Field2Enabled = !flags.Field2Enabled;
+            table.SetButtonSelects(2, flags);
+
+            Call(page, "Commit");
+
+            Assert.Equal(flags.Field2Enabled, _doc.GlobalObjects.GObjAccessFlagsCp2.Field2Enabled);
+            Assert.Equal(!flags.Field2Enabled, _doc.GlobalObjects.GObjAccessFlagsCp1.Field2Enabled);
+            Assert.True(_doc.IsModified);
         }
 
         [Fact]
