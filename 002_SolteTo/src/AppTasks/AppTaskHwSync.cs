@@ -34,6 +34,18 @@ namespace SolteTo.AppTasks
             this.txCommsService = SolteTo.Framework.ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>();
         }
 
+        private NetPacketSync.SyncIdType[] syncIds;
+
+        /// <summary>
+        /// Only the given ids (the amplifier's SyncDecoder reads 1-6 and 101); without, every SyncIdType value.
+        /// </summary>
+        public AppTaskHwSync(params NetPacketSync.SyncIdType[] syncIds)
+            : this()
+        {
+            this.syncIds = syncIds;
+            this.reqList = this.BuildCompleteSyncRequestList();
+        }
+
         /// <summary>
         /// Implement working thread cyclic routine.
         /// </summary>
@@ -72,7 +84,7 @@ namespace SolteTo.AppTasks
             List<NetPacketSync.SyncIdType> idList = new List<NetPacketSync.SyncIdType>();
             // Enum.GetValues returns values sorted by their underlying value, which fixes the
             // request order.
-            foreach (NetPacketSync.SyncIdType syncId in Enum.GetValues(typeof(NetPacketSync.SyncIdType)))
+            foreach (NetPacketSync.SyncIdType syncId in this.syncIds ?? (NetPacketSync.SyncIdType[])Enum.GetValues(typeof(NetPacketSync.SyncIdType)))
             {
                 idList.Add(syncId);
             }
@@ -90,7 +102,7 @@ namespace SolteTo.AppTasks
 
             // Get Sync data
             
-            foreach (NetPacketSync.SyncIdType syncId in Enum.GetValues(typeof(NetPacketSync.SyncIdType)))
+            foreach (NetPacketSync.SyncIdType syncId in this.syncIds ?? (NetPacketSync.SyncIdType[])Enum.GetValues(typeof(NetPacketSync.SyncIdType)))
             {
                 NetPacketSync sync = new NetPacketSync();
                 sync.SyncId = syncId;

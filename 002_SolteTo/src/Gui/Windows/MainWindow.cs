@@ -11,6 +11,7 @@ using SolteTo.Gui.Localisation;
 using SolteTo.Gui.Observer;
 using SolteTo.Properties;
 using SolteTo.Device.Config;
+using SolteTo.Device.Net;
 
 namespace SolteTo.Gui.Windows
 {
@@ -74,7 +75,8 @@ namespace SolteTo.Gui.Windows
 			AppTaskNvScheduler appTaskNvCoalesce = new AppTaskNvScheduler();
 			SolteTo.Framework.ApplicationManager.ServiceControlManager.AddTask(appTaskNvCoalesce);
 
-			AppTaskHwSync appTaskHwSync = new AppTaskHwSync();
+			AppTaskHwSync appTaskHwSync = new AppTaskHwSync(NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_2, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_1,
+				NetPacketSync.SyncIdType.SYNC_PKT_POBJ_2, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_3, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_4, NetPacketSync.SyncIdType.SYNC_PKT_REMOTE_2);
 			SolteTo.Framework.ApplicationManager.ServiceControlManager.AddTask(appTaskHwSync);
 
 			AppTaskHwPassword appTaskHwPassword = new AppTaskHwPassword();
