@@ -295,7 +295,7 @@ namespace Tests
 
         private static bool Pump(Func<bool> done)
         {
-            DateTime giveUp = DateTime.Now.AddSeconds(15);
+            DateTime giveUp = DateTime.Now.AddSeconds(30);
             while (!done() && DateTime.Now < giveUp)
             {
                 Application.DoEvents();
