@@ -63,6 +63,8 @@ namespace Tests
 
         public SolteToCommsTests()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             _port = FreePortPair();
             _standIn = StartStandIn(_port);
             FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
@@ -81,6 +83,8 @@ namespace Tests
         /// </summary>
         private void OnUiThread(Action body)
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             Exception failure = null;
             var ui = new Thread(() =>
             {
@@ -118,6 +122,8 @@ namespace Tests
 
         public void Dispose()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             Control(TaskControlCode.SERVICE_CONTROL_PAUSE);     // the next test continues them
             Thread.Sleep(1000);
             if (!_standIn.HasExited)

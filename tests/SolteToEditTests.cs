@@ -109,6 +109,7 @@ namespace Tests
         [Theory]
         [InlineData("Tests.SolteToOnlineEditTests")]
         [InlineData("Tests.SolteToOfflineEditTests")]
+        [InlineData("Tests.SolteToCommsTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);

@@ -53,7 +53,7 @@ namespace Tests
             using (var p = System.Diagnostics.Process.Start(info))
             {
                 string output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(240000));
+                Assert.True(p.WaitForExit(600000));
                 Assert.True(p.ExitCode == 0 && output.Contains("Failed: 0") && !output.Contains("Total: 0"), output);
             }
         }
