@@ -192,6 +192,8 @@ namespace SolteTo.Gui.Windows
 				{
 					commandNewConfig.Enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
 					commandSaveAsConfig.Enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
+					// Channel access is lifted only while authenticated, so MainControl applies it again.
+					ConfigObserver.NotifyOutputChannelAccessChanged();
 				});
 		}
 
