@@ -21,9 +21,6 @@ using SolteTo.Gui.Localisation;
 using SolteTo.Gui.Windows;
 using Xunit;
 
-// Admin state, the profile name and the comms state are process-wide; FrameworkTests change them too.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     /// <summary>
