@@ -176,6 +176,17 @@ namespace Tests
             Assert.Equal(DeviceConnectionBehaviour.Idle, DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour);
         }
 
+        /// <summary>Auto-connect after a file is opened: the last address in the file.</summary>
+        [Fact]
+        public void AutoConnectUsesTheLastAddressInTheFile()
+        {
+            StartStandIn();
+            _doc.ConnectionInfo.LastIpAddress = "127.0.0.1";
+            _doc.ConnectionInfo.LastPort = _port;
+            Assert.True(new PotProcessor.Gui.Commands.AutoConnect().Execute());
+            Assert.Equal(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+        }
+
         /// <summary>Send writes the document to the unit; a retrieve into a new document reads it back (globals and live preset by SYNC, stored presets from the EEPROM).</summary>
         [Fact]
         public void SentConfigurationIsWhatARetrieveReadsBack()

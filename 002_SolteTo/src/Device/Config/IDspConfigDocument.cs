@@ -15,6 +15,7 @@ namespace SolteTo.Device.Config
         IPresetObjectsBlock LivePreset { get; }
         bool IsModified { get; set; }
         string CachedConnectionStr { get; set; }
+        ConnectionInfo ConnectionInfo { get; }
         IPresetObjectsBlock GetStoredPreset(int presetNum);
     }
 

@@ -68,7 +68,7 @@ namespace SolteTo.Gui.Controls
             UpdateProgress(25);
             Thread.Sleep(250);
 
-            SolteToCfgDoc cfgDoc = (SolteToCfgDoc)ApplicationManager.DocumentManager.ConfigDocument;
+            IDspConfigDocument cfgDoc = (IDspConfigDocument)ApplicationManager.DocumentManager.ConfigDocument;
 
             // Default connection info if none is currently loaded
             if (string.IsNullOrEmpty(cfgDoc.ConnectionInfo.LastIpAddress) || cfgDoc.ConnectionInfo.LastPort == 0)

@@ -11,6 +11,7 @@ using GlobalObjs = SolteTo.Device.GlobalObj.BaseGlobalObject.GlobalObjects;
 using Bgmutex = PotProcessor.Device.PresetObj.Control.PresetObjCbBgmMutex;
 using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
+using ConnectionInfo = SolteTo.Device.Config.ConnectionInfo;
 
 
 namespace PotProcessor.Device.Config

@@ -20,7 +20,7 @@ using SolteTo.AppTasks;
 using SolteTo.Device.Net;
 using SolteTo.Gui.Commands;
 using SolteTo.Gui.Observer;
-using AutoConnectControl = PotProcessor.Gui.Controls.AutoConnectControl;
+using AutoConnectControl = SolteTo.Gui.Controls.AutoConnectControl;
 using BulkOperationControl = PotProcessor.Gui.Controls.BulkOperationControl;
 
 namespace PotProcessor.Gui.Commands
