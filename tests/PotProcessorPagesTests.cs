@@ -18,6 +18,7 @@ using SolteTo.Framework.Config;
 using SolteTo.Framework.Controls;
 using SolteTo.Gui.Observer;
 using OutputDelayControl = SolteTo.Gui.Controls.OutputDelayControl;
+using PresetsControl = SolteTo.Gui.Controls.PresetsControl;
 using Xunit;
 
 namespace Tests
@@ -247,20 +248,20 @@ namespace Tests
         {
             PresetsControl page = Open(new PresetsControl());
             _doc.LivePreset.PObjZ1CbMl1Level.VolumeIndex = 120;
-            Click(((Control[])Field(page, "btnStore"))[1]);
+            Ui.Answer<SolteTo.Gui.Windows.TextFieldForm>(() => Click((Control)Field(page, "btnStore2")), f => f.DialogResult = DialogResult.OK);
             _doc.LivePreset.PObjZ1CbMl1Level.VolumeIndex = 10;
 
-            Click(((Control[])Field(page, "btnRecall"))[1]);
+            Click((Control)Field(page, "btnRecall2"));
 
             Assert.Equal(120, _doc.LivePreset.PObjZ1CbMl1Level.VolumeIndex);
             Assert.True(_doc.GlobalObjects.GObjPresetInUse2.Flag);
-            Click(((Control[])Field(page, "btnClear"))[1]);
+            Click((Control)Field(page, "btnClear2"));
             Assert.False(_doc.GlobalObjects.GObjPresetInUse2.Flag);
         }
 
         /// <summary>
-        /// Zone 1's output DSP, exported to an .axfm file, is read by the import chooser and applied
-        /// to zone 3; a file that is no tunings file is refused.
+        /// Zone 1's output DSP, exported to an .axfm file, is read back and applied to zone 3 by the
+        /// processor's progress control (the import chooser is SolteTo's).
         /// </summary>
         [Fact]
         public void SpeakerTunings_ExportedZoneImportsOntoAnotherZone()
@@ -279,7 +280,9 @@ namespace Tests
                     new XmlSerializer(typeof(SpeakerTuningsAXF)).Serialize(s, SpeakerTuningsAXF.DeepCopy(zone1));
                 }
 
-                SpeakerTuningsAXF read = SpeakerTuningImportControl.ReadFile(path);
+                SpeakerTuningsAXF read;
+                using (Stream s = File.OpenRead(path))
+                    read = (SpeakerTuningsAXF)new XmlSerializer(typeof(SpeakerTuningsAXF)).Deserialize(s);
                 CheckedListBox outputs = new CheckedListBox();
                 outputs.Items.Add(_doc.GlobalObjects.GetGlobalObject(62), true);
                 SpeakerTuningsProgressControl progress = new SpeakerTuningsProgressControl();
@@ -289,8 +292,6 @@ namespace Tests
                 progress.OnWorkerDoWork(null, null);
 
                 Assert.Equal(333.0, ((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(117)).Frequency, 1);
-                File.WriteAllText(path, "not a tunings file");
-                Assert.Null(SpeakerTuningImportControl.ReadFile(path));
             }
             finally
             {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
@@ -6,7 +7,7 @@ namespace SolteTo.Device.Config
 {
     /// <summary>
     /// What the DSP pages both programs share (crossover, delay, DRC, output), the preset store
-    /// progress and the hardware password change read from the open document, the amplifier's
+    /// progress, the presets page and the hardware password change read from the open document, the amplifier's
     /// or the processor's.
     /// </summary>
     public interface IDspConfigDocument
@@ -25,6 +26,16 @@ namespace SolteTo.Device.Config
     public interface IGlobalObjectsBlock
     {
         BaseGlobalObject GetGlobalObject(ushort id);
+        GlobalObjNameString GObjNamePreset1 { get; }
+        GlobalObjNameString GObjNamePreset2 { get; }
+        GlobalObjNameString GObjNamePreset3 { get; }
+        GlobalObjNameString GObjNamePreset4 { get; }
+        GlobalObjNameString GObjNamePreset5 { get; }
+        GlobalObjBooleanFlag GObjPresetInUse1 { get; }
+        GlobalObjBooleanFlag GObjPresetInUse2 { get; }
+        GlobalObjBooleanFlag GObjPresetInUse3 { get; }
+        GlobalObjBooleanFlag GObjPresetInUse4 { get; }
+        GlobalObjBooleanFlag GObjPresetInUse5 { get; }
     }
 
     /// <summary>
@@ -33,6 +44,7 @@ namespace SolteTo.Device.Config
     public interface IPresetObjectsBlock
     {
         BasePresetObject GetPresetObject(ushort id);
+        List<BasePresetObject> GetAllPresetObjects();
         BaseNetPacket[] GetBulkEncoding(bool isWrite, bool atRealImageLoc);
     }
 }

@@ -173,7 +173,7 @@ public class PresetsControl : BaseCommsControl
     {
         base.                         OnUpdate();
 
-        var config                  = (SolteToCfgDoc)Document;
+        var config                  = (IDspConfigDocument)Document;
 
         ApplyUpdate(true,  config.GlobalObjects.GObjPresetInUse1);
         ApplyUpdate(true,  config.GlobalObjects.GObjPresetInUse2);
@@ -194,9 +194,9 @@ public class PresetsControl : BaseCommsControl
         // return at once.
         DisableEventsFlag           = true;
 
-        // Global object numbers 17 to 21 are the names of presets 1 to 5. Other numbers are
-        // ignored.
-        switch (gObj.GlobalObjectNumber)
+        // Global object numbers 17 to 21 are the names of presets 1 to 5 (the processor's 84 to
+        // 88 are shifted onto them). Other numbers are ignored.
+        switch (gObj.GlobalObjectNumber - ((IDspConfigDocument)Document).GlobalObjects.GObjNamePreset1.GlobalObjectNumber + 17)
         {
             case 17:   SetPresetNameLabel(labelPresetName1, gObj.NameString);  break;
             case 18:   SetPresetNameLabel(labelPresetName2, gObj.NameString);  break;
@@ -220,9 +220,10 @@ public class PresetsControl : BaseCommsControl
     {
         DisableEventsFlag           = true;
 
-        // Global object numbers 22 to 26 are the in-use flags of presets 1 to 5. An unused preset
+        // Global object numbers 22 to 26 are the in-use flags of presets 1 to 5 (the processor's
+        // 89 to 93 are shifted onto them). An unused preset
         // shows its number in red, and its name link, Clear and Recall are disabled.
-        switch (gObj.GlobalObjectNumber)
+        switch (gObj.GlobalObjectNumber - ((IDspConfigDocument)Document).GlobalObjects.GObjPresetInUse1.GlobalObjectNumber + 22)
         {
             case 22:   if (gObj.Flag) labelNo1.ForeColor = Color.FromArgb(255, 173, 255, 0);
                        else labelNo1.ForeColor = Color.Red;
@@ -265,7 +266,7 @@ public class PresetsControl : BaseCommsControl
     // ------------------------------------------------------------------------------------
     private void                      OnAuthorisationChanged(object sender, EventArgs e)
     {
-        var config                  = (SolteToCfgDoc)Document;
+        var config                  = (IDspConfigDocument)Document;
 
         var isAuth                  = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
         btnStore1.                  Visible = isAuth;
@@ -305,7 +306,7 @@ public class PresetsControl : BaseCommsControl
         // Tag holds the row number as text, "1" to "5". Any other number hits the default case and
         // does nothing.
         var num                     = Convert.ToInt32((sender as Control).Tag);
-        var config                  = (SolteToCfgDoc)Document;
+        var config                  = (IDspConfigDocument)Document;
         GlobalObjBooleanFlag  inUse = null;
         GlobalObjNameString   name  = null;
         LinkLabel             label = null;
@@ -467,7 +468,7 @@ public class PresetsControl : BaseCommsControl
             else
             {
                 // Do effective copy of preset object in use
-                var config              = (SolteToCfgDoc)Document;
+                var config              = (IDspConfigDocument)Document;
                 var dstPreset           = config.LivePreset;
                 var srcPreset           = config.GetStoredPreset(num);
                 // The live preset in the document changes only after an acknowledged recall. After
@@ -489,7 +490,7 @@ public class PresetsControl : BaseCommsControl
             // If the device is offline we can simply copy the recalled
             // preset object into the live preset object.
             // ---
-            var config                  = (SolteToCfgDoc)Document;
+            var config                  = (IDspConfigDocument)Document;
             var dstPreset               = config.LivePreset;
             var srcPreset               = config.GetStoredPreset(num);
             CopyPreset(config, dstPreset, srcPreset, true);
@@ -519,7 +520,7 @@ public class PresetsControl : BaseCommsControl
         if (DisableEventsFlag) return;
 
         var num                     = Convert.ToInt32((sender as Control).Tag);
-        var config                  = (SolteToCfgDoc)Document;
+        var config                  = (IDspConfigDocument)Document;
         GlobalObjBooleanFlag  inUse = null;
         GlobalObjNameString   name  = null;
 
@@ -573,7 +574,7 @@ public class PresetsControl : BaseCommsControl
         if (DisableEventsFlag) return;
 
         var num                     = Convert.ToInt32((sender as Control).Tag);
-        var config                  = (SolteToCfgDoc)Document;
+        var config                  = (IDspConfigDocument)Document;
         GlobalObjNameString   name  = null;
 
         switch (num)
@@ -595,7 +596,7 @@ public class PresetsControl : BaseCommsControl
         }
     }
     // ------------------------------------------------------------------------------------
-    private bool                      DoPresetNameEdit(SolteToCfgDoc config, GlobalObjNameString gObj, int pnum, LinkLabel label)
+    private bool                      DoPresetNameEdit(IDspConfigDocument config, GlobalObjNameString gObj, int pnum, LinkLabel label)
     {
         var        title            = String.Format("{0} {1}", Strings.IdEditPresetNameText, pnum);
         var        frm              = new TextFieldForm();
@@ -616,7 +617,7 @@ public class PresetsControl : BaseCommsControl
         return false;
     }
     // ------------------------------------------------------------------------------------
-    private void                      CopyPreset(SolteToCfgDoc config, MasterPresetObjectsBlock dstPreset, MasterPresetObjectsBlock srcPreset, bool showWaitCursor)
+    private void                      CopyPreset(IDspConfigDocument config, IPresetObjectsBlock dstPreset, IPresetObjectsBlock srcPreset, bool showWaitCursor)
     {
         // All callers pass true. The cursor is reset to Default afterwards, not to whatever it was
         // before.

@@ -12,6 +12,7 @@ using SolteTo.Gui.Localisation;
 using SolteTo.Device.Config;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.PresetObj;
+using SolteTo.Framework.Controls;
 
 namespace SolteTo.Gui.Controls
 {
@@ -27,6 +28,13 @@ namespace SolteTo.Gui.Controls
         private CheckedListBox lstChannel;
 
         private string _selFileName = string.Empty;
+
+        // The processor's import sets its own: .axfm files, zone outputs 60 to 67, 7 filters, its progress control.
+        public string FileFilter { get; set; } = "Amplifier Output EQ Files|*.axfa";
+        public string FileExt { get; set; } = ".axfa";
+        public ushort[] ChannelIds { get; set; } = new ushort[] { 6, 7, 8, 9 };
+        public int ExpectedFilterCount { get; set; } = 2 * 2 * 2;
+        public Func<SpeakerTuningsAXF, CheckedListBox, BaseContentControl> NewProgressControl { get; set; } = (axf, lst) => new SpeakerTuningsProgressControl(axf, lst);
 
 		public SpeakerTuningImportControl()
 		{
@@ -63,8 +71,8 @@ namespace SolteTo.Gui.Controls
                 openFileDialog1.ValidateNames = true;
                 openFileDialog1.FileName = string.Empty;
                 openFileDialog1.InitialDirectory = folderName;
-                openFileDialog1.Filter = "Amplifier Output EQ Files|*.axfa";
-                openFileDialog1.DefaultExt = ".axfa";
+                openFileDialog1.Filter = FileFilter;
+                openFileDialog1.DefaultExt = FileExt;
                 openFileDialog1.Title = Strings.IdImportOutputChannelDSP;
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -88,12 +96,8 @@ namespace SolteTo.Gui.Controls
 				this.OnCloseParent(DialogResult.Cancel);
 			};
 
-            SolteToCfgDoc doc = (SolteToCfgDoc)Document;
-            List<ushort> gotList = new List<ushort>();
-            gotList.Add(6);
-            gotList.Add(7);
-            gotList.Add(8);
-            gotList.Add(9);
+            IDspConfigDocument doc = (IDspConfigDocument)Document;
+            List<ushort> gotList = new List<ushort>(ChannelIds);
             foreach (ushort gothId in gotList)
             {
                 GlobalObjNameString gon = (GlobalObjNameString)doc.GlobalObjects.GetGlobalObject(gothId);
@@ -189,7 +193,7 @@ namespace SolteTo.Gui.Controls
                 bool showCorruptWarning = true;
                 try
                 {
-                    if (axf.DspAdvCrossovers.Count == 2 && axf.DspFilters.Count == 2 * 2 * 2)
+                    if (axf.DspAdvCrossovers.Count == 2 && axf.DspFilters.Count == ExpectedFilterCount)
                     {
                         showCorruptWarning = false;
                     }
@@ -206,7 +210,7 @@ namespace SolteTo.Gui.Controls
                 else
                 {
                     // do the import
-                    SpeakerTuningsProgressControl pc = new SpeakerTuningsProgressControl(axf, lstChannel);
+                    BaseContentControl pc = NewProgressControl(axf, lstChannel);
 
                     SolteTo.Framework.Dialogs.BaseContentDialog dlg = new SolteTo.Framework.Dialogs.BaseContentDialog(pc,
 					    null, SolteTo.Gui.Localisation.Strings.IdImportProgress, false, SolteTo.Framework.Dialogs.BaseContentDialog.OnCloseAction.DontCallOnSave, true);

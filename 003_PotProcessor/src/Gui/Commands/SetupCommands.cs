@@ -11,9 +11,8 @@ using SolteTo.Framework.Controls;
 using SolteTo.AppTasks;
 using DSPControl = PotProcessor.Gui.Controls.DSPControl;
 using NamesControl = PotProcessor.Gui.Controls.NamesControl;
-using PresetsControl = PotProcessor.Gui.Controls.PresetsControl;
 using SpeakerTuningExportControl = PotProcessor.Gui.Controls.SpeakerTuningExportControl;
-using SpeakerTuningImportControl = PotProcessor.Gui.Controls.SpeakerTuningImportControl;
+using SpeakerTuningImportControl = SolteTo.Gui.Controls.SpeakerTuningImportControl;
 
 
 namespace PotProcessor.Gui.Commands
@@ -487,7 +486,10 @@ namespace PotProcessor.Gui.Commands
         /// <returns>true of the operation was successful, false otherwise</returns>
         public override bool Execute()
         {
-            BaseConfigDialog dlg = new BaseConfigDialog(new SpeakerTuningImportControl(), null, Strings.IdImportOutputChannelDSP, false, BaseContentDialog.OnCloseAction.DontCallOnSave, true);
+            SpeakerTuningImportControl import = new SpeakerTuningImportControl { FileFilter = "Matrix Mixer Output EQ Files|*.axfm", FileExt = ".axfm", ChannelIds = new ushort[] { 60, 61, 62, 63, 64, 65, 66, 67 } };
+            import.ExpectedFilterCount = PotProcessor.Protocol.Config.SpeakerTuningsAXF.MATRIX_MIXER_EXPECTED_FILTER_COUNT;
+            import.NewProgressControl = (axf, outputs) => new PotProcessor.Gui.Controls.SpeakerTuningsProgressControl(axf, outputs);
+            BaseConfigDialog dlg = new BaseConfigDialog(import, null, Strings.IdImportOutputChannelDSP, false, BaseContentDialog.OnCloseAction.DontCallOnSave, true);
             dlg.ShowDialog();
 
             return true;
