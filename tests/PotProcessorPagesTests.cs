@@ -143,6 +143,29 @@ namespace Tests
         }
 
         /// <summary>
+        /// A zone route combo sets the input its zone takes; a route that arrives from the unit is
+        /// shown on its combo and not taken for an edit.
+        /// </summary>
+        [Fact]
+        public void DspSetup_ZoneRouteComboSetsTheZonesInputAndFollowsTheUnit()
+        {
+            DSPControl dsp = Open(new DSPControl());
+            ComboBox route3 = (ComboBox)Field(dsp, "comboRoute3");
+            Assert.Equal(2, route3.SelectedIndex);
+
+            route3.SelectedIndex = 5;
+            Assert.Equal(5, (int)_doc.LivePreset.PObjZ3CbInputSelect.Selection);
+            Assert.Equal(3, (int)_doc.LivePreset.PObjZ4CbInputSelect.Selection);
+            Assert.True(_doc.IsModified);
+
+            _doc.IsModified = false;
+            _doc.LivePreset.PObjZ4CbInputSelect.Selection = 7;
+            ConfigObserver.NotifyPresetObjectChange(ConfigObserver.NotifySource.SyncPacket, _doc.LivePreset.PObjZ4CbInputSelect);
+            Assert.Equal(7, ((ComboBox)Field(dsp, "comboRoute4")).SelectedIndex);
+            Assert.False(_doc.IsModified);
+        }
+
+        /// <summary>
         /// Drag and drop pairs the dragged block's objects with the target's by position: every
         /// block of one kind must hold as many objects, of the same types in the same order.
         /// </summary>
@@ -295,6 +318,38 @@ namespace Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The label pages are drawn from the grids the document's names fill: a renamed zone, or
+        /// the Mic/Line names button, changes the printed page.
+        /// </summary>
+        [Fact]
+        public void LabelMaker_PrintedPagesCarryTheDocumentsNames()
+        {
+            LabelMakerControl page = Open(new LabelMakerControl());
+            string csPage = PrintedPage(page, "CsLabelPrintPage"), cpPage = PrintedPage(page, "CpLabelPrintPage");
+
+            _doc.GlobalObjects.GObjNameOutputZ1.NameString = "Hall";
+            page.OnUpdate();
+            Click((Control)Field(page, "btnUseMicLine"));
+
+            Assert.NotEqual(csPage, PrintedPage(page, "CsLabelPrintPage"));
+            Assert.NotEqual(cpPage, PrintedPage(page, "CpLabelPrintPage"));
+        }
+
+        private static string PrintedPage(LabelMakerControl page, string handler)
+        {
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(400, 300))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+            using (MemoryStream png = new MemoryStream())
+            {
+                g.Clear(System.Drawing.Color.Gray);
+                System.Drawing.Rectangle bounds = new System.Drawing.Rectangle(0, 0, 400, 300);
+                Call(page, handler, null, new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, new System.Drawing.Printing.PageSettings()));
+                bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return Convert.ToBase64String(png.ToArray());
             }
         }
 
