@@ -101,6 +101,62 @@ namespace Tests
                 timer.Dispose();
             }
         }
+
+        /// <summary>
+        /// Runs <paramref name="open"/> while a UI timer meets each form that comes up once: file dialogs get the
+        /// next of <paramref name="files"/>, message boxes are noted (returned) and closed, any other form goes to
+        /// <paramref name="answer"/>, posted so that the answer may open forms of its own.
+        /// </summary>
+        public static List<string> Modal(Action open, Action<Form> answer, params string[] files)
+        {
+            var messages = new List<string>();
+            var next = new Queue<string>(files);
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && seen.Add(f)).ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(Field<string>(f, "msgbox_text"));
+                        f.Close();
+                    }
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        Descendants(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = next.Dequeue();
+                        Descendants(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
+                    }
+                    else
+                        f.BeginInvoke(new Action(() => answer(f)));
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        public static IEnumerable<Control> Descendants(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in Descendants(child))
+                    yield return d;
+            }
+        }
+
+        public static void Click(Control button)
+        {
+            Call(button, "OnClick", EventArgs.Empty);
+        }
     }
 
     /// <summary>The classes below drive windows: each runs in an xunit process of its own, as SolteToGuiProcesses runs the GUI tests.</summary>
@@ -110,6 +166,7 @@ namespace Tests
         [InlineData("Tests.SolteToOnlineEditTests")]
         [InlineData("Tests.SolteToOfflineEditTests")]
         [InlineData("Tests.SolteToCommsTests")]
+        [InlineData("Tests.SolteToSpeakerTuningTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);
@@ -341,6 +398,41 @@ namespace Tests
             page.OnClose(null);
         }
 
+        /// <summary>
+        /// DSP setup quick view: resting on output 3's delay block renders output 3's delay page (the shared
+        /// render control retargeted) into the preview, which shows once the cursor stays for the hover delay.
+        /// </summary>
+        [Fact]
+        public void DspSetupHoverPreviewsTheHoveredBlock()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            SolteToCfgDoc doc = Ui.NewDocument();
+            ((PresetObjDspDelay)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH3_DSP_DELAY)).Delay = 25.0;
+            var dsp = new DSPControl { Document = doc };
+            var form = new Form { ClientSize = dsp.Size };
+            form.Controls.Add(dsp);
+            form.Show();
+            dsp.OnInitialUpdate();
+            dsp.OnUpdate();
+
+            Control delay3 = Ui.Field<Control>(dsp, "btnDelay3");
+            Cursor.Position = delay3.PointToScreen(new System.Drawing.Point(delay3.Width / 2, delay3.Height / 2));
+            Ui.WithOpenDocument(doc, () => Ui.Call(delay3, "OnMouseHover", EventArgs.Empty));    // the render controls read the open document
+            Assert.Equal(25.0, Ui.Field<SliderEditControl>(ControlRenderSet.DelayRenderControl, "sliderTime").Value);
+            Form preview = Ui.Field<Form>(dsp, "_hoverForm");
+            DateTime until = DateTime.Now.AddSeconds(3);
+            while (!preview.Visible && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(preview.Visible);
+            Assert.NotNull(Ui.Field<PictureBox>(dsp, "_pb").BackgroundImage);
+            dsp.OnClose(null);
+            form.Dispose();
+        }
+
         /// <summary>Channel names: an edited cell renames the channel; a name over 31 encoded bytes is cut to fit.</summary>
         [Fact]
         public void ChannelNamesRenameAndCutANameTooLongForItsEncoding()
@@ -444,6 +536,110 @@ namespace Tests
                                                                              f => { f.EditBoxText = "Hall B, rack 2"; f.DialogResult = DialogResult.OK; }));
             Assert.Equal("Hall B, rack 2", doc.UserFileDescription);
             Assert.True(doc.IsModified);
+        }
+    }
+
+    /// <summary>Config > Export / Import speaker tunings (.axfa): the admin commands' dialogs on the open document.</summary>
+    [Collection("Device stand-in")]
+    public class SolteToSpeakerTuningTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "SolteToSpeakerTunings-" + Guid.NewGuid().ToString("N"));
+
+        public SolteToSpeakerTuningTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>An output's tuning as the unit gets it: bass enhance, crossover bypass and pair, filter bypass, filters 1-8.</summary>
+        private static List<byte[]> Tuning(SolteToCfgDoc doc, BasePresetObject.PresetObjects bassEnhance)
+        {
+            return new[] { 0, 1, 2, 3, 7, 8, 9, 10, 11, 12, 13, 14, 15 }
+                   .Select(i => doc.LivePreset.GetPresetObject((ushort)((int)bassEnhance + i)).GetPresetObjectWriteRawData().ToArray()).ToList();
+        }
+
+        /// <summary>
+        /// Export writes output 1's tuning to a file; after output 1 is changed, Import applies the file to the
+        /// outputs ticked (1 and 3), which then hold the exported tuning.
+        /// </summary>
+        [Fact]
+        public void ExportedTuningImportsIntoTheTickedOutputs()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var filter = (PresetObjDspFilter)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_FILTER3);
+            var xover = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER1);
+            var bass = (PresetObjDspBassEnhance)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE);
+            filter.FilterType = PresetObjDspFilter.GeneralFilterType.ShelvingLow2;
+            filter.Frequency = 250.0;
+            filter.Gain = -4.5;
+            filter.Bypass = false;
+            xover.AdvCrossoverPassType = PresetObjDspAdvCrossover.AdvCrossoverFilterPassType.HighPass;
+            xover.Frequency = 80.0;
+            xover.Bypass = false;
+            bass.Enabled = !bass.Enabled;
+            List<byte[]> exported = Tuning(doc, BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE);
+            string file = Path.Combine(_dir, "tuning.axfa");
+
+            Ui.WithOpenDocument(doc, () =>
+            {
+                Ui.Modal(() => new AdminGenerateSpeakerTuningsFile().Execute(),
+                         f => Ui.Click(Ui.Field<Control>(Ui.Descendants(f).OfType<SpeakerTuningExportControl>().Single(), "btnOK")), file);
+                filter.Gain = 6.0;
+                xover.Frequency = 2000.0;
+                bass.Enabled = !bass.Enabled;
+                doc.IsModified = false;
+
+                List<string> messages = Ui.Modal(() => new AdminImportSpeakerTuningsFile().Execute(), f =>
+                {
+                    SpeakerTuningImportControl import = Ui.Descendants(f).OfType<SpeakerTuningImportControl>().SingleOrDefault();
+                    if (import == null)
+                        return;    // the progress dialog
+                    Ui.Click(Ui.Field<Control>(import, "btnBrowse"));
+                    CheckedListBox outputs = Ui.Field<CheckedListBox>(import, "lstChannel");
+                    outputs.SetItemChecked(0, true);
+                    outputs.SetItemChecked(2, true);
+                    Ui.Click(Ui.Field<Control>(import, "btnOK"));
+                }, file);
+                Assert.Equal(new[] { SolteTo.Gui.Localisation.Strings.IdSuccessfullyImportedSettings }, messages);
+            });
+            Assert.Equal(exported, Tuning(doc, BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE));
+            Assert.Equal(exported, Tuning(doc, BasePresetObject.PresetObjects.POBJ_AMPCH3_DSP_BASSENHANCE));
+            Assert.True(doc.IsModified);
+        }
+
+        /// <summary>Import refuses a file that is no tuning, and a tuning without 2 crossovers and 8 filters, leaving the outputs as they were.</summary>
+        [Fact]
+        public void ImportRefusesACorruptFileAndOneWithTheWrongObjectCount()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            SolteToCfgDoc doc = Ui.NewDocument();
+            List<byte[]> before = Tuning(doc, BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE);
+            string corrupt = Path.Combine(_dir, "corrupt.axfa"), empty = Path.Combine(_dir, "empty.axfa");
+            File.WriteAllText(corrupt, "not a tuning");
+            using (Stream s = File.Create(empty))
+                new System.Xml.Serialization.XmlSerializer(typeof(SpeakerTuningsAXF)).Serialize(s, new SpeakerTuningsAXF());
+
+            List<string> messages = null;
+            Ui.WithOpenDocument(doc, () => messages = Ui.Modal(() => new AdminImportSpeakerTuningsFile().Execute(), f =>
+            {
+                SpeakerTuningImportControl import = Ui.Descendants(f).OfType<SpeakerTuningImportControl>().Single();
+                Ui.Field<CheckedListBox>(import, "lstChannel").SetItemChecked(0, true);
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Click(Ui.Field<Control>(import, "btnBrowse"));
+                    Ui.Click(Ui.Field<Control>(import, "btnOK"));
+                }
+                Ui.Click(Ui.Field<Control>(import, "btnCancel"));
+            }, corrupt, empty));
+            Assert.Equal(new[] { SolteTo.Gui.Localisation.Strings.IdFailedToImportCorruptFile, SolteTo.Gui.Localisation.Strings.IdFileHasUnexpectedNumberOfObjects }, messages);
+            Assert.Equal(before, Tuning(doc, BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE));
         }
     }
 
