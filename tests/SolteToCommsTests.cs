@@ -142,7 +142,7 @@ namespace Tests
                 _doc.GlobalObjects.GObjNameOutput1.NameString = "not yet read";
                 Assert.True(new SendOrRetrieveConfig(IpConnectControl.UserConnectRequest.Retrieve).Execute());
 
-                Assert.True(Pump(() => _doc.GlobalObjects.GObjNameOutput1.NameString == string.Empty), "read into the document");
+                Assert.True(Pump(() => _doc.GlobalObjects.GObjNameOutput1.NameString == "Output 1"), "read into the document");
                 Assert.Equal("127.0.0.1", ConnectedDevInfo.DevIpAddr);
                 Assert.Equal("v1.1.3", ConnectedDevInfo.DevFirmwareVersion);
                 Assert.True(new ViewConnectedDeviceInfo().Enabled);

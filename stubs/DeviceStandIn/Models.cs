@@ -102,13 +102,16 @@ namespace DeviceStandIn
         private const int VOLUME_OBJECT = 7;
         private const double SIGNAL_DBFS = -20.0;    // the level of the test signal at each input
 
-        private readonly MasterGlobalObjectsBlock _globals = new MasterGlobalObjectsBlock();
+        private readonly MasterGlobalObjectsBlock _globals;
         private readonly MasterPresetObjectsBlock[] _presets;
 
+        /// <summary>A unit as it leaves the factory: the objects of a new SolteTo document.</summary>
         public AmplifierModel()
         {
-            _globals.Build();
-            _presets = Enumerable.Range(0, PRESETS + 1).Select(n => new MasterPresetObjectsBlock(n)).ToArray();
+            var factory = new SolteToCfgDoc();
+            factory.OnNewDocument();
+            _globals = factory.GlobalObjects;
+            _presets = factory.PresetObjects.ToArray();
         }
 
         public override string Name { get { return "SolteTo Amplifier"; } }
