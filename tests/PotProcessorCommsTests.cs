@@ -17,6 +17,11 @@ using SolteTo.Gui.Commands;
 using SolteTo.Gui.ConfigurationEditor;
 using SolteTo.Gui.Controls;
 using Xunit;
+using ConnectedDevInfoControl = PotProcessor.Gui.Controls.ConnectedDevInfoControl;
+using ConnectedDevServiceInfoControl = PotProcessor.Gui.Controls.ConnectedDevServiceInfoControl;
+using MainControl = PotProcessor.Gui.Controls.MainControl;
+using MultiZoneBgmAdjControl = PotProcessor.Gui.Controls.MultiZoneBgmAdjControl;
+using MultiZoneLevelAdjControl = PotProcessor.Gui.Controls.MultiZoneLevelAdjControl;
 using WaitForOnline = PotProcessor.Gui.Commands.WaitForOnline;
 using WaitForOffline = PotProcessor.Gui.Commands.WaitForOffline;
 using AuthoriseHardwareAccess = PotProcessor.Gui.Commands.AuthoriseHardwareAccess;
@@ -31,7 +36,7 @@ namespace Tests
     [Collection("Device stand-in")]
     public class PotProcessorCommsTests : IDisposable
     {
-        private static readonly ITask[] Tasks = Register();
+        private static ITask[] Tasks;
         private readonly int _port = StandInTests.FreePortPair();
         private readonly object _previousManager;
         private readonly PotProcessorCfgDoc _doc = new PotProcessorCfgDoc();
@@ -39,6 +44,10 @@ namespace Tests
 
         public PotProcessorCommsTests()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            if (Tasks == null)
+                Tasks = Register();
             if (InvokeControl != null)
             {
                 var control = new Control();
@@ -68,7 +77,7 @@ namespace Tests
         {
             var comms = new AppTaskComms();
             ApplicationManager.ServiceControlManager.AddTask(comms);
-            ITask[] tasks = { comms, new AppTaskHwPassword(), new AppTaskHwSeize(), new AppTaskHwSync(), new AppTaskHwSigMon(false, 125), new AppTaskCommsStatus() };
+            ITask[] tasks = { comms, new AppTaskHwPassword(), new AppTaskHwSeize(), new AppTaskHwSync(), new AppTaskHwSigMon(false, 125), new AppTaskCommsStatus(), new AppTaskNvScheduler() };
             foreach (ITask task in tasks.Skip(1))
                 ApplicationManager.ServiceControlManager.AddTask(task);
             return tasks;
@@ -76,6 +85,10 @@ namespace Tests
 
         public void Dispose()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
             new WaitForOffline().Execute();
             foreach (ITask task in Tasks)
                 task.HandleControlCode(TaskControlCode.SERVICE_CONTROL_PAUSE);
@@ -152,13 +165,33 @@ namespace Tests
         [Fact]
         public void ConnectRetrievesTheUnitsDetailsAndDisconnectGoesOfflineForGood()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             StartStandIn("--rs485 \"cp=1,2,9 cs=1,3 page=3\"");
             Connect();
             Assert.True(new AuthoriseHardwareAccess().Execute());
             Assert.True(new SendOrRetrieveConfig(IpConnectControl.UserConnectRequest.Retrieve).Execute());
-            Assert.Equal("PotProcessor", ConnectedDevInfo.DevProductName);
-            Assert.Equal("127.0.0.1", ConnectedDevInfo.DevIpAddr);
-            Assert.Equal("v1.1.17", ConnectedDevInfo.DevFirmwareVersion);
+
+            // Device > Connected device info shows what the unit told.
+            string shown = null;
+            PotUi.WhileOpen<ConnectedDevInfoControl>(() => new PotProcessor.Gui.Commands.ViewConnectedDeviceInfo().Execute(), (d, page) => shown = Ui.Field<Label>(page, "infoLabel").Text);
+            Assert.Equal(new[] { "PotProcessor", "PotProcessor stand-in", "v1.1.17", "SI-000001 stand-in", "02:53:49:00:00:02", "127.0.0.1" },
+                         shown.Split(new[] { "\r\n" }, StringSplitOptions.None).Take(6));
+            // With Ctrl and Shift held (xdotool presses them on a shown window), the service view: the link's state and counters.
+            var focus = new Form();
+            focus.Show();
+            focus.Activate();
+            Process.Start("xdotool", "keydown --window " + focus.Handle + " ctrl shift").WaitForExit();
+            try
+            {
+                PotUi.Pump(300);
+                PotUi.WhileOpen<ConnectedDevServiceInfoControl>(() => new PotProcessor.Gui.Commands.ViewConnectedDeviceInfo().Execute(), (d, page) => shown = Ui.Field<Label>(page, "infoLabel").Text);
+            }
+            finally
+            {
+                Process.Start("xdotool", "keyup --window " + focus.Handle + " ctrl shift").WaitForExit();
+            }
+            Assert.StartsWith("Status: Online", shown);
 
             // RS485 status: the SYNC status bytes and the SMON paging table (RS485OnlineControl's sources).
             NetPacketSync sync = NextSync(NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1);
@@ -180,6 +213,8 @@ namespace Tests
         [Fact]
         public void AutoConnectUsesTheLastAddressInTheFile()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             StartStandIn();
             _doc.ConnectionInfo.LastIpAddress = "127.0.0.1";
             _doc.ConnectionInfo.LastPort = _port;
@@ -191,6 +226,8 @@ namespace Tests
         [Fact]
         public void SentConfigurationIsWhatARetrieveReadsBack()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             StartStandIn();
             Connect();
             _doc.GlobalObjects.GObjNameOutputZ3.NameString = "Hall";
@@ -214,6 +251,8 @@ namespace Tests
         [Fact]
         public void ZoneEditReachesTheUnitAndItsMeter()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             StartStandIn();
             Connect();
             Func<double> zone1 = () => Next<NetPacketSmon>(p => true).GetMonitoringValue(NetPacketSmon.SigMonReadbackIndex.DSP_MON_FULLMIX_ZONE1);
@@ -223,10 +262,61 @@ namespace Tests
             Assert.Equal(-100.0, zone1());
         }
 
+        /// <summary>
+        /// Main page, zone 1: a right-click on the mic/line 1 fader or on the BGM fader opens the multi-zone
+        /// adjust; with zone 3 selected too, moving its fader or choosing a BGM source sets both zones in the
+        /// document and, through the NV scheduler, on the unit; zone 2 keeps its own.
+        /// </summary>
+        [Fact]
+        public void MultiZoneAdjustSetsTheSelectedZonesInTheDocumentAndOnTheUnit()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            StartStandIn();
+            Connect();
+            MainControl main = PotUi.ShowMainPage();
+            MethodInfo click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Action<string> rightClick = fader => click.Invoke(Ui.Field<Control>(main, fader), new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            var live = _doc.LivePreset;
+            int zone2 = live.PObjZ2CbMl1Level.VolumeIndex;
+
+            PotUi.WhileOpen<MultiZoneLevelAdjControl>(() => rightClick("faderML1"), (d, adj) =>
+            {
+                PotUi.Click(Ui.Field<Control>(adj, "btnSelect3"));
+                Ui.Field<AlriVex.Controls.FaderControl>(adj, "faderControl1").Value = 30.0;
+            });
+            PotUi.WhileOpen<MultiZoneBgmAdjControl>(() => rightClick("faderBgm"), (d, adj) =>
+            {
+                PotUi.Click(Ui.Field<Control>(adj, "btnSelect3"));
+                PotUi.Click(Ui.Field<Control>(adj, "btnBgmSel3"));
+            });
+            main.OnClose(null);
+
+            int level = live.PObjZ1CbMl1Level.VolumeIndex;
+            Assert.NotEqual(zone2, level);
+            Assert.Equal(level, live.PObjZ3CbMl1Level.VolumeIndex);
+            Assert.Equal(zone2, live.PObjZ2CbMl1Level.VolumeIndex);
+            Assert.Equal(new[] { 3, 1, 3 }, new[] { live.PObjZ1CbBgmMutex, live.PObjZ2CbBgmMutex, live.PObjZ3CbBgmMutex }.Select(m => (int)m.MutexValue));
+
+            // The unit's zone 1-4 buckets, read into another document, hold the same.
+            var unit = new PotProcessorCfgDoc();
+            unit.OnNewDocument();
+            for (int i = 0; i < 10 && unit.LivePreset.PObjZ3CbBgmMutex.MutexValue != 3; i++)
+            {
+                PotUi.Pump(500);    // the observer's edit protection counts down on UI timers
+                SyncDecoder.DecodeIncomingSync(NextSync(NetPacketSync.SyncIdType.SYNC_PKT_POBJ_3), unit);
+                SyncDecoder.DecodeIncomingSync(NextSync(NetPacketSync.SyncIdType.SYNC_PKT_POBJ_4), unit);
+            }
+            Assert.Equal(new[] { level, zone2, level }, new[] { unit.LivePreset.PObjZ1CbMl1Level, unit.LivePreset.PObjZ2CbMl1Level, unit.LivePreset.PObjZ3CbMl1Level }.Select(l => (int)l.VolumeIndex));
+            Assert.Equal(new[] { 3, 1, 3 }, new[] { unit.LivePreset.PObjZ1CbBgmMutex, unit.LivePreset.PObjZ2CbBgmMutex, unit.LivePreset.PObjZ3CbBgmMutex }.Select(m => (int)m.MutexValue));
+        }
+
         /// <summary>The unit's enforced password is read and checked: the cached one passes, a wrong one is refused, no backdoor key matches.</summary>
         [Fact]
         public void EnforcedHardwarePasswordAdmitsOnlyItself()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             StartStandIn("--password secret");
             Connect();
             NetPacketPass pass = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwPassword>().GetHardwarePasswordPacket();
@@ -276,6 +366,8 @@ namespace Tests
         [Fact]
         public void NoReplyLeavesTheProgramOffline()
         {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
             Assert.False(new WaitForOnline("127.0.0.1", _port).Execute());
             Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
             Assert.False(new AuthoriseHardwareAccess().Execute());

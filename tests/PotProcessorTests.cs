@@ -1,13 +1,24 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using AlriVex.Controls;
 using PotProcessor.Device.Config;
+using PotProcessor.Device.PresetObj;
+using PotProcessor.Gui.Commands;
+using PotProcessor.Gui.Controls;
+using PotProcessor.Gui.Localisation;
+using SolteTo.AppTasks;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
 using SolteTo.Framework;
 using SolteTo.Framework.Config;
+using SolteTo.Framework.Dialogs;
+using SolteTo.Gui.Windows;
 using Xunit;
 
 namespace Tests
@@ -149,6 +160,203 @@ namespace Tests
             Assert.Equal(source.GetAllGlobalObjects().Select(o => o.GetGlobalObjectWriteRawData()),
                 decoded.GetAllGlobalObjects().Select(o => o.GetGlobalObjectWriteRawData()));
             Assert.Equal("Reception", decoded.GObjNameCs5.NameString);
+        }
+    }
+    internal static class PotUi
+    {
+        public static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Runs <paramref name="open"/>; the modal dialog it shows whose page is a TPage is read (as a user sees it) and closed.</summary>
+        public static void WhileOpen<TPage>(Action open, Action<BaseConfigDialog, TPage> read) where TPage : Control
+        {
+            bool seen = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                BaseConfigDialog d = Application.OpenForms.OfType<BaseConfigDialog>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (d == null || seen)
+                    return;
+                seen = d.ChildConfigControl is TPage;
+                timer.Stop();
+                try
+                {
+                    if (seen)
+                        read(d, (TPage)(Control)d.ChildConfigControl);
+                }
+                finally
+                {
+                    d.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.True(seen, typeof(TPage).Name + " was not shown");
+        }
+
+        /// <summary>Shows the main zone page on a form, as MainWindow holds it, and lets it paint.</summary>
+        public static MainControl ShowMainPage()
+        {
+            var main = new MainControl();
+            var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), ClientSize = main.Size };
+            form.Controls.Add(main);
+            form.Show();
+            main.OnInitialUpdate();
+            main.OnUpdate();
+            Pump(300);
+            return main;
+        }
+
+        public static void Pump(int ms)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+    }
+
+    /// <summary>
+    /// PotProcessor's setup windows opened through its own commands and the main page's controls,
+    /// on a processor document the document manager holds (offline).
+    /// </summary>
+    public class PotProcessorGuiTests : IDisposable
+    {
+        private static readonly FieldInfo Manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
+        private static bool _windowMenu;
+        private readonly object _previousManager = Manager.GetValue(null);
+        private readonly PotProcessorCfgDoc _doc = new PotProcessorCfgDoc();
+
+        public PotProcessorGuiTests()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            var controller = new SingleDocumentController(null, typeof(PotProcessorCfgDoc), ".potp", "PotProcessor");
+            Manager.SetValue(null, controller);
+            Ui.RegisterTasks();
+            if (!_windowMenu)
+                WindowManager.AttachWindowMenu(new ToolStripMenuItem());    // as MainWindow does
+            _windowMenu = true;
+            _doc.OnNewDocument();
+            controller.AddConfigDocument(_doc);
+        }
+
+        public void Dispose()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            Manager.SetValue(null, _previousManager);
+        }
+
+        /// <summary>Config > DSP setup: a click on an input block opens the page of that input (its name in the title, its level on the slider).</summary>
+        [Fact]
+        public void DspSetup_InputBlockClickOpensThePageOfThatInput()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            _doc.GlobalObjects.GObjNameInputMl3.NameString = "Lectern";
+            ((PresetObjDspPreamp)_doc.LivePreset.GetPresetObject(21)).Gain = 27;
+            _doc.GlobalObjects.GObjNameInputBg2.NameString = "Radio";
+            ((SolteTo.Device.PresetObj.PresetObjDspVolume)_doc.LivePreset.GetPresetObject(47)).Volume = -6.0;
+            ((SolteTo.Device.PresetObj.PresetObjDspVolume)_doc.LivePreset.GetPresetObject(60)).Volume = -9.0;
+            Assert.True(new ViewDSPSetup().Execute());
+            DSPControl dsp = (DSPControl)WindowManager.FindWindow(WindowManager.WindowIdType.Processing, false).ChildConfigControl;
+
+            PotUi.WhileOpen<MicLineInputControl>(() => PotUi.Click(Ui.Field<Control>(dsp, "btnInputML3")), (d, page) =>
+            {
+                Assert.EndsWith(": Lectern", d.Text);
+                Assert.Equal(27.0, Ui.Field<SliderEditControl>(page, "sliderGain").Value);
+            });
+            PotUi.WhileOpen<BgmInputControl>(() => PotUi.Click(Ui.Field<Control>(dsp, "btnInputBG2")), (d, page) =>
+            {
+                Assert.EndsWith(": Radio", d.Text);
+                Assert.Equal(-6.0, Ui.Field<SliderEditControl>(page, "sliderTrim").Value, 1);
+            });
+            PotUi.WhileOpen<BgmInputControl>(() => PotUi.Click(Ui.Field<Control>(dsp, "btnInputCS1")), (d, page) =>
+            {
+                Assert.EndsWith(": " + Strings.IdPaging, d.Text);
+                Assert.Equal(-9.0, Ui.Field<SliderEditControl>(page, "sliderTrim").Value, 1);
+            });
+        }
+
+        /// <summary>
+        /// Config > Override and tones: its tone trims button opens the page that sets a zone's tone
+        /// trim, not its override trim (the override trims page is tested in PotProcessorPagesTests).
+        /// </summary>
+        [Fact]
+        public void OverrideSetup_ToneTrimsButtonOpensThePageThatSetsTheZonesToneTrim()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            Assert.True(new ViewOverrideSetup().Execute());
+            Control setup = WindowManager.FindWindow(WindowManager.WindowIdType.OverrideSetup, false).ChildConfigControl;
+            setup.Controls.OfType<Button>().Single(b => b.Text == Strings.IdGlobalToneTrims).PerformClick();
+
+            OverrideTrimControl tones = (OverrideTrimControl)WindowManager.FindWindow(WindowManager.WindowIdType.GlobalToneTrims, false).ChildConfigControl;
+            SliderEditControl slider = Ui.Field<SliderEditControl>(tones, "sliderTrim6");
+            slider.Value = -9.0;
+            slider.OnValueChanged(new ValueChangedEventArgs());
+
+            Assert.Equal(-9.0, _doc.GlobalObjects.GObjTonesTrimZ6.Level, 1);
+            Assert.Equal(0.0, _doc.GlobalObjects.GObjOverrideTrimZ6.Level, 1);
+            Assert.True(_doc.IsModified);
+        }
+
+        /// <summary>
+        /// Main page: the pointer resting on a zone button previews that zone's summary (none for the
+        /// selected zone); a click on the zone name previews all eight, in zone order.
+        /// </summary>
+        [Fact]
+        public void MainPage_ZoneButtonHoverPreviewsThatZoneAndZoneNameClickPreviewsAllEight()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            var names = new[] { _doc.GlobalObjects.GObjNameOutputZ1, _doc.GlobalObjects.GObjNameOutputZ2, _doc.GlobalObjects.GObjNameOutputZ3, _doc.GlobalObjects.GObjNameOutputZ4,
+                                _doc.GlobalObjects.GObjNameOutputZ5, _doc.GlobalObjects.GObjNameOutputZ6, _doc.GlobalObjects.GObjNameOutputZ7, _doc.GlobalObjects.GObjNameOutputZ8 };
+            for (int i = 0; i < 8; i++)
+                names[i].NameString = "Area " + (i + 1);
+            MainControl main = PotUi.ShowMainPage();
+            FoldingButtonControl zones = Ui.Field<FoldingButtonControl>(main, "foldingZoneSelect");
+            Form single = Ui.Field<Form>(main, "_hoverForm");
+            Func<int, Point> button = i => zones.PointToScreen(Centre(((System.Collections.IEnumerable)Ui.Field<object>(zones, "_buttonRects")).Cast<KeyValuePair<FoldingButton, Rectangle>>()
+                                                                        .Single(p => p.Key == zones.Buttons[i]).Value));
+
+            Cursor.Position = button(2);
+            for (int i = 0; i < 100 && !single.Visible; i++)
+                PotUi.Pump(20);
+            Assert.True(single.Visible);
+            Assert.Equal("Area 3", Ui.Field<Label>(ControlRenderSet.ZoneSummaryControl, "labelZoneName").Text);
+            Cursor.Position = button(0);
+            PotUi.Pump(300);
+            Assert.False(single.Visible);
+
+            Label zoneName = Ui.Field<Label>(main, "lblZoneName");
+            Cursor.Position = zoneName.PointToScreen(new Point(2, 2));
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(zoneName, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+            MultiPreviewForm all = Ui.Field<MultiPreviewForm>(main, "_hoverFormSummary");
+            Assert.True(all.Visible);
+            Assert.Equal(names.Select(n => n.NameString), Enumerable.Range(0, 8).Select(i => all.GetLabel(i).Text));
+            Assert.All(Enumerable.Range(0, 8), i => Assert.Equal(ControlRenderSet.ZoneSummaryControl.Size, all.GetPictureBox(i).BackgroundImage.Size));
+            main.OnClose(null);
+        }
+
+        private static Point Centre(Rectangle r)
+        {
+            return new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);
         }
     }
 }

@@ -110,6 +110,8 @@ namespace Tests
         [InlineData("Tests.SolteToOnlineEditTests")]
         [InlineData("Tests.SolteToOfflineEditTests")]
         [InlineData("Tests.SolteToCommsTests")]
+        [InlineData("Tests.PotProcessorGuiTests")]
+        [InlineData("Tests.PotProcessorCommsTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);
