@@ -167,6 +167,8 @@ namespace Tests
         [InlineData("Tests.SolteToOfflineEditTests")]
         [InlineData("Tests.SolteToCommsTests")]
         [InlineData("Tests.SolteToSpeakerTuningTests")]
+        [InlineData("Tests.PotProcessorGuiTests")]
+        [InlineData("Tests.PotProcessorCommsTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);
