@@ -26,112 +26,8 @@ namespace Tests
     /// 127.0.0.1, with the tasks registered as MainWindow registers them.
     /// </summary>
     [Collection("Device stand-in")]
-    public class SolteToCommsTests : IDisposable
+    public class SolteToCommsTests : SolteToCommsFixture
     {
-        private static readonly object Registered = Register();
-        private readonly Process _standIn;
-        private readonly int _port;
-        private readonly SolteToCfgDoc _doc = new SolteToCfgDoc();
-        private readonly object _previousDocManager;
-        private MainControl _main;
-
-        private static object Register()
-        {
-            // No run talks to any address but 127.0.0.1, whatever the test host's config holds.
-            SolteTo.Properties.Settings.Default["DiscoveryBroadcastAddress"] = "127.0.0.1";
-            SolteTo.Properties.Settings.Default["DefaultTargetAddress"] = "127.0.0.1";
-            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
-            scm.AddTask(new AppTaskComms());
-            scm.AddTask(new AppTaskCommsStatus());
-            scm.AddTask(new AppTaskHwSync(NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_2,
-                NetPacketSync.SyncIdType.SYNC_PKT_POBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_2, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_3,
-                NetPacketSync.SyncIdType.SYNC_PKT_POBJ_4, NetPacketSync.SyncIdType.SYNC_PKT_REMOTE_2));
-            scm.AddTask(new AppTaskHwSigMon(false, 125));
-            scm.AddTask(new AppTaskNvScheduler());
-            scm.AddTask(new AppTaskHwPassword());
-            scm.AddTask(new AppTaskHwSeize());
-            return new object();
-        }
-
-        private static void Control(TaskControlCode code)
-        {
-            Assert.NotNull(Registered);
-            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
-            foreach (ITask task in new ITask[] { scm.GetTask<AppTaskComms>(), scm.GetTask<AppTaskCommsStatus>(), scm.GetTask<AppTaskHwSync>(), scm.GetTask<AppTaskHwSigMon>(), scm.GetTask<AppTaskNvScheduler>() })
-                task.HandleControlCode(code);
-        }
-
-        public SolteToCommsTests()
-        {
-            if (SolteToGuiProcesses.Skip(GetType()))
-                return;
-            _port = FreePortPair();
-            _standIn = StartStandIn(_port);
-            FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
-            _previousDocManager = manager.GetValue(null);
-            var controller = new SingleDocumentController(null, typeof(SolteToCfgDoc), ".pota", "SolteTo");
-            Assert.True(_doc.OnNewDocument());
-            controller.AddConfigDocument(_doc);
-            manager.SetValue(null, controller);
-            DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour = DeviceConnectionBehaviour.KeepAlive;
-            Control(TaskControlCode.SERVICE_CONTROL_CONTINUE);
-        }
-
-        /// <summary>
-        /// Runs a test on a UI thread of its own, as under Application.Run (the dialogs' workers
-        /// finish on it), with the main screen up: it decodes the SYNC replies into the document.
-        /// </summary>
-        private void OnUiThread(Action body)
-        {
-            if (SolteToGuiProcesses.Skip(GetType()))
-                return;
-            Exception failure = null;
-            var ui = new Thread(() =>
-            {
-                using (var form = new Form())
-                {
-                    form.CreateControl();
-                    WindowsFormsSynchronizationContext.AutoInstall = false;     // the dialogs keep it
-                    SynchronizationContext.SetSynchronizationContext(new UiContext(form));
-                    _main = new MainControl();
-                    form.Controls.Add(_main);
-                    form.Show();
-                    _main.OnInitialUpdate();
-                    try
-                    {
-                        body();
-                    }
-                    catch (Exception e)
-                    {
-                        failure = e;
-                    }
-                    finally
-                    {
-                        new WaitForOffline().Execute();
-                        _main.OnClose(new System.ComponentModel.CancelEventArgs());
-                    }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            WindowsFormsSynchronizationContext.AutoInstall = true;
-            if (failure != null)
-                throw new Exception(failure.Message, failure);
-        }
-
-        public void Dispose()
-        {
-            if (SolteToGuiProcesses.Skip(GetType()))
-                return;
-            Control(TaskControlCode.SERVICE_CONTROL_PAUSE);     // the next test continues them
-            Thread.Sleep(1000);
-            if (!_standIn.HasExited)
-                _standIn.Kill();
-            _standIn.Dispose();
-            typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, _previousDocManager);
-        }
-
         [Fact]
         public void ConnectRetrievesTheUnitIntoTheDocumentAndTheDeviceInfo()
         {
@@ -263,6 +159,118 @@ namespace Tests
                 }
             });
         }
+    }
+
+    /// <summary>
+    /// The amplifier stand-in on a free port, a new document and the comms tasks registered as
+    /// MainWindow registers them; each test runs on a UI thread of its own with the main screen up.
+    /// </summary>
+    public abstract class SolteToCommsFixture : IDisposable
+    {
+        private static readonly object Registered = Register();
+        protected readonly Process _standIn;
+        protected readonly int _port;
+        protected readonly SolteToCfgDoc _doc = new SolteToCfgDoc();
+        private readonly object _previousDocManager;
+        protected MainControl _main;
+
+        private static object Register()
+        {
+            // No run talks to any address but 127.0.0.1, whatever the test host's config holds.
+            SolteTo.Properties.Settings.Default["DiscoveryBroadcastAddress"] = "127.0.0.1";
+            SolteTo.Properties.Settings.Default["DefaultTargetAddress"] = "127.0.0.1";
+            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
+            scm.AddTask(new AppTaskComms());
+            scm.AddTask(new AppTaskDiscovery());
+            scm.AddTask(new AppTaskCommsStatus());
+            scm.AddTask(new AppTaskHwSync(NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_GOBJ_2,
+                NetPacketSync.SyncIdType.SYNC_PKT_POBJ_1, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_2, NetPacketSync.SyncIdType.SYNC_PKT_POBJ_3,
+                NetPacketSync.SyncIdType.SYNC_PKT_POBJ_4, NetPacketSync.SyncIdType.SYNC_PKT_REMOTE_2));
+            scm.AddTask(new AppTaskHwSigMon(false, 125));
+            scm.AddTask(new AppTaskNvScheduler());
+            scm.AddTask(new AppTaskHwPassword());
+            scm.AddTask(new AppTaskHwSeize());
+            return new object();
+        }
+
+        private static void Control(TaskControlCode code)
+        {
+            Assert.NotNull(Registered);
+            ServiceControlManager scm = ApplicationManager.ServiceControlManager;
+            foreach (ITask task in new ITask[] { scm.GetTask<AppTaskComms>(), scm.GetTask<AppTaskCommsStatus>(), scm.GetTask<AppTaskHwSync>(), scm.GetTask<AppTaskHwSigMon>(), scm.GetTask<AppTaskNvScheduler>() })
+                task.HandleControlCode(code);
+        }
+
+        protected SolteToCommsFixture()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            _port = FreePortPair();
+            _standIn = StartStandIn(_port);
+            FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
+            _previousDocManager = manager.GetValue(null);
+            var controller = new SingleDocumentController(null, typeof(SolteToCfgDoc), ".pota", "SolteTo");
+            Assert.True(_doc.OnNewDocument());
+            controller.AddConfigDocument(_doc);
+            manager.SetValue(null, controller);
+            DevCommsStatusData.DeviceInfoSet.ConnectionBehaviour = DeviceConnectionBehaviour.KeepAlive;
+            Control(TaskControlCode.SERVICE_CONTROL_CONTINUE);
+        }
+
+        /// <summary>
+        /// Runs a test on a UI thread of its own, as under Application.Run (the dialogs' workers
+        /// finish on it), with the main screen up: it decodes the SYNC replies into the document.
+        /// </summary>
+        protected void OnUiThread(Action body)
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                using (var form = new Form())
+                {
+                    form.CreateControl();
+                    WindowsFormsSynchronizationContext.AutoInstall = false;     // the dialogs keep it
+                    SynchronizationContext.SetSynchronizationContext(new UiContext(form));
+                    _main = new MainControl();
+                    form.Controls.Add(_main);
+                    form.Show();
+                    _main.OnInitialUpdate();
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    finally
+                    {
+                        new WaitForOffline().Execute();
+                        _main.OnClose(new System.ComponentModel.CancelEventArgs());
+                    }
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
+        public void Dispose()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            Control(TaskControlCode.SERVICE_CONTROL_PAUSE);     // the next test continues them
+            Thread.Sleep(1000);
+            if (!_standIn.HasExited)
+                _standIn.Kill();
+            _standIn.Dispose();
+            typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, _previousDocManager);
+        }
 
         /// <summary>
         /// Posts to this thread's form. (Mono's WindowsFormsSynchronizationContext posts to the
@@ -288,7 +296,7 @@ namespace Tests
             }
         }
 
-        private static T Field<T>(object o, string name)
+        protected static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
@@ -299,7 +307,7 @@ namespace Tests
             throw new MissingFieldException(name);
         }
 
-        private static bool Pump(Func<bool> done)
+        protected static bool Pump(Func<bool> done)
         {
             DateTime giveUp = DateTime.Now.AddSeconds(30);
             while (!done() && DateTime.Now < giveUp)
@@ -314,7 +322,7 @@ namespace Tests
         /// Runs a command whose modal dialogs a timer answers: each password dialog gets the next
         /// answer (null cancels), each message box is counted and closed.
         /// </summary>
-        private static bool AnswerDialogs(BaseAction command, string[] answers, ref int messageBoxes)
+        protected static bool AnswerDialogs(BaseAction command, string[] answers, ref int messageBoxes)
         {
             int next = 0, boxes = 0;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -349,7 +357,12 @@ namespace Tests
             }
         }
 
-        private static T FindControl<T>(Control parent) where T : Control
+        protected static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        protected static T FindControl<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
             {
@@ -360,12 +373,12 @@ namespace Tests
             return null;
         }
 
-        private static Process StartStandIn(int port)
+        protected static Process StartStandIn(int port, string options = "")
         {
             string exe = Path.Combine(Path.GetDirectoryName(typeof(SolteToCommsTests).Assembly.Location),
                                       "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
             var listening = new ManualResetEvent(false);
-            var p = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product amplifier --listen 127.0.0.1:{1}", exe, port))
+            var p = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product amplifier --listen 127.0.0.1:{1} {2}", exe, port, options))
                                       { UseShellExecute = false, RedirectStandardOutput = true } };
             p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
             p.Start();
@@ -375,7 +388,7 @@ namespace Tests
         }
 
         /// <summary>A port p with p + 1 free as well (the replies go to the sender's port + 1).</summary>
-        private static int FreePortPair()
+        protected static int FreePortPair()
         {
             while (true)
             {

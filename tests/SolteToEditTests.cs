@@ -110,6 +110,7 @@ namespace Tests
         [InlineData("Tests.SolteToOnlineEditTests")]
         [InlineData("Tests.SolteToOfflineEditTests")]
         [InlineData("Tests.SolteToCommsTests")]
+        [InlineData("Tests.SolteToDiscoveryTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);

@@ -83,10 +83,12 @@ namespace DeviceStandIn
         private int _activePreset;
         private string _seizedBy;
         private DateTime _seizeRenewed;
+        private byte[] _firmware;
 
         public Device(Model model, IPAddress address)
         {
             _model = model;
+            _firmware = model.Version;
             _nv[Nv.ITEM_NV_XCL_SERIAL_INFO] = Text("SI-000001", NetPacketNvcf.SERIAL_MAX_LENGTH);
             _nv[Nv.ITEM_NV_XCL_MAC_ADDR] = new byte[] { 0x02, 0x53, 0x49, 0x00, 0x00, (byte)(model is ProcessorModel ? 2 : 1) };
             _nv[Nv.ITEM_NV_XCL_IP_ADDR] = address.GetAddressBytes();
@@ -109,6 +111,13 @@ namespace DeviceStandIn
         {
             _nv[Nv.ITEM_NV_XCL_HARDWARE_PASSWORD] = NetPacketPass.EncodeHardwarePassword(password);
             _nv[Nv.ITEM_NV_XCL_HW_PASSWORD_ENFORCED] = new byte[] { 1 };
+        }
+
+        /// <summary>The firmware version (major.minor.revision) the unit reports in WHAT and EXPL.</summary>
+        public void ReportFirmware(string version)
+        {
+            ushort[] v = version.Split('.').Select(ushort.Parse).ToArray();
+            _firmware = new byte[] { (byte)v[0], (byte)v[1], (byte)(v[2] >> 8), (byte)v[2] };
         }
 
         /// <summary>The unit's IP (NV item); the listener follows it.</summary>
@@ -358,7 +367,7 @@ namespace DeviceStandIn
         /// <summary>WHAT (57 + 81 bytes), or EXPL (WHAT's first 57, the intended target IP, then the user hardware name).</summary>
         private IEnumerable<byte> WhatData(IPAddress explTarget)
         {
-            var data = new List<byte>(_model.Version);
+            var data = new List<byte>(_firmware);
             data.AddRange(_nv[Nv.ITEM_NV_XCL_MAC_ADDR]);
             data.AddRange(_nv[Nv.ITEM_NV_XCL_IP_ADDR]);
             data.AddRange(_nv[Nv.ITEM_NV_XCL_NM_ADDR]);

@@ -1,6 +1,6 @@
 // Stand-in for the device, not the device: a console program that answers the programs' UDP protocol
 // on a loopback address so that SolteTo and PotProcessor can be run and tested on this machine.
-//   mono DeviceStandIn.exe --product amplifier|processor --listen 127.0.0.1:12128 [--rs485 "cp=1,2 cs=1 page=1"] [--password secret]
+//   mono DeviceStandIn.exe --product amplifier|processor --listen 127.0.0.1:12128 [--rs485 "cp=1,2 cs=1 page=1"] [--password secret] [--firmware 1.1.3]
 // It receives on the given address and answers each request to the sender's address on port + 1.
 using System;
 using System.Net;
@@ -17,6 +17,7 @@ namespace DeviceStandIn
             string listen = "127.0.0.1:12128";
             string rs485 = null;
             string password = null;
+            string firmware = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--product")
@@ -27,6 +28,8 @@ namespace DeviceStandIn
                     rs485 = args[i + 1];
                 else if (args[i] == "--password")
                     password = args[i + 1];
+                else if (args[i] == "--firmware")
+                    firmware = args[i + 1];
             }
 
             Model model = Model.Create(product);
@@ -45,6 +48,8 @@ namespace DeviceStandIn
             var device = new Device(model, address);
             if (password != null)
                 device.EnforceHardwarePassword(password);
+            if (firmware != null)
+                device.ReportFirmware(firmware);
             Serve(device, port);
             return 0;
         }
