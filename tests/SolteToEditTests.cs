@@ -169,6 +169,7 @@ namespace Tests
         [InlineData("Tests.SolteToSpeakerTuningTests")]
         [InlineData("Tests.PotProcessorGuiTests")]
         [InlineData("Tests.PotProcessorCommsTests")]
+        [InlineData("Tests.SolteToDiscoveryTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             new SolteToGuiProcesses().GuiTestClass_PassesInAProcessOfItsOwn(testClass);
