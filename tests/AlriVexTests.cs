@@ -8,10 +8,17 @@ using Xunit;
 
 namespace Tests
 {
+    // Not beside other classes: libgdiplus's text layout crashed with two test threads in it at once.
+    [CollectionDefinition("AlriVex painting", DisableParallelization = true)]
+    public class AlriVexPaintingCollection
+    {
+    }
+
     /// <summary>
     /// The control library's jobs as 002 and 003 use them, driven through the controls' own input
     /// handlers and painted through DrawToBitmap (under Xvfb).
     /// </summary>
+    [Collection("AlriVex painting")]
     public class AlriVexTests
     {
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
