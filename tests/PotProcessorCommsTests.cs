@@ -104,15 +104,7 @@ namespace Tests
 
         private void StartStandIn(string options = "")
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(PotProcessorCommsTests).Assembly.Location),
-                                      "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
-            var listening = new ManualResetEvent(false);
-            _standIn = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product processor --listen 127.0.0.1:{1} {2}", exe, _port, options))
-                                                 { UseShellExecute = false, RedirectStandardOutput = true } };
-            _standIn.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
-            _standIn.Start();
-            _standIn.BeginOutputReadLine();
-            Assert.True(listening.WaitOne(20000), "the stand-in did not start");
+            _standIn = SolteToCommsFixture.StartStandIn(_port, options, "processor");
         }
 
         /// <summary>Queues one packet on the running comms task and waits for its reply.</summary>

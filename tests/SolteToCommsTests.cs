@@ -118,7 +118,7 @@ namespace Tests
         {
             OnUiThread(() =>
             {
-                Assert.False(new WaitForOnline("127.0.0.1", FreePortPair()).Execute());
+                Assert.False(new WaitForOnline("127.0.0.1", StandInTests.FreePortPair()).Execute());
                 Assert.Equal(DeviceStatus.Offline, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
 
                 Assert.True(new WaitForOnline("127.0.0.1", _port).Execute());
@@ -142,7 +142,7 @@ namespace Tests
 
                 // Another station seizes the unit: IGNO answers this station's next change, the lock shows.
                 var overlay = Field<Control>(_main, "_ignorePacketControl");
-                using (var station = new UdpClient(new IPEndPoint(IPAddress.Loopback, FreePortPair())))
+                using (var station = new UdpClient(new IPEndPoint(IPAddress.Loopback, StandInTests.FreePortPair())))
                 {
                     var target = new IPEndPoint(IPAddress.Loopback, _port);
                     byte[] seize = new NetPacketSeiz { SeizeCommand = NetPacketSeiz.SeizeCommandType.Request }.ByteStream;
@@ -205,7 +205,7 @@ namespace Tests
         {
             if (SolteToGuiProcesses.Skip(GetType()))
                 return;
-            _port = FreePortPair();
+            _port = StandInTests.FreePortPair();
             _standIn = StartStandIn(_port);
             FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
             _previousDocManager = manager.GetValue(null);
@@ -373,38 +373,24 @@ namespace Tests
             return null;
         }
 
-        protected static Process StartStandIn(int port, string options = "")
+        /// <summary>
+        /// Starts the stand-in and waits for it to listen. Its output is read on a thread of its own:
+        /// the comms tasks' workers can hold every pool thread, and an unread pipe stalls the stand-in.
+        /// </summary>
+        internal static Process StartStandIn(int port, string options = "", string product = "amplifier")
         {
             string exe = Path.Combine(Path.GetDirectoryName(typeof(SolteToCommsTests).Assembly.Location),
                                       "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
             var listening = new ManualResetEvent(false);
-            var p = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product amplifier --listen 127.0.0.1:{1} {2}", exe, port, options))
-                                      { UseShellExecute = false, RedirectStandardOutput = true } };
-            p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
-            p.Start();
-            p.BeginOutputReadLine();
-            Assert.True(listening.WaitOne(20000), "the stand-in did not start");
-            return p;
-        }
-
-        /// <summary>A port p with p + 1 free as well (the replies go to the sender's port + 1).</summary>
-        protected static int FreePortPair()
-        {
-            while (true)
+            var p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --product {1} --listen 127.0.0.1:{2} {3}", exe, product, port, options))
+                                      { UseShellExecute = false, RedirectStandardOutput = true });
+            new Thread(() =>
             {
-                using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-                {
-                    int port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-                    try
-                    {
-                        using (new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1)))
-                            return port;
-                    }
-                    catch (SocketException)
-                    {
-                    }
-                }
-            }
+                for (string line; (line = p.StandardOutput.ReadLine()) != null; )
+                    if (line.Contains("listening")) listening.Set();
+            }) { IsBackground = true }.Start();
+            Assert.True(listening.WaitOne(20000), "the stand-in did not start on port " + port);
+            return p;
         }
     }
 }

@@ -86,7 +86,7 @@ namespace Tests
         {
             OnUiThread(() =>
             {
-                int port = FreePortPair();
+                int port = StandInTests.FreePortPair();
                 _doc.ConnectionInfo.LastIpAddress = "127.0.0.1";
                 _doc.ConnectionInfo.LastPort = port;
                 Process unit = StartStandIn(port, "--firmware 1.1.2");       // older than the program accepts

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -189,16 +187,8 @@ namespace Tests
         {
             if (SolteToGuiProcesses.Skip(GetType()))
                 return;
-            int port = FreePortPair();
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(SolteToOnlineEditTests).Assembly.Location),
-                                      "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
-            var listening = new ManualResetEvent(false);
-            _standIn = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product amplifier --listen 127.0.0.1:{1}", exe, port))
-                                                 { UseShellExecute = false, RedirectStandardOutput = true } };
-            _standIn.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
-            _standIn.Start();
-            _standIn.BeginOutputReadLine();
-            Assert.True(listening.WaitOne(20000), "the stand-in did not start");
+            int port = StandInTests.FreePortPair();
+            _standIn = SolteToCommsFixture.StartStandIn(port);
 
             // Driven by hand here.
             Ui.RegisterTasks();
@@ -330,25 +320,6 @@ namespace Tests
             }
             Assert.True(reply != null, packet.GetType().Name + " unanswered, " + DevCommsStatusData.DeviceInfoSet.DeviceStatus);
             return reply;
-        }
-
-        private static int FreePortPair()
-        {
-            while (true)
-            {
-                using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-                {
-                    int port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-                    try
-                    {
-                        using (new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1)))
-                            return port;
-                    }
-                    catch (SocketException)
-                    {
-                    }
-                }
-            }
         }
     }
 

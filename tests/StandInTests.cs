@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -28,16 +27,7 @@ namespace Tests
         public StandInTests()
         {
             _port = FreePortPair();
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(StandInTests).Assembly.Location),
-                                      "../../../../stubs/DeviceStandIn/bin/Release/net48/DeviceStandIn.exe");
-            Assert.True(File.Exists(exe), "build stubs/DeviceStandIn first: " + exe);
-            var listening = new ManualResetEvent(false);
-            _standIn = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" --product amplifier --listen 127.0.0.1:{1}", exe, _port))
-                                                 { UseShellExecute = false, RedirectStandardOutput = true } };
-            _standIn.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
-            _standIn.Start();
-            _standIn.BeginOutputReadLine();
-            Assert.True(listening.WaitOne(20000), "the stand-in did not start");
+            _standIn = SolteToCommsFixture.StartStandIn(_port);
         }
 
         public void Dispose()
