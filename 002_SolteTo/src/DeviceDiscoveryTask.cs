@@ -38,7 +38,7 @@ class DeviceDiscoveryTask : BaseTask
 				Thread.Sleep(waitaMoment);
 
 			// Broadcast to all IP addresses for this nic
-			IPEndPoint ipBroad = new IPEndPoint(IPAddress.Parse(SolteTo.Properties.Settings.Default.DiscoveryBroadcastAddress), 12128);
+			IPEndPoint ipBroad = new IPEndPoint(IPAddress.Broadcast, 12128);
 			udpClient = new UdpClient();
 			udpClient.ExclusiveAddressUse = false;
 			// ReuseAddress lets these sockets share ports with other sockets on this machine that
@@ -140,7 +140,7 @@ class DeviceDiscoveryTask : BaseTask
 		try
 		{
 			// Broadcast to all IP addresses for this nic
-			IPEndPoint ipBroad = new IPEndPoint(IPAddress.Parse(SolteTo.Properties.Settings.Default.DiscoveryBroadcastAddress), 12128);
+			IPEndPoint ipBroad = new IPEndPoint(IPAddress.Broadcast, 12128);
 
 			foreach (string nic in nicList)
 			{

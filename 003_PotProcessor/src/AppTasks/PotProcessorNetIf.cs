@@ -3,9 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using PotPermissions;
 using PotProcessor.Device.Net;
-using SolteTo.Framework.Diagnostics;
-using SolteTo.Device.Net;
-using SolteTo.AppTasks;
+using PotProcessor.Framework.Diagnostics;
 
 namespace PotProcessor.AppTasks
 {
@@ -44,7 +42,7 @@ internal static class PotProcessorNetIf
             }
             catch (SocketException socketException)
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", string.Format("Socket Exception on close of socket: {0}",
+                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("Socket Exception on close of socket: {0}",
                     socketException.Message));
             }
         }
@@ -63,12 +61,12 @@ internal static class PotProcessorNetIf
             }
             catch (FormatException)
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", "IP Address Format Exception");
+                PotProcessor.Framework.Diagnostics.Logger.Error("", "IP Address Format Exception");
                 result = false;
             }
             catch (ArgumentNullException)
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", "IP Address Argument Null Exception");
+                PotProcessor.Framework.Diagnostics.Logger.Error("", "IP Address Argument Null Exception");
                 result = false;
             }
             // An unparsable adapter address is not fatal. Both sockets then use the system's
@@ -81,13 +79,13 @@ internal static class PotProcessorNetIf
             }
             catch (Exception)
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", "Invalid Network Adapter IP Address specified - will attempt to use default");
+                PotProcessor.Framework.Diagnostics.Logger.Error("", "Invalid Network Adapter IP Address specified - will attempt to use default");
             }
 
             if (result) //were ok
             {
                 var remoteEndPoint = new IPEndPoint(ipAddress, port);
-                SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("Successfully parsed IpAddress {0}:{1}", ipAddressStr, port));
+                PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Successfully parsed IpAddress {0}:{1}", ipAddressStr, port));
                 txUdpSocket = new UdpClient();
                 txUdpSocket.EnableBroadcast = true;
                 txUdpSocket.ExclusiveAddressUse = false;
@@ -138,7 +136,7 @@ internal static class PotProcessorNetIf
             }
             else
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", string.Format("Failed to parse IpAddress {0}:{1}", ipAddressStr, port));
+                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("Failed to parse IpAddress {0}:{1}", ipAddressStr, port));
             }
 
             return result;
@@ -158,7 +156,7 @@ internal static class PotProcessorNetIf
 
             if (packet == null)
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", "Null packet on write");
+                PotProcessor.Framework.Diagnostics.Logger.Error("", "Null packet on write");
                 ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
                 return false;
             }
@@ -167,7 +165,7 @@ internal static class PotProcessorNetIf
 
             if (packetByteStream == null)
             {
-                SolteTo.Framework.Diagnostics.Logger.Error("", "Null Packet byte stream on write");
+                PotProcessor.Framework.Diagnostics.Logger.Error("", "Null Packet byte stream on write");
                 ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
                 return false;
             }
@@ -176,7 +174,7 @@ internal static class PotProcessorNetIf
             // UDP sends a datagram whole. Any count other than the full length is counted as a
             // failed write.
             var bytesSent = txUdpSocket.Send(packetByteStream, packetByteStream.Length);
-            SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}, pkt {2}", bytesSent, packet.SeqNum, packet.Command));
+            PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}, pkt {2}", bytesSent, packet.SeqNum, packet.Command));
             
             if (bytesSent == packetByteStream.Length)
             {
@@ -185,7 +183,7 @@ internal static class PotProcessorNetIf
             else
             {
                 ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
-                SolteTo.Framework.Diagnostics.Logger.Error("", string.Format("** Udp Socket Error with {0} bytes of expected {1} written", bytesSent, packetByteStream.Length));
+                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("** Udp Socket Error with {0} bytes of expected {1} written", bytesSent, packetByteStream.Length));
             }
             return bytesSent == packetByteStream.Length;
         }
@@ -210,7 +208,7 @@ internal static class PotProcessorNetIf
                     var recvdBytes = rxUdpSocket.Receive(ref ep);
                     if (recvdBytes != null)
                     {
-                        SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket Receive with bytes: {0}", recvdBytes.Length));
+                        PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket Receive with bytes: {0}", recvdBytes.Length));
                         // ReceivedPackets counts every datagram before parsing, so BogusPackets is
                         // always a subset of it.
                         ++DevCommsStatusData.DeviceInfoSet.ReceivedPackets;
@@ -218,17 +216,17 @@ internal static class PotProcessorNetIf
                         if (packet == null)
                         {
                             ++DevCommsStatusData.DeviceInfoSet.BogusPackets;
-                            SolteTo.Framework.Diagnostics.Logger.Error("", "PacketFactory::BuildPacket Construction Failed");
+                            PotProcessor.Framework.Diagnostics.Logger.Error("", "PacketFactory::BuildPacket Construction Failed");
                         }
                         else
                         {
-                            SolteTo.Framework.Diagnostics.Logger.Info("", string.Format("PacketFactory built a {0} packet with Sequence Num {1}.", packet.Command, packet.SeqNum));
+                            PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("PacketFactory built a {0} packet with Sequence Num {1}.", packet.Command, packet.SeqNum));
                         }
                     }
                     else
                     {
                         ++DevCommsStatusData.DeviceInfoSet.FailedReads;
-                        SolteTo.Framework.Diagnostics.Logger.Error("", "UdpClient has available bytes but a ::Receive failed");
+                        PotProcessor.Framework.Diagnostics.Logger.Error("", "UdpClient has available bytes but a ::Receive failed");
                     }
                 }
             }

@@ -60,7 +60,6 @@ namespace SolteTo.Device.Net
             DSP_MON_FULLMIX_ZONE7 = 30,
             DSP_MON_FULLMIX_ZONE8 = 31,
         }
-        private const int SRC_IP_LOC = 32; //Byte index of the location where the source IP address resides in the received packet
 
         private bool _isTriggerTap;
 

@@ -1,8 +1,9 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using SolteTo.Framework;
-using SolteTo.Framework.Diagnostics;
+using PotProcessor.Framework;
+using PotProcessor.Framework.Diagnostics;
+using PotProcessor.Framework.FileUtils;
 
 namespace PotProcessor.Device.Config
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Threading;
 using PotPermissions;
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.Net;
 using SolteTo.Framework;

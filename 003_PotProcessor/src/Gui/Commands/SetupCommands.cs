@@ -1,4 +1,3 @@
-using PotProcessor.AppTasks;
 using SolteTo.Framework;
 using SolteTo.Framework.Commands;
 using SolteTo.Framework.Dialogs;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SolteTo.Framework.Controls;
 using SolteTo.Framework;
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.PresetObj;

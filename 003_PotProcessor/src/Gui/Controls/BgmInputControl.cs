@@ -10,7 +10,6 @@ namespace PotProcessor.Gui.Controls
     using System.Windows.Forms;
     using AlriVex;
     using AlriVex.Controls;
-    using PotProcessor.AppTasks;
     using PotProcessor.Device.Config;
     using PotProcessor.Device.GlobalObj;
     using PotProcessor.Device.Net;

@@ -8,7 +8,6 @@ using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Sync;
 using PotProcessor.Properties;
-using PotProcessor.AppTasks;
 using SigMonReadbackIndex = SolteTo.Device.Net.NetPacketSmon.SigMonReadbackIndex;
 
 

@@ -8,7 +8,6 @@ using static SolteTo.Device.Net.NetPacketSmon;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Gui.Sync;
-using PotProcessor.AppTasks;
 using SolteTo.AppTasks;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.PresetObj;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PotProcessor.AppTasks;
 using PotProcessor.Device;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.Net;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AlriVex.Controls;
-using PotProcessor.AppTasks;
 using PotProcessor.Gui.Commands;
 using SolteTo.Gui.Controls;
 using SolteTo.Framework.Controls;

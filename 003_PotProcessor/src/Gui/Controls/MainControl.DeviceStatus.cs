@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using AlriVex.Controls;
 
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.PresetObj;

@@ -6,7 +6,6 @@ using AlriVex.Controls;
 
 using PotProcessor.Gui.Localisation;
 using PotProcessor.Properties;
-using PotProcessor.AppTasks;
 
 using PotProcessor.Device.Config;
 using PotProcessor.Device.Net;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using AlriVex.Controls;
 
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.GlobalObj;

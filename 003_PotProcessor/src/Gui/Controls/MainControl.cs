@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using PotProcessor.Gui.Localisation;
 using SolteTo.AppTasks;

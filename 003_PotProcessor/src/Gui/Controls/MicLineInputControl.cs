@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PotProcessor.AppTasks;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;

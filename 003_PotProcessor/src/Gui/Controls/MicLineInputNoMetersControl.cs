@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;

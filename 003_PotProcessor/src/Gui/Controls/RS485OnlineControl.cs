@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using AlriVex.Controls;
 using PotProcessor.Gui.Sync;
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Net;
 using SolteTo.Framework;
 using PotProcessor.Gui.Localisation;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PotProcessor.AppTasks;
 using PotProcessor.Device.Config;
 using SolteTo.Framework;
 using SolteTo.Framework.Commands;
