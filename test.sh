@@ -2,6 +2,7 @@
 # Builds the three parts, the device stand-in and the tests, then runs the tests under Xvfb with mono.
 set -euo pipefail
 cd "$(dirname "$0")"
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 dotnet build Suite.slnx -c Release -nologo -v q
 packages="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"
 mkdir -p TestResults
