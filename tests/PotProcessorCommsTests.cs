@@ -75,7 +75,7 @@ namespace Tests
         /// <summary>The comms tasks MainWindow.OnInitialUpdate registers, once per process; paused between tests.</summary>
         private static ITask[] Register()
         {
-            var comms = new AppTaskComms();
+            var comms = new AppTaskComms { CheckFirmware = FirmwareCompatibility.Check };
             ApplicationManager.ServiceControlManager.AddTask(comms);
             ITask[] tasks = { comms, new AppTaskHwPassword(), new AppTaskHwSeize(), new AppTaskHwSync(), new AppTaskHwSigMon(false, 125), new AppTaskCommsStatus(), new AppTaskNvScheduler() };
             foreach (ITask task in tasks.Skip(1))
@@ -363,6 +363,18 @@ namespace Tests
             Assert.False(new WaitForOnline("127.0.0.1", _port).Execute());
             Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
             Assert.False(new AuthoriseHardwareAccess().Execute());
+        }
+
+        /// <summary>A unit whose firmware the processor's list refuses (the amplifier's list takes it) stays offline.</summary>
+        [Fact]
+        public void IncompatibleFirmwareKeepsTheUnitOffline()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            StartStandIn("--firmware 1.1.16");
+            Assert.False(new WaitForOnline("127.0.0.1", _port).Execute());
+            Assert.True(DevCommsStatusData.DeviceInfoSet.IncompatibleFirmware);
+            Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
         }
     }
 }

@@ -58,6 +58,14 @@ namespace SolteTo.AppTasks
         public event PacketReceivedHandler SyncPacket;
         public event PacketReceivedHandler IgnorePacket;
 
+        public delegate bool FirmwareCheck(byte versionMajor, byte versionMinor, ushort versionRev, ref bool isNewerVersion);
+
+        /// <summary>
+        /// The firmware check an online reply must pass: the amplifier's list unless the program
+        /// sets its own (PotProcessor's MainWindow sets the processor's).
+        /// </summary>
+        public FirmwareCheck CheckFirmware = FirmwareCompatibility.Check;
+
         #region constructors
 
         public AppTaskComms()
@@ -493,7 +501,7 @@ namespace SolteTo.AppTasks
                                             bool isUsingCustomFW = false;
                                             bool compatible = false;
 
-                                            compatible = FirmwareCompatibility.Check(packet.VersionMajor, packet.VersionMinor, packet.VersionRevision, ref isUsingCustomFW);
+                                            compatible = CheckFirmware(packet.VersionMajor, packet.VersionMinor, packet.VersionRevision, ref isUsingCustomFW);
 
                                             //if we are incompatible, we tell the user about it, otherwise we go online
                                             if (compatible)

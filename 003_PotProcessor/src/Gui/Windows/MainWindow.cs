@@ -91,7 +91,7 @@ namespace PotProcessor.Gui.Windows
 		{
 			// match each AppTask from the location where they should be
 			// started upon application startup
-			AppTaskComms comms = new AppTaskComms();
+			AppTaskComms comms = new AppTaskComms { CheckFirmware = FirmwareCompatibility.Check };
 			ApplicationManager.ServiceControlManager.AddTask(comms);
 			AppTaskDiscovery disc = new AppTaskDiscovery();
 			ApplicationManager.ServiceControlManager.AddTask(disc);
