@@ -216,6 +216,8 @@ namespace PotProcessor.Gui.Windows
 															{
 																commandNewConfig.Enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
 																commandSaveAsConfig.Enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;																
+																// Zone access is lifted only while authenticated, so MainControl applies it again.
+																ConfigObserver.NotifyZoneAccessChanged();
 															};
 		}
 		
