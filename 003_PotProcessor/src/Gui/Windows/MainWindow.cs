@@ -90,7 +90,7 @@ namespace PotProcessor.Gui.Windows
 		{
 			// match each AppTask from the location where they should be
 			// started upon application startup
-			AppTaskComms comms = new AppTaskComms();
+			AppTaskComms comms = new AppTaskComms { CheckFirmware = FirmwareCompatibility.Check };
 			ApplicationManager.ServiceControlManager.AddTask(comms);
 			AppTaskDiscovery disc = new AppTaskDiscovery();
 			ApplicationManager.ServiceControlManager.AddTask(disc);
@@ -215,6 +215,8 @@ namespace PotProcessor.Gui.Windows
 															{
 																commandNewConfig.Enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
 																commandSaveAsConfig.Enabled = ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;																
+																// Zone access is lifted only while authenticated, so MainControl applies it again.
+																ConfigObserver.NotifyZoneAccessChanged();
 															};
 		}
 		
