@@ -1,19 +1,21 @@
+using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using SolteTo.AppTasks;
 using SolteTo.Gui.Commands;
 using SolteTo.Gui.Controls;
+using SolteTo.Gui.Localisation;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Finding the unit: Device > Connect's discovery list and auto-connect's fallback to discovery
-    /// by the saved MAC, with a stand-in on the discovery port 12128 (fixed by the code); and a unit
-    /// whose firmware the program refuses. A class of its own, in a process of its own: the status
-    /// task's Invoke into a test's main screen can outlive that test's UI thread and stall the
-    /// next test's monitoring (in the program one UI thread lives throughout).
+    /// Finding the unit: Device > Connect's discovery list and Change Details, and auto-connect's
+    /// fallback to discovery by the saved MAC, with a stand-in on the discovery port 12128 (fixed by
+    /// the code); and a unit whose firmware the program refuses. A class of its own, in a process of
+    /// its own: the status task's Invoke into a test's main screen can outlive that test's UI thread
+    /// and stall the next test's monitoring (in the program one UI thread lives throughout).
     /// </summary>
     [Collection("Device stand-in")]
     public class SolteToDiscoveryTests : SolteToCommsFixture
@@ -22,14 +24,16 @@ namespace Tests
         private const string STAND_IN_MAC = "02-53-49-00-00-01";
 
         [Fact]
-        public void ConnectListsTheUnitsThatAnswerDiscoveryAndConnectsToTheChosenOne()
+        public void ConnectListsTheUnitsThatAnswerDiscoveryChangesTheChosenOnesDetailsAndConnectsToIt()
         {
             OnUiThread(() =>
             {
+                SolteTo.Properties.Settings.Default["IpChangeBroadcastAddress"] = "127.0.0.1";     // FIPC and BOOT reach the stand-in only
                 Process unit = StartStandIn(DISCOVERY_PORT);
                 try
                 {
-                    string listed = null;
+                    string listed = null, relisted = null, message = null;
+                    bool connected;
                     using (var timer = new Timer { Interval = 200 })
                     {
                         timer.Tick += (s, e) =>
@@ -38,15 +42,45 @@ namespace Tests
                             if (connect == null)
                                 return;
                             timer.Stop();
+                            Func<string> list = () => string.Join("|", Field<ListBox>(connect, "listTargets").Items.Cast<object>());
                             Click(Field<Control>(connect, "btnRefresh"));
-                            listed = string.Join("|", Field<ListBox>(connect, "listTargets").Items.Cast<object>());
-                            Click(Field<Control>(connect, "btnRetrieve"));
+                            listed = list();
+                            // Change Details: the unit to 127.0.0.5 as "Rack Two"; the list is searched again after it.
+                            using (var answer = new Timer { Interval = 200 })
+                            {
+                                answer.Tick += (s2, e2) =>
+                                {
+                                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                                    {
+                                        ChangeHwDetailsControl change = FindControl<ChangeHwDetailsControl>(form);
+                                        if (form.GetType().Name.Contains("MessageBox"))
+                                        {
+                                            message = form.Text;
+                                            form.DialogResult = DialogResult.OK;
+                                        }
+                                        else if (change != null && Field<TextBox>(change, "tbIP").Text != "127.0.0.5")
+                                        {
+                                            Field<TextBox>(change, "tbIP").Text = "127.0.0.5";
+                                            Field<TextBox>(change, "tbName").Text = "Rack Two";
+                                            form.BeginInvoke((Action)(() => Click(Field<Control>(change, "btnApply"))));
+                                        }
+                                    }
+                                };
+                                answer.Start();
+                                Click(Field<Control>(connect, "btnEdit"));
+                            }
+                            relisted = list();
+                            Click(Field<Control>(connect, relisted.Length > 0 ? "btnRetrieve" : "btnCancel"));
                         };
                         timer.Start();
-                        Assert.True(new DeviceAuthoriseConnect().Execute());
+                        connected = new DeviceAuthoriseConnect().Execute();
                     }
                     Assert.Contains("127.0.0.1  " + STAND_IN_MAC, listed);
+                    Assert.Equal(Strings.IdSuccess, message);
+                    Assert.StartsWith("Rack Two  127.0.0.5  " + STAND_IN_MAC, relisted);
+                    Assert.True(connected);
                     Assert.Equal(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+                    Assert.Equal("127.0.0.5", _doc.ConnectionInfo.LastIpAddress);
                     Assert.Equal(STAND_IN_MAC, _doc.ConnectionInfo.LastMacAddress);
                     Assert.Equal(DISCOVERY_PORT, _doc.ConnectionInfo.LastPort);
                 }

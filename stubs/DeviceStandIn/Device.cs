@@ -76,6 +76,7 @@ namespace DeviceStandIn
         private readonly byte[] _eeprom = Enumerable.Repeat((byte)0xFF, MasterPresetObjectsBlock.TOTAL_EEPROM_SIZE).ToArray();
         private readonly byte[] _flash = Enumerable.Repeat((byte)0xFF, FLASH_SIZE).ToArray();
         private readonly Dictionary<Nv, byte[]> _nv = new Dictionary<Nv, byte[]>();
+        private readonly Dictionary<Nv, byte[]> _nvAtRestart = new Dictionary<Nv, byte[]>();   // an FIPC's settings
         private readonly List<byte> _temperatures = new List<byte>();
         private DateTime _bootTime = DateTime.Now;
         private int _boots = 1;
@@ -327,7 +328,10 @@ namespace DeviceStandIn
             return Reply(rq, "ACKN");
         }
 
-        /// <summary>FIPC: intended target IP, then IP, mask, gateway, name, DHCP (and the user hardware name), each followed by its CRC-8 type 1 and type 2.</summary>
+        /// <summary>
+        /// FIPC: intended target IP, then IP, mask, gateway, name, DHCP (and the user hardware name), each
+        /// followed by its CRC-8 type 1 and type 2. They take effect when the unit restarts (the BOOT that follows).
+        /// </summary>
         private BaseNetPacket Fipc(Datagram rq, byte[] p)
         {
             if (p.Length < 4 || !p.Take(4).SequenceEqual(Address.GetAddressBytes()))
@@ -350,15 +354,18 @@ namespace DeviceStandIn
             BaseNetPacket back = Reply(rq, "BACK", p.Take(4));
             Nv[] items = { Nv.ITEM_NV_XCL_IP_ADDR, Nv.ITEM_NV_XCL_NM_ADDR, Nv.ITEM_NV_XCL_GW_ADDR, Nv.ITEM_NV_XCL_NAME, Nv.ITEM_NV_XCL_DHCP_ENABLED, Nv.ITEM_NV_XCL_HW_USER_HW_NAME };
             for (int i = 0; i < fields.Count; i++)
-                _nv[items[i]] = fields[i];
+                _nvAtRestart[items[i]] = fields[i];
             return back;
         }
 
-        /// <summary>The unit restarts: seize dropped, globals and the live preset reloaded from the EEPROM.</summary>
+        /// <summary>The unit restarts: an FIPC's settings applied, seize dropped, globals and the live preset reloaded from the EEPROM.</summary>
         private void Reboot()
         {
             _boots++;
             _bootTime = DateTime.Now;
+            foreach (KeyValuePair<Nv, byte[]> item in _nvAtRestart)
+                _nv[item.Key] = item.Value;
+            _nvAtRestart.Clear();
             _seizedBy = null;
             _model.LoadGlobals(_eeprom, _model.GlobalsAt);
             _model.LoadPreset(0, _eeprom, _model.PresetAt(0));

@@ -3,6 +3,8 @@
 //   mono DeviceStandIn.exe --product amplifier|processor --listen 127.0.0.1:12128 [--rs485 "cp=1,2 cs=1 page=1"] [--password secret] [--firmware 1.1.3]
 // It receives on the given address and answers each request to the sender's address on port + 1.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using SolteTo.Device.Net;
@@ -56,25 +58,30 @@ namespace DeviceStandIn
 
         /// <summary>
         /// Answers requests until the process ends. Replies leave from the unit's own address; when
-        /// the unit's IP changes (FIPC, NVCF), the listener moves to the new address.
+        /// the unit's IP changes (a BOOT after an FIPC, NVCF), the listener moves to the new address.
+        /// The address it started on keeps listening too: the programs' settings send their broadcasts
+        /// (discovery, FIPC, BOOT) there.
         /// </summary>
         public static void Serve(Device device, int port)
         {
-            UdpClient udp = null;
+            UdpClient start = null, udp = null;
             IPAddress bound = null;
             while (true)
             {
                 if (!device.Address.Equals(bound))
                 {
-                    if (udp != null)
+                    if (udp != start)
                         udp.Close();
                     bound = device.Address;
-                    udp = new UdpClient(new IPEndPoint(bound, port));
+                    udp = start != null && bound.Equals(((IPEndPoint)start.Client.LocalEndPoint).Address) ? start : new UdpClient(new IPEndPoint(bound, port));
+                    start = start ?? udp;
                     Console.WriteLine("Device stand-in listening on {0}:{1}", bound, port);
                 }
 
+                List<Socket> ready = new[] { start.Client, udp.Client }.Distinct().ToList();
+                Socket.Select(ready, null, null, -1);
                 IPEndPoint from = null;
-                byte[] request = udp.Receive(ref from);
+                byte[] request = (ready[0] == udp.Client ? udp : start).Receive(ref from);
                 if (!IPAddress.IsLoopback(from.Address))
                 {
                     Console.WriteLine("ignored a datagram from {0}: this stand-in answers the loopback only", from);
