@@ -65,22 +65,13 @@ namespace DeviceStandIn
     public class Device
     {
         private const double SEIZE_TIMEOUT_S = 10.0;
-        private const int TEMPERATURE_PERIOD_MIN = 15;      // TemperatureGraph: one entry per 15 minutes
-        private const int TEMPERATURE_POINTS = 96;
-        private const uint TEMPERATURE_LOG_MAGIC = 0x18244281;
         private const uint NACK_REFUSED = 0x00010001;
         private const double FULL_SCALE = 524287.0;         // NetPacketSmon
-        private const int FLASH_SIZE = 0x400000;
 
         private readonly Model _model;
         private readonly byte[] _eeprom = Enumerable.Repeat((byte)0xFF, MasterPresetObjectsBlock.TOTAL_EEPROM_SIZE).ToArray();
-        private readonly byte[] _flash = Enumerable.Repeat((byte)0xFF, FLASH_SIZE).ToArray();
         private readonly Dictionary<Nv, byte[]> _nv = new Dictionary<Nv, byte[]>();
         private readonly Dictionary<Nv, byte[]> _nvAtRestart = new Dictionary<Nv, byte[]>();   // an FIPC's settings
-        private readonly List<byte> _temperatures = new List<byte>();
-        private DateTime _bootTime = DateTime.Now;
-        private int _boots = 1;
-        private int _requests;
         private int _activePreset;
         private string _seizedBy;
         private DateTime _seizeRenewed;
@@ -133,7 +124,6 @@ namespace DeviceStandIn
             Datagram rq = Datagram.Parse(stream);
             if (rq == null)
                 return null;
-            _requests++;
             byte[] p = rq.ReceivedData;
             bool seizedByOther = _seizedBy != null && _seizedBy != sender && (DateTime.Now - _seizeRenewed).TotalSeconds < SEIZE_TIMEOUT_S;
             if (_seizedBy == sender)
@@ -148,7 +138,7 @@ namespace DeviceStandIn
                 case "SYNC":
                     // An id the product has no bucket for (the other product's) carries no objects.
                     IEnumerable<object> objects = _model.SyncObjects(p[0]) ?? Enumerable.Empty<object>();
-                    byte faults = 0;    // no channel is in fault; thermal bits would follow the temperature log
+                    byte faults = 0;    // no channel is in fault
                     return Reply(rq, "SYNC", new[] { p[0], faults, Flag(_model.Override), Flag(_model.Standby) }
                                                  .Concat(objects.SelectMany(Model.SyncData)).Concat(_model.SyncTrailer()));
 
@@ -253,18 +243,6 @@ namespace DeviceStandIn
                 case "FCMD":
                     return Fcmd(rq, new NetPacketFcmd(stream), seizedByOther, sender);
 
-                case "TLOG":
-                    switch (new NetPacketTlog(stream).CmdId)
-                    {
-                        case NetPacketTlog.TechLogCmdId.TLOG_CMD_MASTER_LOG:
-                            string log = string.Format("boots {0}; up {1:0} s; requests {2}; preset {3}",
-                                                       _boots, (DateTime.Now - _bootTime).TotalSeconds, _requests, _activePreset);
-                            return Reply(rq, "TLOG", p.Take(2).Concat(Encoding.ASCII.GetBytes(log)));
-                        case NetPacketTlog.TechLogCmdId.TLOG_CMD_TEMPERATURE_LOG:
-                            return Reply(rq, "TLOG", p.Take(2).Concat(TemperatureLog()));
-                    }
-                    return Nack(rq);
-
                 case "FIPC":
                     return Fipc(rq, p);
 
@@ -283,48 +261,26 @@ namespace DeviceStandIn
             byte cmd = fcmd.ProgrammingCommand;
             int address = (int)(fcmd.StartAddress & 0x3FFFFFFF);
             int length = fcmd.ReadLength;
-            bool isEeprom = (cmd & 0x0F) == 0x02 || cmd == NetPacketFcmd.PROG_CMD_EE_WRITE || cmd == NetPacketFcmd.PROG_CMD_EE_ERASESEC || cmd == NetPacketFcmd.PROG_CMD_EE_ERASEPAGE;
-            byte[] memory = isEeprom ? _eeprom : _flash;
-            if (cmd == NetPacketFcmd.PROG_CMD_EE_POLL || cmd == NetPacketFcmd.PROG_CMD_FL_POLL)
-                return Reply(rq, "ACKN");
-            if (cmd == NetPacketFcmd.PROG_CMD_EE_READ || cmd == NetPacketFcmd.PROG_CMD_FL_READ)
+            if (cmd == NetPacketFcmd.PROG_CMD_EE_READ)
             {
-                if (address + length > memory.Length || length > NetPacketFcmd.MAXIMUM_DATA_READ_LENGTH)
+                if (address + length > _eeprom.Length || length > NetPacketFcmd.MAXIMUM_DATA_READ_LENGTH)
                     return Nack(rq);
-                return Reply(rq, "FCMD", rq.ReceivedData.Take(7).Concat(memory.Skip(address).Take(length)));
+                return Reply(rq, "FCMD", rq.ReceivedData.Take(7).Concat(_eeprom.Skip(address).Take(length)));
             }
+            if (cmd != NetPacketFcmd.PROG_CMD_EE_WRITE)
+                return Nack(rq);
             if (seizedByOther)
                 return Reply(rq, "IGNO");
-            int size;
-            switch (cmd)
+            byte[] data = rq.ReceivedData.Skip(7).ToArray();
+            if (address + data.Length > _eeprom.Length)
+                return Nack(rq);
+            Array.Copy(data, 0, _eeprom, address, data.Length);
+            // A stored preset written into its slot is what a recall or a read later finds.
+            for (int n = 1; n <= Model.PRESETS; n++)
             {
-                case NetPacketFcmd.PROG_CMD_EE_WRITE:
-                case NetPacketFcmd.PROG_CMD_FL_WRITE:
-                    byte[] data = rq.ReceivedData.Skip(7).ToArray();
-                    if (address + data.Length > memory.Length)
-                        return Nack(rq);
-                    Array.Copy(data, 0, memory, address, data.Length);
-                    if (isEeprom)
-                    {
-                        // A stored preset written into its slot is what a recall or a read later finds.
-                        for (int n = 1; n <= Model.PRESETS; n++)
-                        {
-                            if (address >= _model.PresetAt(n) && address < _model.PresetAt(n + 1))
-                                _model.LoadPreset(n, _eeprom, _model.PresetAt(n));
-                        }
-                    }
-                    return Reply(rq, "ACKN");
-                case NetPacketFcmd.PROG_CMD_EE_ERASEPAGE: size = Model.PAGE; break;
-                case NetPacketFcmd.PROG_CMD_EE_ERASESEC: size = 4096; break;
-                case NetPacketFcmd.PROG_CMD_FL_ERASE32: size = 0x8000; break;
-                case NetPacketFcmd.PROG_CMD_FL_ERASE64: size = 0x10000; break;
-                default: return Nack(rq);
+                if (address >= _model.PresetAt(n) && address < _model.PresetAt(n + 1))
+                    _model.LoadPreset(n, _eeprom, _model.PresetAt(n));
             }
-            address -= address % size;
-            if (address + size > memory.Length)
-                return Reply(rq, "NACK", NetDataStream.ConvertUInt32ToBytes(NetPacketNack.NackCodes.NACK_CODE_FCMD_EPE_FAULT));
-            for (int i = address; i < address + size; i++)
-                memory[i] = 0xFF;
             return Reply(rq, "ACKN");
         }
 
@@ -361,8 +317,6 @@ namespace DeviceStandIn
         /// <summary>The unit restarts: an FIPC's settings applied, seize dropped, globals and the live preset reloaded from the EEPROM.</summary>
         private void Reboot()
         {
-            _boots++;
-            _bootTime = DateTime.Now;
             foreach (KeyValuePair<Nv, byte[]> item in _nvAtRestart)
                 _nv[item.Key] = item.Value;
             _nvAtRestart.Clear();
@@ -387,20 +341,6 @@ namespace DeviceStandIn
                 data.AddRange(explTarget.GetAddressBytes());
             data.AddRange(_nv[Nv.ITEM_NV_XCL_HW_USER_HW_NAME]);
             return data;
-        }
-
-        /// <summary>TemperatureGraph's layout: newest index (from 1), count, 96 entries as a ring, magic.</summary>
-        private IEnumerable<byte> TemperatureLog()
-        {
-            int due = 1 + (int)((DateTime.Now - _bootTime).TotalMinutes / TEMPERATURE_PERIOD_MIN);
-            while (_temperatures.Count < due)
-                _temperatures.Add((byte)(_model.Standby ? 120 : 140));   // sensor reading: cooler in standby
-            int count = Math.Min(TEMPERATURE_POINTS, _temperatures.Count);
-            var ring = new byte[TEMPERATURE_POINTS];
-            for (int k = _temperatures.Count - count; k < _temperatures.Count; k++)
-                ring[k % TEMPERATURE_POINTS] = _temperatures[k];
-            return new[] { (byte)((_temperatures.Count - 1) % TEMPERATURE_POINTS + 1), (byte)count }
-                   .Concat(ring).Concat(NetDataStream.ConvertUInt32ToBytes(TEMPERATURE_LOG_MAGIC));
         }
 
         private void SaveGlobals(int at)
