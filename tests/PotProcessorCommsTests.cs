@@ -364,17 +364,5 @@ namespace Tests
             Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
             Assert.False(new AuthoriseHardwareAccess().Execute());
         }
-
-        /// <summary>A unit whose firmware the processor's list refuses (the amplifier's list takes it) stays offline.</summary>
-        [Fact]
-        public void IncompatibleFirmwareKeepsTheUnitOffline()
-        {
-            if (SolteToGuiProcesses.Skip(GetType()))
-                return;
-            StartStandIn("--firmware 1.1.16");
-            Assert.False(new WaitForOnline("127.0.0.1", _port).Execute());
-            Assert.True(DevCommsStatusData.DeviceInfoSet.IncompatibleFirmware);
-            Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
-        }
     }
 }

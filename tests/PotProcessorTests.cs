@@ -359,4 +359,66 @@ namespace Tests
             return new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);
         }
     }
+
+    /// <summary>PotProcessor as Program starts it: its MainWindow, the tasks it starts and the processor document.</summary>
+    public class PotProcessorApp : SolteToApp
+    {
+        public PotProcessorApp()
+            : base(typeof(PotProcessorAppTests), () => new PotProcessor.Gui.Windows.MainWindow(),
+                   frame => new SingleDocumentController(frame, typeof(PotProcessorCfgDoc), Strings.Idpotp, Strings.IdPlenaMatrixProcessorConfigFile),
+                   () => new Strings())
+        {
+        }
+    }
+
+    /// <summary>Jobs that run through PotProcessor's MainWindow (in a process of its own).</summary>
+    public class PotProcessorAppTests : IClassFixture<PotProcessorApp>
+    {
+        private readonly PotProcessorApp _app;
+
+        public PotProcessorAppTests(PotProcessorApp app)
+        {
+            _app = app;
+        }
+
+        /// <summary>Admin > Logout locks the limited inputs of the zone on screen at once; Admin > Admin Login opens them again.</summary>
+        [Fact]
+        public void LogoutLocksTheLimitedInputsOfTheZoneOnScreenAndLoginOpensThem()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            Control fader = _app.Run(() =>
+            {
+                Assert.True(ApplicationManager.AuthenticationProvider.ChangePassword(string.Empty, "secret"));
+                ((PotProcessorCfgDoc)ApplicationManager.DocumentManager.ConfigDocument).ZoneAccessList[0].MicLine1 = false;
+                Assert.True(new SolteTo.Gui.Commands.AdminLogout().Execute());
+                return (Control)typeof(MainControl).GetField("faderML1", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(((PotProcessor.Gui.Windows.MainWindow)_app.Frame).GetMainControl());
+            });
+            Assert.False(_app.Run(() => fader.Enabled));
+
+            Assert.True(_app.Run(() => SolteToAdminTests.Run(new SolteTo.Gui.Commands.AdminMode().Execute, new List<string>(), null, "secret")));
+            Assert.True(_app.Run(() => fader.Enabled));
+        }
+
+        /// <summary>Connect with IP to a unit whose firmware the processor's list refuses (the amplifier's would take it): it stays offline.</summary>
+        [Fact]
+        public void IncompatibleFirmwareKeepsTheUnitOffline()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            int port = StandInTests.FreePortPair();
+            System.Diagnostics.Process standIn = SolteToCommsFixture.StartStandIn(port, "--firmware 1.1.16", "processor");
+            try
+            {
+                Assert.False(new WaitForOnline("127.0.0.1", port).Execute());
+                Assert.True(DevCommsStatusData.DeviceInfoSet.IncompatibleFirmware);
+                Assert.NotEqual(DeviceStatus.Online, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
+            }
+            finally
+            {
+                standIn.Kill();
+            }
+        }
+    }
 }

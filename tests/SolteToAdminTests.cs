@@ -73,7 +73,7 @@ namespace Tests
         /// default closed with OK). Returns the command's result; the captions of the other forms
         /// go to shown.
         /// </summary>
-        private static bool Run(Func<bool> command, List<string> shown, Action<Form> onForm, params string[] passwords)
+        internal static bool Run(Func<bool> command, List<string> shown, Action<Form> onForm, params string[] passwords)
         {
             var answers = new Queue<string>(passwords);
             var handled = new HashSet<Form>();

@@ -167,6 +167,7 @@ namespace Tests
         [InlineData("Tests.SolteToSpeakerTuningTests")]
         [InlineData("Tests.PotProcessorGuiTests")]
         [InlineData("Tests.PotProcessorCommsTests")]
+        [InlineData("Tests.PotProcessorAppTests")]
         [InlineData("Tests.SolteToDiscoveryTests")]
         public void EditTestClass_PassesInAProcessOfItsOwn(string testClass)
         {

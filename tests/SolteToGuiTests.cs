@@ -10,6 +10,7 @@ using SolteTo.Framework;
 using SolteTo.Framework.Commands;
 using SolteTo.Framework.Config;
 using SolteTo.Framework.Dialogs;
+using SolteTo.Framework.FrameWindow;
 using SolteTo.Gui.Windows;
 using Xunit;
 
@@ -89,15 +90,27 @@ namespace Tests
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "SolteToGuiTests-" + Guid.NewGuid().ToString("N"));
         public readonly string Profile = "SolteToGuiTests-" + Guid.NewGuid().ToString("N");
         public readonly ScriptedMessageBox Box = new ScriptedMessageBox();
-        public MainWindow Frame;
+        public BaseMainWindow Frame;
         public volatile string FileForDialog;
         private readonly Thread _ui;
         private readonly ManualResetEvent _shown = new ManualResetEvent(false);
         private Exception _failure;
 
         public SolteToApp()
+            : this(typeof(SolteToGuiTests), () => new MainWindow(), frame =>
+            {
+                var controller = new SingleDocumentController(frame, typeof(SolteToCfgDoc),
+                    SolteTo.Gui.Localisation.Strings.Idpota, SolteTo.Gui.Localisation.Strings.IdPlenaMatrixAmplifierConfigFile);
+                controller.AddConfigDocument(new SolteToCfgDoc());
+                return controller;
+            }, () => new SolteTo.Gui.Localisation.Strings())
         {
-            if (SolteToGuiProcesses.Skip(typeof(SolteToGuiTests)))
+        }
+
+        /// <summary>A program's main window, document controller and strings, as its Program.Main joins them.</summary>
+        protected SolteToApp(Type testClass, Func<BaseMainWindow> frame, Func<BaseMainWindow, BaseDocumentController> documents, Func<object> strings)
+        {
+            if (SolteToGuiProcesses.Skip(testClass))
             {
                 return;
             }
@@ -107,17 +120,15 @@ namespace Tests
 
             _ui = new Thread(() =>
             {
-                Frame = new MainWindow();
-                var controller = new SingleDocumentController(Frame, typeof(SolteToCfgDoc),
-                    SolteTo.Gui.Localisation.Strings.Idpota, SolteTo.Gui.Localisation.Strings.IdPlenaMatrixAmplifierConfigFile);
-                controller.AddConfigDocument(new SolteToCfgDoc());
+                Frame = frame();
+                BaseDocumentController controller = documents(Frame);
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => FillFileDialog();
                 timer.Start();
                 Frame.Shown += (s, e) => _shown.Set();
                 try
                 {
-                    ApplicationManager.InitInstance(Frame, new SolteTo.Gui.Localisation.Strings(), controller, Box, null);
+                    ApplicationManager.InitInstance(Frame, strings(), controller, Box, null);
                 }
                 catch (Exception ex)
                 {
