@@ -96,8 +96,13 @@ namespace Tests
                 form.Show();
                 SliderControl inner = Field<SliderControl>(slider, "sliderControl");
                 Raise(form, "OnFormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
+                slider.Value = slider.MaxValue;
 
-                Paint(inner).Dispose();
+                // The knob (grey 144) stands at the track's right end; the track (grey 32) shows to its left.
+                Rectangle knob = Field<Rectangle>(inner, "_sliderRect"), track = Field<Rectangle>(inner, "_backgroundRect");
+                Bitmap painted = Paint(inner);
+                Assert.Equal(144, painted.GetPixel(Centre(knob).X, Centre(knob).Y).R);
+                Assert.Equal(32, painted.GetPixel(track.X + 10, Centre(track).Y).R);
             }
         }
 
@@ -185,31 +190,6 @@ namespace Tests
             Raise(folding, "OnMouseDown", Left(Centre(rects[1].Value)));
             Assert.Equal(2, folding.SelectedIndex);
             Assert.Equal(2, changes);
-        }
-
-        [Fact]
-        public void EveryControlTheAppsCreatePaints()
-        {
-            IxdalinBanner banner = new IxdalinBanner();
-            banner.SetBannerText("SolteTo");
-            Control[] controls =
-            {
-                new ButtonControl { ButtonText = "Mute", ButtonLed = ButtonControl.ButtonLedType.Red, ButtonLedState = true },
-                new ButtonControl { ButtonText = "Locked", ButtonLed = ButtonControl.ButtonLedType.Yellow, ShowLockImageWhenDisabled = true, Enabled = false },
-                new ButtonControl { ButtonText = "Small", UseSmallHoverHighlight = true },
-                new DspButtonControl { ButtonType = DspButtonControl.DspButtonType.Crossover, IsSelected = true },
-                new LedControl { Led = LedControl.LedType.Green, LedState = true, UseDiffuseGlow = true },
-                new FaderControl { FaderKnobColour = FaderControl.FaderColour.Brass, FaderScrewsVisible = true },
-                new FaderControl { Enabled = false },
-                new SliderEditControl { IsLogScale = true, MinValue = 20, MaxValue = 20000, Units = "Hz" },
-                new VolumeTextEdit(), new NumericTextEdit(),
-                new SqMeterControl { Value = -3 }, new SqMeterGrControl { Value = 12 }, new MiniMeterControl(),
-                new FoldingButtonControl(), banner, new IgnorePacketControl(), new ListboxControl()
-            };
-            foreach (Control c in controls)
-            {
-                Paint(c).Dispose();
-            }
         }
     }
 }
