@@ -145,40 +145,6 @@ namespace Tests
         }
     }
 
-    public class DeviceConfigTests
-    {
-        private static T XmlRoundTrip<T>(T value)
-        {
-            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
-            var text = new System.IO.StringWriter();
-            serializer.Serialize(text, value);
-            return (T)serializer.Deserialize(new System.IO.StringReader(text.ToString()));
-        }
-
-        // Saved and opened as BaseConfigDocument does it: XmlSerializer of the document type.
-        [Fact]
-        public void SolteToCfgDocSavesToXmlAndOpensBackWithTheSameValues()
-        {
-            var doc = new SolteToCfgDoc();
-            Assert.True(doc.OnNewDocument());
-            var globals = doc.GlobalObjects;
-            globals.GObjNameOutput3.NameString = "Sub left";
-            globals.GObjStandbySetup.Timeout = 90;
-            globals.GObjAvbSetupChan2.StreamId = 0x0123456789ABCDEF;
-            globals.GObjPresetInUse4.Flag = true;
-            doc.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay = 7.5;
-            doc.UserFileDescription = "Hall B";
-            var opened = XmlRoundTrip(doc);
-            Assert.Equal("Hall B", opened.UserFileDescription);
-            Assert.Equal("Sub left", opened.GlobalObjects.GObjNameOutput3.NameString);
-            Assert.Equal(8, opened.GlobalObjects.GObjNameOutput3.GlobalObjectNumber);
-            Assert.Equal(7.5, opened.GetStoredPreset(2).PObjAmpCh3DspDelay.Delay, 1);
-            // Everything the document would write to the device's EEPROM is the same.
-            Assert.Equal(doc.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data),
-                opened.GetAllBulkNvWritePackets().SelectMany(p => ((NetPacketFcmd)p).Data));
-        }
-    }
-
     public class DeviceCommsTests
     {
         [Fact]

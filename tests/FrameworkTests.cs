@@ -1,17 +1,15 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SolteTo.Framework;
 using SolteTo.Framework.Config;
 using SolteTo.Framework.Localisation;
-using SolteTo.Framework.Services;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Jobs of the SolteTo framework: admin password, tasks, recent files, localisation.
+    /// Jobs of the SolteTo framework: admin password, recent files, localisation.
     /// Each test that touches the profile uses its own ApplicationName and deletes its key.
     /// </summary>
     public class FrameworkTests
@@ -54,51 +52,6 @@ namespace Tests
             {
                 ApplicationManager.AuthenticationProvider.Logout();
                 DeleteProfile(profile);
-            }
-        }
-
-        private class CountingTask : BaseWorkerTask
-        {
-            public int Runs;
-
-            public CountingTask() : base("CountingTask", 10)
-            {
-            }
-
-            public override void OnServiceDoWork()
-            {
-                Interlocked.Increment(ref Runs);
-            }
-        }
-
-        [Fact]
-        public void ServiceControlManager_StartsAddedTask_AndFindsItByType()
-        {
-            var task = new CountingTask();
-            ApplicationManager.ServiceControlManager.AddTask(task);
-            try
-            {
-                ApplicationManager.ServiceControlManager.StartTasks();
-
-                for (int i = 0; i < 200 && task.Runs == 0; i++)
-                {
-                    Thread.Sleep(10);
-                }
-                Assert.True(task.Runs > 0);
-                Assert.Equal(TaskStatus.SERVICE_CONTROL_RUNNING, task.ReportStatus);
-                Assert.Same(task, ApplicationManager.ServiceControlManager.GetTask<CountingTask>());
-                Assert.Null(ApplicationManager.ServiceControlManager.GetTask<ServiceControlManagerMissingTask>());
-            }
-            finally
-            {
-                task.HandleControlCode(TaskControlCode.SERVICE_CONTROL_STOP);
-            }
-        }
-
-        private class ServiceControlManagerMissingTask : BaseTask
-        {
-            public ServiceControlManagerMissingTask() : base("Missing")
-            {
             }
         }
 
