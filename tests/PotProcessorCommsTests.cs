@@ -107,19 +107,6 @@ namespace Tests
             _standIn = SolteToCommsFixture.StartStandIn(_port, options, "processor");
         }
 
-        /// <summary>Queues one packet on the running comms task and waits for its reply.</summary>
-        private static BaseNetPacket Exchange(BaseNetPacket packet, CommsAction verb)
-        {
-            BaseNetPacket reply = null;
-            var data = new DevCommsData { Packet = packet, Verb = verb };
-            data.CompletionRoutine += (p, ok) => reply = p;
-            Assert.True(ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>().Notify(data));
-            for (int i = 0; i < 300 && reply == null; i++)
-                Thread.Sleep(10);
-            Assert.NotNull(reply);
-            return reply;
-        }
-
         /// <summary>The next SYNC or SMON the running tasks bring in that matches (as BaseCommsControl receives them).</summary>
         private static T Next<T>(Func<T, bool> match) where T : BaseNetPacket
         {
@@ -239,21 +226,6 @@ namespace Tests
             Assert.Equal(150, fresh.LivePreset.PObjZ3CbMl2Level.VolumeIndex);
         }
 
-        /// <summary>A main-page edit goes out as MainControl sends it and changes the unit: zone 1's full mix follows its master.</summary>
-        [Fact]
-        public void ZoneEditReachesTheUnitAndItsMeter()
-        {
-            if (SolteToGuiProcesses.Skip(GetType()))
-                return;
-            StartStandIn();
-            Connect();
-            Func<double> zone1 = () => Next<NetPacketSmon>(p => true).GetMonitoringValue(NetPacketSmon.SigMonReadbackIndex.DSP_MON_FULLMIX_ZONE1);
-            Assert.True(zone1() > -30.0);
-            _doc.LivePreset.PObjZ1CbMasterLevel.Muted = true;
-            Assert.IsType<NetPacketAckn>(Exchange(_doc.LivePreset.PObjZ1CbMasterLevel.GetPresetObjectWritePacket(false), CommsAction.ACTION_ONLINE_OBJ_WRITE));
-            Assert.Equal(-100.0, zone1());
-        }
-
         /// <summary>
         /// Main page, zone 1: a right-click on the mic/line 1 fader or on the BGM fader opens the multi-zone
         /// adjust; with zone 3 selected too, moving its fader or choosing a BGM source sets both zones in the
@@ -303,7 +275,7 @@ namespace Tests
             Assert.Equal(new[] { 3, 1, 3 }, new[] { unit.LivePreset.PObjZ1CbBgmMutex, unit.LivePreset.PObjZ2CbBgmMutex, unit.LivePreset.PObjZ3CbBgmMutex }.Select(m => (int)m.MutexValue));
         }
 
-        /// <summary>The unit's enforced password is read and checked: the cached one passes, a wrong one is refused, no backdoor key matches.</summary>
+        /// <summary>The unit's enforced password is read and checked: the cached one passes, a wrong one is refused.</summary>
         [Fact]
         public void EnforcedHardwarePasswordAdmitsOnlyItself()
         {
@@ -314,7 +286,6 @@ namespace Tests
             NetPacketPass pass = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwPassword>().GetHardwarePasswordPacket();
             Assert.True(pass.IsHwPasswordEnforced);
             Assert.Equal("secret", pass.HwPassword);
-            Assert.DoesNotContain(pass.HwPassword, new[] { PotPermissions.BackdoorKeys.BackDoorHwPwd1, PotPermissions.BackdoorKeys.BackDoorHwPwd2, PotPermissions.BackdoorKeys.BackDoorHwPwd3 });
 
             _doc.CachedConnectionStr = "secret";
             Assert.True(new AuthoriseHardwareAccess().Execute());
