@@ -5,12 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using PotProcessor.Device.Config;
 using PotProcessor.Device.GlobalObj;
 using PotProcessor.Gui.Controls;
 using SolteTo.AppTasks;
-using SolteTo.Device.Config;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.PresetObj;
 using SolteTo.Framework;
@@ -282,44 +280,56 @@ namespace Tests
             Assert.False(_doc.GlobalObjects.GObjPresetInUse2.Flag);
         }
 
+        /// <summary>Zone n's output DSP as the unit gets it: crossover bypass, 2 crossovers, filter bypass, 7 filters.</summary>
+        private List<byte[]> Tuning(int zone)
+        {
+            return Enumerable.Range(66 + 23 * zone, 11).Select(n => _doc.LivePreset.GetPresetObject((ushort)n).GetPresetObjectWriteRawData().ToArray()).ToList();
+        }
+
         /// <summary>
-        /// Zone 1's output DSP, exported to an .axfm file, is read back and applied to zone 3 by the
-        /// processor's progress control (the import chooser is SolteTo's).
+        /// Config > Export output channel DSP writes zone 1's to an .axfm file; after zone 1 is changed,
+        /// Config > Import output channel DSP applies the file to zone 3, which then holds the export.
         /// </summary>
         [Fact]
         public void SpeakerTunings_ExportedZoneImportsOntoAnotherZone()
         {
-            string path = Path.GetTempFileName();
+            Ui.RegisterTasks();     // as MainWindow does: the import's progress page detaches from them on close
+            PresetObjDspFilter filter = (PresetObjDspFilter)_doc.LivePreset.GetPresetObject(71);
+            filter.Frequency = 333.0;
+            List<byte[]> exported = Tuning(0);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".axfm");
+            // The progress page's worker reports back through WindowsFormsSynchronizationContext, which mono
+            // posts to the thread that first used it (another test's): here, to this test's thread.
+            FieldInfo invoke = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            object previous = invoke.GetValue(null);
+            Control here = new Control();
+            here.CreateControl();
+            invoke.SetValue(null, here);
             try
             {
-                SpeakerTuningsAXF zone1 = new SpeakerTuningsAXF();
-                zone1.DspBypassCrossovers = (PresetObjDspBoolean)_doc.LivePreset.GetPresetObject(66);
-                zone1.DspBypassFilters = (PresetObjDspBoolean)_doc.LivePreset.GetPresetObject(69);
-                zone1.DspAdvCrossovers.AddRange(new ushort[] { 67, 68 }.Select(n => (PresetObjDspAdvCrossover)_doc.LivePreset.GetPresetObject(n)));
-                zone1.DspFilters.AddRange(Enumerable.Range(70, 7).Select(n => (PresetObjDspFilter)_doc.LivePreset.GetPresetObject((ushort)n)));
-                zone1.DspFilters[1].Frequency = 333.0;
-                using (Stream s = File.Create(path))
+                Ui.Modal(() => new PotProcessor.Gui.Commands.AdminGenerateSpeakerTuningsFile().Execute(),
+                         f => Click((Control)Field(Ui.Descendants(f).OfType<SpeakerTuningExportControl>().Single(), "btnOK")), file);
+                filter.Frequency = 1000.0;
+                _doc.IsModified = false;
+
+                List<string> messages = Ui.Modal(() => new PotProcessor.Gui.Commands.AdminImportSpeakerTuningsFile().Execute(), f =>
                 {
-                    new XmlSerializer(typeof(SpeakerTuningsAXF)).Serialize(s, SpeakerTuningsAXF.DeepCopy(zone1));
-                }
-
-                SpeakerTuningsAXF read;
-                using (Stream s = File.OpenRead(path))
-                    read = (SpeakerTuningsAXF)new XmlSerializer(typeof(SpeakerTuningsAXF)).Deserialize(s);
-                CheckedListBox outputs = new CheckedListBox();
-                outputs.Items.Add(_doc.GlobalObjects.GetGlobalObject(62), true);
-                SpeakerTuningsProgressControl progress = new SpeakerTuningsProgressControl();
-                progress.Document = _doc;
-                typeof(SpeakerTuningsProgressControl).GetField("_speakerTuningsObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, read);
-                typeof(SpeakerTuningsProgressControl).GetField("_lstChannel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, outputs);
-                progress.OnWorkerDoWork(null, null);
-
-                Assert.Equal(333.0, ((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(117)).Frequency, 1);
+                    SolteTo.Gui.Controls.SpeakerTuningImportControl import = Ui.Descendants(f).OfType<SolteTo.Gui.Controls.SpeakerTuningImportControl>().SingleOrDefault();
+                    if (import == null)
+                        return;    // the progress dialog
+                    Click((Control)Field(import, "btnBrowse"));
+                    ((CheckedListBox)Field(import, "lstChannel")).SetItemChecked(2, true);
+                    Click((Control)Field(import, "btnOK"));
+                }, file);
+                Assert.Equal(new[] { SolteTo.Gui.Localisation.Strings.IdSuccessfullyImportedSettings }, messages);
             }
             finally
             {
-                File.Delete(path);
+                invoke.SetValue(null, previous);
+                File.Delete(file);
             }
+            Assert.Equal(exported, Tuning(2));
+            Assert.True(_doc.IsModified);
         }
 
         /// <summary>
