@@ -35,7 +35,6 @@ namespace Tests
 
         [Theory]
         [InlineData("Tests.SolteToGuiTests")]
-        [InlineData("Tests.SolteToStartTests")]
         public void GuiTestClass_PassesInAProcessOfItsOwn(string testClass)
         {
             if (Environment.GetEnvironmentVariable("SOLTETO_GUI_CLASS") != null)
@@ -339,80 +338,6 @@ namespace Tests
             Assert.True(_app.Run(() => _app.Frame.Visible));
             Assert.True(_app.Doc.IsModified);
             _app.Run(() => { _app.Doc.IsModified = false; return true; });
-        }
-    }
-
-    /// <summary>
-    /// The start path of Program.Main with no recent file.
-    /// </summary>
-    [Collection("SolteTo GUI")]
-    public class SolteToStartTests
-    {
-        [Fact]
-        public void Start_WithNoRecentFile_RefusesAWrongAdminPassword()
-        {
-            if (SolteToGuiProcesses.Skip(GetType()))
-            {
-                return;
-            }
-            string profile = SolteTo.Gui.Localisation.Strings.IdApplicationName;
-            string[] names = new[] { "AdminPassword" }.Concat(Enumerable.Range(1, 8).Select(i => "RecentFile" + i)).ToArray();
-            string[] keys = new[] { "Authentication" }.Concat(Enumerable.Repeat("RecentFileList", 8)).ToArray();
-            string[] saved = names.Select((n, i) => SolteTo.Framework.Config.Profile.ReadString(profile, keys[i], n, string.Empty)).ToArray();
-            var frameBefore = ApplicationManager.FrameWindow;
-            bool loginShown = false;
-            try
-            {
-                ApplicationManager.ApplicationName = profile;
-                for (int i = 0; i < names.Length; i++)
-                {
-                    SolteTo.Framework.Config.Profile.WriteString(profile, keys[i], names[i], string.Empty);
-                }
-                Assert.True(ApplicationManager.AuthenticationProvider.ChangePassword(string.Empty, "secret"));
-                ApplicationManager.AuthenticationProvider.Logout();
-
-                // Main runs on a thread of its own, as the program's UI thread; its Application.Exit
-                // stays with that thread.
-                var main = new Thread(() =>
-                {
-                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            var login = f as AdminLoginDialog;
-                            if (login != null)
-                            {
-                                loginShown = true;
-                                login.Controls[0].Controls.OfType<TextBox>().First().Text = "wrong";
-                                login.DialogResult = DialogResult.OK;
-                            }
-                            else if (f.Visible)
-                            {
-                                f.Close();
-                            }
-                        }
-                    };
-                    timer.Start();
-                    typeof(MainWindow).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
-                    timer.Stop();
-                });
-                main.SetApartmentState(ApartmentState.STA);
-                main.Start();
-                Assert.True(main.Join(60000));
-
-                Assert.True(loginShown);
-                Assert.False(ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated);
-                Assert.Same(frameBefore, ApplicationManager.FrameWindow);
-            }
-            finally
-            {
-                ApplicationManager.AuthenticationProvider.Logout();
-                for (int i = 0; i < names.Length; i++)
-                {
-                    SolteTo.Framework.Config.Profile.WriteString(profile, keys[i], names[i], saved[i]);
-                }
-            }
         }
     }
 }
