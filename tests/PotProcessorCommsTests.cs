@@ -49,11 +49,7 @@ namespace Tests
             if (Tasks == null)
                 Tasks = Register();
             if (InvokeControl != null)
-            {
-                var control = new Control();
-                IntPtr handle = control.Handle;
-                InvokeControl.SetValue(null, control);
-            }
+                _previousInvokeControl = PostToThisThread();
             FieldInfo manager = typeof(ApplicationManager).GetField("documentManager", BindingFlags.NonPublic | BindingFlags.Static);
             _previousManager = manager.GetValue(null);
             var controller = new SingleDocumentController(null, typeof(PotProcessorCfgDoc), ".potp", "PotProcessor");
@@ -69,8 +65,18 @@ namespace Tests
         /// The dialogs' workers report back through WindowsFormsSynchronizationContext, which mono
         /// posts to the thread that first used it (another test's): here, to this test's thread.
         /// </summary>
-        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly object _previousInvokeControl = InvokeControl == null ? null : InvokeControl.GetValue(null);
+        internal static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object _previousInvokeControl;
+
+        /// <summary>Points mono's posts at this thread; returns what they went to before.</summary>
+        internal static object PostToThisThread()
+        {
+            object previous = InvokeControl.GetValue(null);
+            var control = new Control();
+            IntPtr handle = control.Handle;
+            InvokeControl.SetValue(null, control);
+            return previous;
+        }
 
         /// <summary>The comms tasks MainWindow.OnInitialUpdate registers, once per process; paused between tests.</summary>
         private static ITask[] Register()

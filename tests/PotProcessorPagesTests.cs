@@ -298,13 +298,7 @@ namespace Tests
             filter.Frequency = 333.0;
             List<byte[]> exported = Tuning(0);
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".axfm");
-            // The progress page's worker reports back through WindowsFormsSynchronizationContext, which mono
-            // posts to the thread that first used it (another test's): here, to this test's thread.
-            FieldInfo invoke = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-            object previous = invoke.GetValue(null);
-            Control here = new Control();
-            here.CreateControl();
-            invoke.SetValue(null, here);
+            object previous = PotProcessorCommsTests.PostToThisThread();     // the progress page's worker reports back here
             try
             {
                 Ui.Modal(() => new PotProcessor.Gui.Commands.AdminGenerateSpeakerTuningsFile().Execute(),
@@ -325,7 +319,7 @@ namespace Tests
             }
             finally
             {
-                invoke.SetValue(null, previous);
+                PotProcessorCommsTests.InvokeControl.SetValue(null, previous);
                 File.Delete(file);
             }
             Assert.Equal(exported, Tuning(2));
