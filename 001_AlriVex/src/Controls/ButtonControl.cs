@@ -330,12 +330,11 @@ namespace AlriVex.Controls
 
 		/// <summary>
 		/// The strip fills the space between the two edges. A 156 px button with 10 px edges gets
-		/// 136 px. If the control is no wider than both edges, the width is zero or less, and
-		/// Bitmap throws.
+		/// 136 px. If the control is no wider than both edges, the strip is kept 1 px wide.
 		/// </summary>
 		private Bitmap CreateMiddleButtonImage(Bitmap bmpBackground, Bitmap bmp100, Bitmap bmpSmall)
 		{
-			int widthOfMiddle = this.Width - bmpBackground.Width - bmpSmall.Width;
+			int widthOfMiddle = Math.Max(1, this.Width - bmpBackground.Width - bmpSmall.Width);
 			int height = bmp100.Height;
 
 			Bitmap drawImage = new Bitmap(widthOfMiddle, height);
@@ -389,6 +388,7 @@ namespace AlriVex.Controls
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			base.OnMouseDown(e);
 			if (!_pressedFlag && (e.Button == MouseButtons.Left))
 			{
 				_pressedFlag = true;
@@ -398,6 +398,7 @@ namespace AlriVex.Controls
 
 		protected override void OnMouseEnter(EventArgs e)
 		{
+			base.OnMouseEnter(e);
 			if (!_mouseOverFlag)
 			{
 				_mouseOverFlag = true;
@@ -407,6 +408,7 @@ namespace AlriVex.Controls
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
 			if (_mouseOverFlag)
 			{
 				_mouseOverFlag = false;
@@ -419,6 +421,7 @@ namespace AlriVex.Controls
 		/// </summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
 			if (_pressedFlag && (e.Button == MouseButtons.Left))
 			{
 				_pressedFlag = false;
