@@ -48,12 +48,12 @@ namespace AlriVex.Controls
 
 		/// <summary>
 		/// The strip fills the gap between the caps. For example, Width 174 with two 10 px caps
-		/// gives a 154 px strip. The control must be wider than both caps together, because Bitmap
-		/// throws ArgumentException for a zero or negative width.
+		/// gives a 154 px strip. If the control is no wider than both caps, the strip is kept 1 px
+		/// wide.
 		/// </summary>
 		private Bitmap ComboBoxPaintEngine(Bitmap LeftImage, Bitmap MiddleImage, Bitmap RightImage)
 		{
-			int middleImageWidth = this.Width - LeftImage.Width - RightImage.Width;
+			int middleImageWidth = Math.Max(1, this.Width - LeftImage.Width - RightImage.Width);
 			int middleImageHeight = MiddleImage.Height;
 
 			ImageAttributes imageAttributes = new ImageAttributes();
@@ -292,7 +292,8 @@ namespace AlriVex.Controls
 			}
 
             // Text Position
-            SizeF size = e.Graphics.MeasureString("test", this.Font);
+            string text = (this.selectedIndex_ >= 0 && this.selectedIndex_ < this.items.Count) ? this.items[this.selectedIndex_].ToString() : string.Empty;
+            SizeF size = e.Graphics.MeasureString(text, this.Font);
 			PointF textPos = new PointF(this.Width / 2 - size.Width / 2, this.Height / 2 - size.Height / 2);
 
 			// Color Selection
@@ -304,7 +305,7 @@ namespace AlriVex.Controls
 				drawBrush = new SolidBrush(Color.DimGray);
 
 			textPos.Y = textPos.Y + 1;
-			e.Graphics.DrawString("test", this.Font, drawBrush, textPos);
+			e.Graphics.DrawString(text, this.Font, drawBrush, textPos);
 			drawBrush.Dispose();
 		}
 		
