@@ -51,7 +51,7 @@ namespace AlriVex.Controls
             bool selected = ((state & DrawItemState.Selected) > 0);
             bool unposted = ((state & DrawItemState.NoAccelerator) > 0);
 
-            if (selected || unposted)
+            if (selected)
             {
                 SolidBrush b = new SolidBrush(SystemColors.MenuHighlight);
                 g.FillRectangle(b, bounds);
@@ -87,7 +87,7 @@ namespace AlriVex.Controls
             bool selected = ((state & DrawItemState.Selected) > 0);
             bool unposted = ((state & DrawItemState.NoAccelerator) > 0);
 
-            if (selected || unposted)
+            if (selected)
             {
                 brush = new SolidBrush(Color.FromArgb(255, 19, 137, 224));
             }
