@@ -196,11 +196,12 @@ namespace AlriVex.Controls
 			{
 				// Centres the knob horizontally on the track. The first position puts the knob
 				// centre on the track bottom, which reads as value 0.
-				x = ( int )( _innerRect.X * _dpiX - ( ( int )( xKnobHalfWidth / 2.0 ) ) );
+				x = ( int )( _innerRect.X - ( ( int )( xKnobHalfWidth / 2.0 ) ) );
 				y = _innerRect.Y + _innerRect.Height - ( ( int )( yKnobHalfHeight / 2.0 ) );
 				w = ( int )( xKnobHalfWidth );
 				h = ( int )( yKnobHalfHeight );
 				_knobRect = new Rectangle( x, y, w, h );
+				_knobStartDragPoint.Y = _knobRect.Y;
 				_drawInitialised = true;
 			}
 		}
