@@ -189,11 +189,12 @@ namespace AlriVex.Controls
          // (value 0). Later resizes keep its size and position.
          if(!_isSliderInitialised)
          {
-            x = (int)((_faderTrackChannelRect.X * _scaleX) - (int)(sliderRectWidth / 2));
+            x = (int)(_faderTrackChannelRect.X - (int)(sliderRectWidth / 2));
             y = (int)(_faderTrackChannelRect.Y + _faderTrackChannelRect.Height - (int)(sliderRectHeight / 2));
             width = (int)sliderRectWidth;
             height = (int)sliderRectHeight;
             _sliderRect = new Rectangle(x, y, width, height);
+            _sliderPos.Y = y;
 
             _isSliderInitialised = true;
          }
