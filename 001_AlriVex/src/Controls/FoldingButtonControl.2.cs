@@ -125,7 +125,7 @@ namespace AlriVex.Controls
             }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [Category("AlriVex")]
         [Browsable(true)]
         public int OpenButtonFixedWidth
@@ -143,7 +143,7 @@ namespace AlriVex.Controls
             }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [Category("AlriVex")]
         [Browsable(true)]
         public bool UseFixedWidthForOpenButton
