@@ -146,7 +146,7 @@ namespace AlriVex.Controls
       /// Gets/Sets the fixed width of the open/expanded button.
       /// </summary>
       [Category("AlriVex")]
-      [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
+      [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
       [Browsable(true)]
       public int OpenButtonFixedWidth
       {
@@ -170,7 +170,7 @@ namespace AlriVex.Controls
       /// Gets/Sets whether or not to use the fixed width for the open/expanded button.
       /// </summary>
       [Category("AlriVex")]
-      [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
+      [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
       [Browsable(true)]
       public bool UseFixedWidthForOpenButton
       {
