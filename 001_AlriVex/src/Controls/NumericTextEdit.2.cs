@@ -65,7 +65,8 @@ namespace AlriVex.Controls
 
 		private void DisposeIfNecessary()
 		{
-			if (DisposeFontWhenClosing == true)
+			if (DisposeFontWhenClosing == true && !ReferenceEquals(this.Font, Control.DefaultFont)
+				&& (this.Parent == null || !ReferenceEquals(this.Font, this.Parent.Font)))
 			{
 				//Avoid leaks
 				this.Font.Dispose();
