@@ -72,9 +72,11 @@ namespace AlriVex.Controls
 
         private void Cleanup()
         {
-            // Disposes whatever Font returns when the form closes. This happens unless
-            // DisposeFontWhenClosing is set to false.
-            if (this.disposeFontWhenClosing)
+            // Disposes the control's own Font when the form closes. This happens unless
+            // DisposeFontWhenClosing is set to false or the font is inherited or the default.
+            if (this.disposeFontWhenClosing
+                && !Object.ReferenceEquals(this.Font, Control.DefaultFont)
+                && (this.Parent == null || !Object.ReferenceEquals(this.Font, this.Parent.Font)))
             {
                 //Release any resources for fonts
                 this.Font.Dispose();
