@@ -212,12 +212,18 @@ namespace AlriVex.Controls
 				// set that thumb has been setup
 				_backgroundDrawn = true;
 			}
+			// a narrower track pulls the thumb back to its right end, without a value change event
+			else if (_cursorPt.X > _middleEdgeRect.X + _middleEdgeRect.Width - _sliderRect.Width / 2)
+			{
+				_cursorPt.X = _middleEdgeRect.X + _middleEdgeRect.Width - _sliderRect.Width / 2;
+				_sliderRect.X = _cursorPt.X;
+			}
 		}
 
 		private void CreateMiddle()
 		{
 			// Track width is the control width minus both 6 px margins and both end caps.
-			int w = this.Width - 6 - SliderImages.GetLeftCapImage().Width - SliderImages.GetRightCapImage().Width - 6;
+			int w = Math.Max(1, this.Width - 6 - SliderImages.GetLeftCapImage().Width - SliderImages.GetRightCapImage().Width - 6);
 			int h = SliderImages.GetTrackImage().Height;
 
 			// cleanup
@@ -236,7 +242,7 @@ namespace AlriVex.Controls
 
 		private void CreateButtons()
 		{
-			int w = this.Width - 6 - 6;
+			int w = Math.Max(1, this.Width - 6 - 6);
 			int h = SliderImages.GetTrackImage().Height;
 
 			if (_leftButtonArrowBmp != null)
