@@ -231,6 +231,13 @@ namespace AlriVex.Controls
                 this._sliderRect = new Rectangle(x, y, width, height);
                 this._isSliderInitialised = true;
             }
+            else if (this._sliderPos.X > (this._sliderTrackMiddleRect.X + this._sliderTrackMiddleRect.Width - this._sliderRect.Width / 2))
+            {
+                // A narrower track pulls the knob back to its right end. A resize is no value
+                // change, so no ValueChanged is raised.
+                this._sliderPos.X = this._sliderTrackMiddleRect.X + this._sliderTrackMiddleRect.Width - this._sliderRect.Width / 2;
+                this._sliderRect.X = this._sliderPos.X;
+            }
         }
 
         /// <summary>
@@ -240,7 +247,7 @@ namespace AlriVex.Controls
         {
             // The track spans the control minus both gutters and both end caps. Example: a 150 px
             // control with 5 px caps gives 150 - 6 - 5 - 5 - 6 = 128.
-            int width = this.Width - Gutter - SliderControlImageHelper.SliderTrackLeft.Width - SliderControlImageHelper.SliderTrackRight.Width - Gutter;
+            int width = Math.Max(1, this.Width - Gutter - SliderControlImageHelper.SliderTrackLeft.Width - SliderControlImageHelper.SliderTrackRight.Width - Gutter);
             int height = SliderControlImageHelper.SliderTrackMiddle.Height;
 
             if (this._bitmapMiddle != null)
@@ -264,7 +271,7 @@ namespace AlriVex.Controls
         /// </summary>
         private void GenerateBackgroundBitmap()
         {
-            int width = (this.Width - Gutter) - Gutter;
+            int width = Math.Max(1, (this.Width - Gutter) - Gutter);
             int height = SliderControlImageHelper.SliderTrackMiddle.Height;
 
             if (this._bitmapBackground != null)
