@@ -166,9 +166,9 @@ namespace AlriVex.Controls
 
             if (_useSnapIncrement)
             {
-                // The quotient is rounded to SliderRounding decimals, not to a whole number. With
-                // increment 3 and rounding 1, a value of 10 gives 3.3, then 9.9.
-                double roundedInt = Math.Round(tbEdit.Value / _snapIncrement, _roundUnits);
+                // The quotient is rounded to a whole number, so the value lands on a multiple of
+                // the increment. With increment 3, a value of 10 gives 3, then 9.
+                double roundedInt = Math.Round(tbEdit.Value / _snapIncrement);
                 tbEdit.Value = Math.Round(roundedInt * _snapIncrement, _roundUnits);
             }
 
@@ -192,7 +192,7 @@ namespace AlriVex.Controls
 
             if (_useSnapIncrement)
             {
-                double roundedInt = Math.Round(editTxtValue / _snapIncrement, _roundUnits);
+                double roundedInt = Math.Round(editTxtValue / _snapIncrement);
                 tbEdit.Value = Math.Round(roundedInt * _snapIncrement, _roundUnits);
             }
             else
