@@ -240,9 +240,9 @@ namespace AlriVex.Controls
 
             if (this.useSnapInc)
             {
-                // The quotient is rounded to roundingPoints decimals, not to a whole number.
-                // Example: 50 / 3 = 16.67 becomes 16.7, and 16.7 * 3 gives 50.1.
-                double result = Math.Round(this.tbEdit.Value / this.snapInc, this.roundingPoints);
+                // The quotient is rounded to a whole number.
+                // Example: 50 / 3 = 16.67 becomes 17, and 17 * 3 gives 51.
+                double result = Math.Round(this.tbEdit.Value / this.snapInc);
                 // Writing the text box here re-raises its change event. The flag swallows it.
                 this.tbEdit.Value = (Math.Round(result * this.snapInc, this.roundingPoints));
             }
@@ -269,7 +269,7 @@ namespace AlriVex.Controls
 
             if (this.useSnapInc)
             {
-                double preValue = Math.Round(newValue / this.snapInc, this.roundingPoints);
+                double preValue = Math.Round(newValue / this.snapInc);
                 this.tbEdit.Value = (Math.Round(preValue * this.snapInc, this.roundingPoints));
             }
             else
