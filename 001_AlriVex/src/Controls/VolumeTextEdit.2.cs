@@ -2,6 +2,7 @@ using AlriVex;
 using System;
 using System.Linq;
 using System.Text;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace AlriVex.Controls
@@ -62,7 +63,11 @@ namespace AlriVex.Controls
 
         private void DisposeFont()
         {
-            if (_disposeFontWhenClosing)
+            // An inherited or default font belongs to the parent or the system, so it is left alone.
+            Font font = this.Font;
+            if (_disposeFontWhenClosing
+                && !ReferenceEquals(font, Control.DefaultFont)
+                && (this.Parent == null || !ReferenceEquals(font, this.Parent.Font)))
             {
                 // Disposes the Font instance itself, so any other control sharing that instance is
                 // left holding a disposed font.
