@@ -76,7 +76,8 @@ namespace AlriVex.Controls
         private void Cleanup() {
             // Turn this off when the Font instance is shared, or other controls would be left with
             // a disposed font.
-            if (this.disposeFontWhenClosing) {
+            if (this.disposeFontWhenClosing && !ReferenceEquals(this.Font, Control.DefaultFont)
+                && (this.Parent == null || !ReferenceEquals(this.Font, this.Parent.Font))) {
                 this.Font.Dispose();
                 this.Font = null;
             }
