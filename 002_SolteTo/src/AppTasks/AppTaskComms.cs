@@ -185,7 +185,8 @@ namespace SolteTo.AppTasks
 
                             // if the existing command queue member is a retry, and the packet key ids match then
                             // set outselves with a manual discard flag so we get deleted when dequeued.
-                            if ((allCommandQueue[i].Packet.KeyIdentifier != 0) &&
+                            if ((allCommandQueue[i].Packet != null) &&
+                                (allCommandQueue[i].Packet.KeyIdentifier != 0) &&
                                 (allCommandQueue[i].Packet.KeyIdentifier ==
                                  commsData.Packet.KeyIdentifier))
                             {
@@ -453,8 +454,9 @@ namespace SolteTo.AppTasks
                         byte[] ip = (receivedPacket as NetPacketSmon).SmonSrcIpAddress;
 
                         // we need to be seeing packets *from* the target address.
-                        if ((ip[0] == targetIp[0]) && (ip[1] == targetIp[1]) &&
-                            (ip[2] == targetIp[2]) && (ip[3] == targetIp[3]))
+                        if ((targetIp == null) ||
+                            ((ip[0] == targetIp[0]) && (ip[1] == targetIp[1]) &&
+                             (ip[2] == targetIp[2]) && (ip[3] == targetIp[3])))
                         {
                             // this is a SPURIOUS MONITOR packet, we need to set the right command
                             // so that these packets are propagated.
