@@ -155,7 +155,7 @@ namespace SolteTo.Device.Net
 
                 // 63 = 4 command + 4 target IP + three 6-byte address fields + the 34-byte name
                 // field + the 3-byte DHCP field.
-                bsm.AddPacketLength(63);
+                bsm.AddPacketLength(this._sendWithUserHwName ? 63 + 81 + 2 : 63);
 
                 bsm.AddCommandType(this._cmdStr);
 
