@@ -158,7 +158,7 @@ namespace SolteTo.Device.Net
 
                 tempStream.StartPacket(this);
                 // Length of ALL the bytes put into the packet following the .StartPacket
-                tempStream.AddData((UInt16)(63));
+                tempStream.AddData((UInt16)(63 + (_sendWithUserHwName ? NetPacketNvcf.USER_HW_NAME_LENGTH + 2 : 0)));
 
                 // Add the character string that began text command
                 tempStream.AddCommandString(_cmdStr);
