@@ -247,7 +247,7 @@ namespace SolteTo.Device.PresetObj
       index++;
 
       // Delay.
-      delayUInt32 = ByteCodec.GetLittleEndianBytes_uInt16(pkt, index);
+      delayUInt32 = (UInt32)((pkt[index] << 8) | pkt[index + 1]);
       // Incoming delay is rounded to 0.1 ms, so 100 samples (2.0833 ms) reads as 2.1. A Delay set
       // in finer steps reports a change when its own value comes back.
       dVal = Math.Round(PresetObjDspDelay.ConvertSamplesDelayToMillisecs((int)delayUInt32), DELAY_ROUNDING);
