@@ -386,7 +386,7 @@ namespace SolteTo.Device.PresetObj
       bool bVal;
 
       // u16 = Attack.
-      u16 = ByteCodec.GetLittleEndianBytes_uInt16(pkt, index);
+      u16 = (UInt32)((pkt[index] << 8) | pkt[index + 1]);
       d16 = u16 / ATTACK_DEFAULT;
       if (this.Attack != d16)
       {
@@ -396,7 +396,7 @@ namespace SolteTo.Device.PresetObj
       index += 2;
 
       // u16 = ReleaseTime.
-      u16 = ByteCodec.GetLittleEndianBytes_uInt16(pkt, index);
+      u16 = (UInt32)((pkt[index] << 8) | pkt[index + 1]);
       d16 = u16 / ATTACK_DEFAULT;
       if (this.Release != d16)
       {
@@ -406,7 +406,7 @@ namespace SolteTo.Device.PresetObj
       index += 2;
 
       // u16 = Threshold.
-      u16 = ByteCodec.GetLittleEndianBytes_uInt16(pkt, index);
+      u16 = (UInt32)((pkt[index] << 8) | pkt[index + 1]);
       // A raw value of 2000 reads back as -20.0 dB.
       d16 = -(u16 / 100.0);
       if (this.Threshold != d16)
@@ -417,7 +417,7 @@ namespace SolteTo.Device.PresetObj
       index += 2;
 
       // u16 = Ratio.
-      u16 = ByteCodec.GetLittleEndianBytes_uInt16(pkt, index);
+      u16 = (UInt32)((pkt[index] << 8) | pkt[index + 1]);
       d16 = u16 / 100.0;
       if (this.Ratio != d16)
       {
@@ -427,7 +427,7 @@ namespace SolteTo.Device.PresetObj
       index += 2;
 
       // u32 = PostGain.
-      u8 = ByteCodec.GetLittleEndianBytes_uInt32(pkt, index);
+      u8 = ((UInt32)pkt[index] << 24) | ((UInt32)pkt[index + 1] << 16) | ((UInt32)pkt[index + 2] << 8) | pkt[index + 3];
       // Post-gain is rounded to 0.01 dB before comparing, so a value set in finer steps reports a
       // change on every read.
       d16 = Math.Round(FixedPointConverter.FixedToGainDb(u8), 2);
