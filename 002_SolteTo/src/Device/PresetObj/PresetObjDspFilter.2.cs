@@ -292,7 +292,7 @@ namespace SolteTo.Device.PresetObj
       }
 
       // The lower 24 bits of the first 4 bytes hold the frequency value.
-      freq = ByteCodec.GetLittleEndianBytes_uInt32(pkt, index) & 0x00FFFFFF;
+      freq = ((uint)pkt[index + 1] << 16) | ((uint)pkt[index + 2] << 8) | (uint)pkt[index + 3];
 
       // Q_MAX (10.0) is the divisor that undoes the tenths-of-a-hertz scaling, so 10000 reads as
       // 1000.0 Hz.
