@@ -152,7 +152,7 @@ namespace SolteTo.Device.PresetObj
       bool bVal;
 
       // Volume.
-      u32 = ByteCodec.GetLittleEndianBytes_uInt32(pkt, index);
+      u32 = ((UInt32)pkt[index] << 24) | ((UInt32)pkt[index + 1] << 16) | ((UInt32)pkt[index + 2] << 8) | pkt[index + 3];
 
       // Volume is rounded to 0.01 dB, so a value set in finer steps reports a change when it is
       // read back.
