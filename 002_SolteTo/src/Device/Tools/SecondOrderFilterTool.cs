@@ -210,25 +210,25 @@ namespace SolteTo.Device.Tools
 
                     case PresetObjDspFilter.GeneralFilterType.ButterworthLow1:
                         {
-                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeOdd(filter.Frequency, false, 1, 48000, doHighFreqCurveScale);
+                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeOdd(filter.Frequency, false, 1, sampleRate, doHighFreqCurveScale);
                             coeffs = coeffArr[0]; // Take just the one
                         }
                         break;
                     case PresetObjDspFilter.GeneralFilterType.ButterworthLow2:
                         {
-                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeEven(filter.Frequency, false, 2, 48000, doHighFreqCurveScale);
+                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeEven(filter.Frequency, false, 2, sampleRate, doHighFreqCurveScale);
                             coeffs = coeffArr[0]; // Take just the one
                         }
                         break;
                     case PresetObjDspFilter.GeneralFilterType.ButterworthHigh1:
                         {
-                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeOdd(filter.Frequency, true, 1, 48000, doHighFreqCurveScale);
+                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeOdd(filter.Frequency, true, 1, sampleRate, doHighFreqCurveScale);
                             coeffs = coeffArr[0]; // Take just the one
                         }
                         break;
                     case PresetObjDspFilter.GeneralFilterType.ButterworthHigh2:
                         {
-                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeEven(filter.Frequency, true, 2, 48000, doHighFreqCurveScale);
+                            BiquadCoeffs[] coeffArr = ButterworthTool.ComputeEven(filter.Frequency, true, 2, sampleRate, doHighFreqCurveScale);
                             coeffs = coeffArr[0]; // Take just the one
                         }
                         break;
