@@ -162,7 +162,8 @@ class DeviceCommsTask
 
                         // A KeyIdentifier of 0 never matches, so such queued items are never
                         // superseded.
-                        if (queuedPackets[i].Packet.KeyIdentifier != 0 &&
+                        if (queuedPackets[i].Packet != null &&
+                            queuedPackets[i].Packet.KeyIdentifier != 0 &&
                             queuedPackets[i].Packet.KeyIdentifier == data.Packet.KeyIdentifier)
                         {
                             if (data.IsRetry != true)
@@ -448,10 +449,11 @@ class DeviceCommsTask
             {
                 // Smon packet received. Ignore it unless it comes from the monitored device
                 byte[] ip = (packet as NetPacketSmon).SmonSrcIpAddress;
-                if (ip[0] != this.monitorIP[0] ||
-                    ip[1] != this.monitorIP[1] ||
-                    ip[2] != this.monitorIP[2] ||
-                    ip[3] != this.monitorIP[3])
+                if (this.monitorIP != null &&
+                    (ip[0] != this.monitorIP[0] ||
+                     ip[1] != this.monitorIP[1] ||
+                     ip[2] != this.monitorIP[2] ||
+                     ip[3] != this.monitorIP[3]))
                 {
                     // SMON from any other address is dropped without notifying listeners.
                     continue;
