@@ -7,6 +7,8 @@ class DeviceTlogTask : BaseTask
 {
 	// Data from async return
 	private BaseNetPacket tlogGetResult;
+	// Request whose reply is currently awaited
+	private volatile DevCommsData tlogRequest;
 
 	public DeviceTlogTask()
 		: base("Device TLOG Service")
@@ -29,7 +31,9 @@ class DeviceTlogTask : BaseTask
 		else
 			tlogPacket.CmdId = NetPacketTlog.TechLogCmdId.TLOG_CMD_TEMPERATURE_LOG;
 		DevCommsData commsData = new DevCommsData() { Packet = tlogPacket, Verb = CommsAction.ACTION_ONLINE_OBJ_READ };
-		commsData.CompletionRoutine += GetTlog_CompleteRoutine;
+		tlogRequest = commsData;
+		tlogGetResult = null;
+		commsData.CompletionRoutine += (p, ok) => { if (ReferenceEquals(tlogRequest, commsData)) GetTlog_CompleteRoutine(p, ok); };
 
 		// Post the request
 		DeviceCommsTask service = ServiceControlManager.GetTask<DeviceCommsTask>();
