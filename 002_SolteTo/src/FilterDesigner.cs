@@ -198,26 +198,26 @@ internal static class FilterDesigner
                 // 1st and 2nd order BQ old skool butterworth
                 // Use the butterworth designer functions
                 case PresetObjDspFilter.GeneralFilterType.ButterworthLow1:
-                    // These cases design at a fixed rate of 48000 (x8 when eqIsDigital), not at
-                    // the frequency argument, and keep only section [0]. Orders 1 and 2 produce
+                    // These cases design at the frequency argument (x8 when eqIsDigital) and
+                    // keep only section [0]. Orders 1 and 2 produce
                     // exactly one section.
-                    FilterCoefficients[] butterworth1 = ButterworthDesigner.DesignOddOrderButterworth(filter.Frequency, false, 1, 48000, eqIsDigital);
+                    FilterCoefficients[] butterworth1 = ButterworthDesigner.DesignOddOrderButterworth(filter.Frequency, false, 1, frequency, eqIsDigital);
                     tmpCoeffs = butterworth1[0];
                     break;
 
                 case PresetObjDspFilter.GeneralFilterType.ButterworthLow2:
-                    FilterCoefficients[] butterworth2 = ButterworthDesigner.DesignEvenOrderButterworth(filter.Frequency, false, 2, 48000, eqIsDigital);
+                    FilterCoefficients[] butterworth2 = ButterworthDesigner.DesignEvenOrderButterworth(filter.Frequency, false, 2, frequency, eqIsDigital);
                     tmpCoeffs = butterworth2[0];
 
                     break;
 
                 case PresetObjDspFilter.GeneralFilterType.ButterworthHigh1:
-                    FilterCoefficients[] butterworth3 = ButterworthDesigner.DesignOddOrderButterworth(filter.Frequency, true, 1, 48000, eqIsDigital);
+                    FilterCoefficients[] butterworth3 = ButterworthDesigner.DesignOddOrderButterworth(filter.Frequency, true, 1, frequency, eqIsDigital);
                     tmpCoeffs = butterworth3[0];
                     break;
 
                 case PresetObjDspFilter.GeneralFilterType.ButterworthHigh2:
-                    FilterCoefficients[] butterworth4 = ButterworthDesigner.DesignEvenOrderButterworth(filter.Frequency, true, 2, 48000, eqIsDigital);
+                    FilterCoefficients[] butterworth4 = ButterworthDesigner.DesignEvenOrderButterworth(filter.Frequency, true, 2, frequency, eqIsDigital);
                     tmpCoeffs = butterworth4[0];
                     break;
 
