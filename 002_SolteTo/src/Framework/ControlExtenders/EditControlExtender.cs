@@ -930,10 +930,11 @@ namespace SolteTo.Framework.ControlExtenders
 						strMess = GetErrorMsg(ctrl);
 						if (strMess != string.Empty)
 						{
-							// Keyed by TabIndex, so SortedList.Add throws ArgumentException when
-							// two failing controls share a TabIndex. That can happen for boxes in
-							// different parent containers. Each entry is "Name<tab>message".
-							slist.Add(ctrl.TabIndex, ctrl.Name + "\t" + strMess);
+							// Keyed by TabIndex, with the entry count in the low 32 bits, so two
+							// failing controls sharing a TabIndex keep separate entries. That can
+							// happen for boxes in different parent containers. Each entry is
+							// "Name<tab>message".
+							slist.Add(((long) ctrl.TabIndex << 32) | (uint) slist.Count, ctrl.Name + "\t" + strMess);
 							if (this.error != null)
 							{
 								error.SetError(ctrl, strMess);
@@ -995,7 +996,7 @@ namespace SolteTo.Framework.ControlExtenders
 						strMess = GetErrorMsg(ctrl);
 						if (strMess != string.Empty)
 						{
-							slist.Add(ctrl.TabIndex, ctrl);
+							slist.Add(((long) ctrl.TabIndex << 32) | (uint) slist.Count, ctrl);
 							if (this.error != null)
 							{
 								error.SetError(ctrl, strMess);
