@@ -381,12 +381,12 @@ namespace SolteTo.Framework.Controls
 					NumericEditControl depControl = ((NumericEditControl)control);
 					object _depFieldValue = depControl.NumericValue;
 
-					if ((this.rule == NumericValidationRule.GreaterThanDependentField && tmp.CompareTo(_depFieldValue) < 0.0))
+					if ((this.rule == NumericValidationRule.GreaterThanOrEqualToDependentField && tmp.CompareTo(_depFieldValue) < 0.0))
 					{
 						errorProvider.SetError(this, this.fieldName + " must be greater than or equal to " + _depFieldValue.ToString() + ".");
 						return false;
 					}
-					else if ((this.rule == NumericValidationRule.GreaterThanOrEqualToDependentField && tmp.CompareTo(_depFieldValue) <= 0.0))
+					else if ((this.rule == NumericValidationRule.GreaterThanDependentField && tmp.CompareTo(_depFieldValue) <= 0.0))
 					{
 						errorProvider.SetError(this, this.fieldName + " must be greater than " + _depFieldValue.ToString() + ".");
 						return false;
