@@ -291,12 +291,12 @@ namespace SolteTo.Framework.Controls
                     NumericEditControl ctl = (NumericEditControl)con;
                     // Unparsable sibling text compares as 0.
                     object dependentValue = ctl.NumericValue;
-                    if ((rule == NumericValidationRule.GreaterThanDependentField) && textValue.CompareTo(dependentValue) < 0)
+                    if ((rule == NumericValidationRule.GreaterThanOrEqualToDependentField) && textValue.CompareTo(dependentValue) < 0)
                     {
                         errorProvider.SetError(this, fieldName + " must be greater than or equal to " + dependentValue.ToString() + ".");
                         return false;
                     }
-                    if ((rule == NumericValidationRule.GreaterThanOrEqualToDependentField) && textValue.CompareTo(dependentValue) <= 0)
+                    if ((rule == NumericValidationRule.GreaterThanDependentField) && textValue.CompareTo(dependentValue) <= 0)
                     {
                         errorProvider.SetError(this, fieldName + " must be greater than " + dependentValue.ToString() + ".");
                         return false;
