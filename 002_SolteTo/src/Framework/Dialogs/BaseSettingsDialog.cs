@@ -165,6 +165,7 @@ namespace SolteTo.Framework.Dialogs
             if (this.treeView.Nodes != null && this.treeView.Nodes.Count > 0)
             {
                 ContentNode cntDescription = (ContentNode)this.treeView.Nodes[0].Tag;
+                HideAllContentControls();
                 ShowContentControl(cntDescription);
             }
         }
