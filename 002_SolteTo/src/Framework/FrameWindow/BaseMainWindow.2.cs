@@ -79,12 +79,12 @@ namespace SolteTo.Framework.FrameWindow
 
         protected void AddMenuItem(ToolStripMenuItem menu, IAction command, string text, EventHandler eventHandler)
         {
-            AddMenuItem(menu, command, new EventHandler(OnCommandClick), text, null, Color.Magenta, Keys.None); 
+            AddMenuItem(menu, command, eventHandler, text, null, Color.Magenta, Keys.None); 
         }
 
         protected void AddMenuItem(ToolStripMenuItem menu, IAction command, string text, EventHandler eventHandler, Keys shortcutKeys)
         {
-            AddMenuItem(menu, command, new EventHandler(OnCommandClick), text, null, Color.Magenta, shortcutKeys);
+            AddMenuItem(menu, command, eventHandler, text, null, Color.Magenta, shortcutKeys);
         }
 
         protected void AddMenuItem(ToolStripMenuItem menu, IAction command, string text, Image image, Color mask)
