@@ -119,7 +119,7 @@ namespace SolteTo.Framework.FrameWindow
         /// <param name="text">The text.</param>
         protected void AddMenuItem( ToolStripMenuItem menu, IAction command, string text, EventHandler eventHandler )
         {
-            AddMenuItem( menu, command, new EventHandler( OnCommandClick ), text, null, Color.Magenta, Keys.None );
+            AddMenuItem( menu, command, eventHandler, text, null, Color.Magenta, Keys.None );
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace SolteTo.Framework.FrameWindow
         /// <param name="shortcutKeys">the shortcut keys</param>
         protected void AddMenuItem( ToolStripMenuItem menu, IAction command, string text, EventHandler eventHandler, Keys shortcutKeys )
         {
-            AddMenuItem( menu, command, new EventHandler( OnCommandClick ), text, null, Color.Magenta, shortcutKeys );
+            AddMenuItem( menu, command, eventHandler, text, null, Color.Magenta, shortcutKeys );
         }
 
         /// <summary>
