@@ -289,7 +289,7 @@ namespace SolteTo.Gui.Controls
     private void OnGridCellContentClick(Object sender, DataGridViewCellEventArgs e)
     {
       //Check for bypass clicked.
-      if (e.ColumnIndex == (int)ColumnId.Bypass)
+      if (e.ColumnIndex == (int)ColumnId.Bypass && e.RowIndex >= 0)
       {
         if (FilterTableBypassChanged != null)
         {
