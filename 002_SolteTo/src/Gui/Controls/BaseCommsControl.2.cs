@@ -658,7 +658,7 @@ namespace SolteTo.Gui.Controls
                     default:
                         {
                             // if we have been online, stop the monitoring timers
-                            if (m_FirstPollCompleted == true && Visible)
+                            if (m_FirstPollCompleted == true)
                             {
                                 // reset members
                                 bool tempLockTaken = false;
@@ -911,6 +911,11 @@ namespace SolteTo.Gui.Controls
         /// <param name="isLockedOut">If True control is locked out.</param>
         private void OnConfigObserverLockoutChanged(bool isLockedOut)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new ConfigObserver.LockoutChangedEventHandler(this.OnConfigObserverLockoutChanged), isLockedOut);
+                return;
+            }
             // called when the configuration is changed by a remote unit
             // enable or disable the control depending on the flag
             EnabledControl(!isLockedOut);
