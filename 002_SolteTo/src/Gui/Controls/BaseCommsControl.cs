@@ -610,7 +610,7 @@ namespace SolteTo.Gui.Controls
                     // Every status other than Online is treated as offline.
                     default:
                     {
-                        if (this._timersStarted && this.Visible)
+                        if (this._timersStarted)
                         {
                             lockTaken = false;
                             try
