@@ -119,7 +119,7 @@ namespace SolteTo.Gui.Controls
 		{
 			// IsSuccess true means the operation stopped early: Abort if the user cancelled,
 			// Cancel for a device failure. False means every packet completed, which gives OK.
-			if (IsSuccess)
+			if (IsSuccess || e.Error != null)
 			{
 				//user finished so set the result
 				if (IsUserCancel)
@@ -146,6 +146,7 @@ namespace SolteTo.Gui.Controls
 			int Progress_Count = 0;
 			CommsAction Action;
 			List<bool> bOutput = null;
+			BulkNvRetrieveBuffer = null;
 
 			if (IsBulkSend)
 			{
@@ -563,6 +564,7 @@ namespace SolteTo.Gui.Controls
 						//wake device and retry now
 						Thread.Sleep(500);
 						PacketStart = DateTime.Now;
+						lock (m_rxLock) { RespPkt = null; }
 						BgComms.EnqueueCommand(pd);
 					}
 				}
