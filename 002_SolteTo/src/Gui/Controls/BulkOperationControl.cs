@@ -131,7 +131,7 @@ namespace SolteTo.Gui.Controls
         {
             // User abort gives Abort. Going offline, no reply after five tries, an erase fault or
             // no seize gives Cancel. Finishing the list gives OK.
-            if (_cancelFlag)
+            if (_cancelFlag || e.Error != null)
             {
                 if (_userPushedAbortButton)
                 {
@@ -538,6 +538,11 @@ namespace SolteTo.Gui.Controls
                         // A reply that is not a PSET triggers a 500 ms wait and a resend of the
                         // same poll. This restarts the 3-second timeout.
                         Thread.Sleep(500); // delay some more
+                        lock (_syncObject)
+                        {
+                            _pktFromRxThread = null;
+                            _lastRxPacket = null;
+                        }
                         pktSendTime = DateTime.Now;
                         _commsService.Notify(dcd);
                     }
