@@ -315,6 +315,10 @@ namespace SolteTo.Gui.Controls
                 double ratio = Math.Abs((xThreshold - thresh)/(yPostGain - postGain));
                 if (ratio < 1)
                     ratio = 1;
+                if (ratio > _ratioMax)
+                    ratio = _ratioMax;
+                else if (ratio < _ratioMin)
+                    ratio = _ratioMin;
                 _graphRatio = ratio;
                 Invalidate();
 
