@@ -312,6 +312,11 @@ namespace SolteTo.Gui.Controls
                     if (newRatio < 1.0)
                         newRatio = 1.0;
 
+                    if (newRatio > _ratioMax)
+                        newRatio = _ratioMax;
+                    else if (newRatio < _ratioMin)
+                        newRatio = _ratioMin;
+
                     _clRatio = newRatio;
                     Invalidate();
 
