@@ -233,8 +233,9 @@ namespace SolteTo.Gui.Controls
     
       pObj.Frequency = sliderFreq.Value;
       pObj.Bypass = btnBypass.ButtonLedState;
-      // Needs an item selected in comboType, since SelectedItem is used directly.
-      pObj.AdvCrossoverType = FilterNameHelper.ConvertAdvCrossoverStringToType(comboType.SelectedItem.ToString());
+      // With no item selected in comboType, the object's current type is kept.
+      if (comboType.SelectedItem != null)
+        pObj.AdvCrossoverType = FilterNameHelper.ConvertAdvCrossoverStringToType(comboType.SelectedItem.ToString());
 
       filterGraph.UpdateGraph(pObj, index, false);
 
