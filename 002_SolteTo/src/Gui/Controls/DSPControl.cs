@@ -497,6 +497,7 @@ namespace SolteTo.Gui.Controls
 				_tempCtrlStore.OnUpdate();
 				Bitmap renderme = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
 				_tempCtrlStore.DrawToBitmap(renderme, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+				_tempCtrlStore.OnClose(null);
 				renderList.Add(renderme);
 			}
 
@@ -559,6 +560,7 @@ namespace SolteTo.Gui.Controls
 				_tempCtrlStore.OnUpdate();
 				Bitmap renderme = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
 				_tempCtrlStore.DrawToBitmap(renderme, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+				_tempCtrlStore.OnClose(null);
 				renderList.Add(renderme);
 			}
 
@@ -620,6 +622,7 @@ namespace SolteTo.Gui.Controls
 				_tempCtrlStore.OnUpdate();
 				Bitmap renderme = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
 				_tempCtrlStore.DrawToBitmap(renderme, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+				_tempCtrlStore.OnClose(null);
 				renderList.Add(renderme);
 			}
 
@@ -681,6 +684,7 @@ namespace SolteTo.Gui.Controls
 				_tempCtrlStore.OnUpdate();
 				Bitmap renderme = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
 				_tempCtrlStore.DrawToBitmap(renderme, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+				_tempCtrlStore.OnClose(null);
 				renderList.Add(renderme);
 			}
 
@@ -742,6 +746,7 @@ namespace SolteTo.Gui.Controls
 				_tempCtrlStore.OnUpdate();
 				Bitmap renderme = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
 				_tempCtrlStore.DrawToBitmap(renderme, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+				_tempCtrlStore.OnClose(null);
 				renderList.Add(renderme);
 			}
 
@@ -803,6 +808,7 @@ namespace SolteTo.Gui.Controls
 				_tempCtrlStore.OnUpdate();
 				Bitmap renderme = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
 				_tempCtrlStore.DrawToBitmap(renderme, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+				_tempCtrlStore.OnClose(null);
 				renderList.Add(renderme);
 			}
 
