@@ -285,11 +285,22 @@ namespace SolteTo.Gui.Controls
         private void OnFilterTableBypassChanged(int filterIndex, bool newValue)
         {
             var cfgDoc = (SolteToCfgDoc)Document;
-            // The value goes to the currently selected filter, held 1-based in _selectedFilter, so
-            // 1 is subtracted to index _pObjIdFilters. For example, filter 3 uses
-            // _pObjIdFilters[2].
-            var filter = (PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
+            // The value goes to the filter on the changed row. filterIndex is 0-based, so it
+            // indexes _pObjIdFilters directly. For example, filter 3 uses _pObjIdFilters[2].
+            var filter = (PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[filterIndex]);
             filter.Bypass = newValue;
+
+            if (filterIndex + 1 != _selectedFilter)
+            {
+                if (DisableEventsFlag || blockEvents) return;
+                blockEvents = true;
+                filterGraph.UpdateGraph(filter, filterIndex);
+                cfgDoc.IsModified = true;
+                DoNotifyPresetObjectChange(ConfigObserver.NotifySource.User, filter);
+                TransmitPresetObject(filter, true);
+                blockEvents = false;
+                return;
+            }
 
             OnFilterChanged(null, new EventArgs());  // Force an update of the preset object
         }
