@@ -34,6 +34,11 @@ namespace SolteTo.Gui.Controls
                     magArray[i] = 0;
             }
 
+            public void SetPointCount(int p)
+            {
+                magArray = new double[p];
+            }
+
             public double[] Magnitudes
             {
                 get { return magArray; }
@@ -450,6 +455,11 @@ namespace SolteTo.Gui.Controls
             // The summed response is replaced with a zeroed array of the new column count and
             // stays empty until the next UpdateGraph.
             exportedFilterData = new FilterBand(PIXEL_GRAPH_POINTS);
+
+            // Each band's response is likewise replaced with a zeroed array of the new column count.
+            if (filterData != null)
+                foreach (FilterBand band in filterData)
+                    band.SetPointCount(PIXEL_GRAPH_POINTS);
 
             if (e != null)
                 Invalidate();
