@@ -49,6 +49,11 @@ namespace SolteTo.Gui.Controls
                 }
             }
 
+            public void SetPointCount(int p)
+            {
+                _points = new double[p];
+            }
+
             public double[] Points { get { return _points; } }
             public bool Bypassed { get { return _bypassed; } set { _bypassed = value; } }
             public float MarkerX { get { return _markerX; } set { _markerX = value; } }
@@ -201,6 +206,13 @@ namespace SolteTo.Gui.Controls
             CreateXPoints();
             // remove old arrays and recreate them with new scale
             _summedResponse = new FilterData(NUM_POINTS);
+            if (_filterList != null)
+            {
+                for (int i = 0; i < _filterList.Count; i++)
+                {
+                    _filterList[i].SetPointCount(NUM_POINTS);
+                }
+            }
             if (e != null) Invalidate();
 
 
