@@ -511,6 +511,7 @@ namespace SolteTo.Gui.Controls
       Device.PresetObj.PresetObjDspFilter.GeneralFilterType filterType = FilterNameHelper.ConvertFilterStringToType(Convert.ToString((sender as System.Windows.Forms.ComboBox).SelectedItem));
 
       _filters[filterGrid.CurrentCell.RowIndex].FilterType = filterType;
+      UpdateTableRow(filterGrid.CurrentCell.RowIndex);
       if (_handlerFilterTableTypeChanged != null)
         _handlerFilterTableTypeChanged(filterGrid.CurrentCell.RowIndex, filterType);
     }
@@ -530,12 +531,14 @@ namespace SolteTo.Gui.Controls
         return;
 
       //bypass checkbox change:
-      if (e.ColumnIndex == cidBypass.Index)
+      if (e.ColumnIndex == cidBypass.Index && e.RowIndex >= 0)
       {
         // When the click arrives, the checkbox's new state is not yet committed to Value, but
         // EditedFormattedValue already holds it.
+        bool bypass = Convert.ToBoolean(filterGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue);
+        _filters[e.RowIndex].Bypass = bypass;
         if(_handlerFilterTableBypassChanged != null)
-          _handlerFilterTableBypassChanged(e.RowIndex, Convert.ToBoolean(filterGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue));
+          _handlerFilterTableBypassChanged(e.RowIndex, bypass);
       }
     }
 
