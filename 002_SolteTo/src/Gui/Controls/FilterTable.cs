@@ -407,7 +407,7 @@ namespace SolteTo.Gui.Controls
                 return;
             }
 
-            if (e.ColumnIndex == (int)ColumnId.Bypass)
+            if (e.ColumnIndex == (int)ColumnId.Bypass && e.RowIndex >= 0)
             {
                 if (this.FilterTableBypassChanged != null)
                 {
