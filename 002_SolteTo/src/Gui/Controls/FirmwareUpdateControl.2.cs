@@ -359,6 +359,8 @@ namespace SolteTo.Gui.Controls
           }
         }
       }
+      m_UpdateFailedAndInformed = true;
+      m_FailString = Strings.IdTheDeviceDidNotRespondToACommsPacket;
       CloseSocket();
     }
 
