@@ -25,6 +25,7 @@ namespace SolteTo.Gui.Controls
         private CheckBox _chkChannel4;
         private AlriVex.Controls.ButtonControl _btnSelectAll;
         private AlriVex.Controls.ButtonControl _btnUnselectAll;
+        private bool _isUpdating;
 
         #endregion
 
@@ -80,16 +81,18 @@ namespace SolteTo.Gui.Controls
         }
 
         /// <summary>
-        /// Setting a box to a new value raises CheckedChanged, which writes the same value back and
-        /// marks the document modified.
+        /// Setting a box to a new value raises CheckedChanged, which is ignored while the document
+        /// values are loaded into the boxes.
         /// </summary>
         public override void OnUpdate()
         {
             var cfgDoc = (SolteToCfgDoc)Document;
+            _isUpdating = true;
             _chkChannel1.Checked = cfgDoc.OutputChannelAccess.Channel1;
             _chkChannel2.Checked = cfgDoc.OutputChannelAccess.Channel2;
             _chkChannel3.Checked = cfgDoc.OutputChannelAccess.Channel3;
             _chkChannel4.Checked = cfgDoc.OutputChannelAccess.Channel4;
+            _isUpdating = false;
 
             base.OnUpdate();
         }
@@ -135,6 +138,10 @@ namespace SolteTo.Gui.Controls
         /// </summary>
         void OnChkChannel_CheckedChanged(object sender, EventArgs e)
         {
+            if (_isUpdating)
+            {
+                return;
+            }
             var cfgDoc = (SolteToCfgDoc)Document;
             if (sender == _chkChannel1)
             {
