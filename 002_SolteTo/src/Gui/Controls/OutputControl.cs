@@ -84,9 +84,12 @@ namespace SolteTo.Gui.Controls
 
             // Handlers are attached here rather than before InitializeComponent. The designer's
             // initial slider value is therefore never written to the preset or sent to the device.
+            btnInvert.Click -= OnInvertChanged;
             btnInvert.Click += OnInvertChanged;
+            btnMute.Click -= OnMuteChanged;
             btnMute.Click += OnMuteChanged;
             
+            sliderTrim.ValueChanged -= OnOutputTrimChanged;
             sliderTrim.ValueChanged += OnOutputTrimChanged;
         }//OnInitialUpdate()
 
