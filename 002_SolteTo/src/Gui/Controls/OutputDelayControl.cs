@@ -98,10 +98,14 @@ namespace SolteTo.Gui.Controls
 
             // Handlers are attached after InitializeComponent, so the designer's initial values
             // are not written to the preset.
+            btnBypass.Click -= OnDelayChanged;
             btnBypass.Click += OnDelayChanged;
 
+            sliderTime.ValueChanged -= OnSliderTimeChanged;
             sliderTime.ValueChanged += OnSliderTimeChanged;
+            tbMetric.ValueChanged   -= OnTextMetricChanged;
             tbMetric.ValueChanged   += OnTextMetricChanged;
+            tbImperial.ValueChanged -= OnTextImperialChanged;
             tbImperial.ValueChanged += OnTextImperialChanged;
 
             // These limits replace the designer values. The distance limits come from the same 0
