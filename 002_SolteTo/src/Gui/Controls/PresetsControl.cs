@@ -460,10 +460,14 @@ public class PresetsControl : BaseCommsControl
             if (_recallErrorOccurred)
             {
                 MessageBox.             Show(Strings.IdPresetChangeWarning, Strings.IdWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _defCursor              = Cursor;
+                OnRecallBlockTimerTick(this, EventArgs.Empty);
             }
             else if (! _recallCompletionSignalled)
             {
                 MessageBox.             Show(Strings.IdPresetRecallFailedToComplete, Strings.IdWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _defCursor              = Cursor;
+                OnRecallBlockTimerTick(this, EventArgs.Empty);
             }
             else
             {
