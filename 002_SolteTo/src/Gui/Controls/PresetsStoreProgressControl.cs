@@ -120,8 +120,10 @@ namespace SolteTo.Gui.Controls {
 		/// This is the method that gets called when the background process has finished.
 		/// </summary>
 		public virtual void OnWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-			// Every failure path in OnWorkerDoWork leaves a message here, so an empty string means
-			// every packet was acknowledged.
+			// Every failure path in OnWorkerDoWork, including an exception, leaves a message here,
+			// so an empty string means every packet was acknowledged.
+			if (e.Error != null)
+				_statusMessage = e.Error.Message;
 			if (_statusMessage != string.Empty) {
 				
 				MessageBox.Show(_statusMessage, Strings.IdWarning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
