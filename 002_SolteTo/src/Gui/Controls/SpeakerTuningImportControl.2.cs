@@ -26,6 +26,7 @@ using SolteTo.Gui.Controls.Processor;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Runtime.Serialization;
 
 namespace SolteTo.Gui.Controls
 {
@@ -126,6 +127,7 @@ namespace SolteTo.Gui.Controls
                 {
                     testStream = File.Open(_filename, FileMode.Open);
                     BinaryFormatter bFormatter = new BinaryFormatter();
+                    bFormatter.Binder = new TuningsFileBinder();
                     GenericSpeakerTuningsAXF configObjGen = (GenericSpeakerTuningsAXF)bFormatter.Deserialize(testStream);
                     testStream.Close();
                     configObj = new SpeakerTuningsAXF();
@@ -385,6 +387,35 @@ namespace SolteTo.Gui.Controls
         private void OnCancel(object sender, EventArgs e)
         {
             OnCloseParent(DialogResult.Cancel);
+        }
+
+        private sealed class TuningsFileBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsPermitted(type))
+                    throw new SerializationException("Unexpected type in tunings file: " + typeName);
+                return type;
+            }
+
+            private static bool IsPermitted(Type type)
+            {
+                if (type.IsArray)
+                    return IsPermitted(type.GetElementType());
+                if (type.IsGenericType)
+                {
+                    Type def = type.GetGenericTypeDefinition();
+                    if (def != typeof(List<>) && def.Assembly != typeof(GenericSpeakerTuningsAXF).Assembly)
+                        return false;
+                    foreach (Type arg in type.GetGenericArguments())
+                        if (!IsPermitted(arg))
+                            return false;
+                    return true;
+                }
+                return type.Assembly == typeof(GenericSpeakerTuningsAXF).Assembly || type.IsPrimitive || type.IsEnum
+                    || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
+            }
         }
 	}
 }
