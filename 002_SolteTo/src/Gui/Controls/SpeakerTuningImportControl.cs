@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using AlriVex.Controls;
 using SolteTo.Gui.Localisation;
@@ -152,6 +153,7 @@ namespace SolteTo.Gui.Controls
                 {
                     fileStream = File.Open(_selFileName, FileMode.Open);
                     BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    binaryFormatter.Binder = new LegacyTuningBinder();
                     Protocol.Config.SpeakerTuningsAXF protocolAXF = 
                         (Protocol.Config.SpeakerTuningsAXF)binaryFormatter.Deserialize(fileStream);
                     fileStream.Close();
@@ -221,6 +223,46 @@ namespace SolteTo.Gui.Controls
                         this.OnCloseParent(DialogResult.OK);
                     }
                 }
+            }
+        }
+
+        // Only resolves the types that make up a legacy tuning file
+        private sealed class LegacyTuningBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsAllowed(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    if (type.GetGenericTypeDefinition() != typeof(List<>) &&
+                        type.Assembly != typeof(Protocol.Config.SpeakerTuningsAXF).Assembly)
+                    {
+                        return false;
+                    }
+                    foreach (Type arg in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(arg))
+                        {
+                            return false;
+                        }
+                    }
+                    return true;
+                }
+                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) ||
+                    type.Assembly == typeof(Protocol.Config.SpeakerTuningsAXF).Assembly;
             }
         }
 
