@@ -215,6 +215,10 @@ namespace SolteTo.Gui.Controls
 			// Samples form a 96-slot ring starting at byte 4, and byte 2 points one past the
 			// newest. Walking backwards and wrapping from 0 to 95 fills mValues newest first.
 			int i = pkt.ReceivedData[2] - 1;
+			if(i < 0)
+				i = 95;
+			if(pkt.ReceivedData[3] > 96)
+				return;
 			mValuesCount = pkt.ReceivedData[3];
 
 			if(mValuesCount == 0)
