@@ -107,9 +107,17 @@ namespace SolteTo.Gui.Controls {
 
             // Determine the starting index
 			int currIndex = pkt.ReceivedData[2]-1 ;
+			if (currIndex < 0) {
+				currIndex = MAX_TEMP_LOG_POINTS - 1;
+			}
 
             // Determine the number of temperature events recorded
-			_numPoints = pkt.ReceivedData[3];
+			int numPoints = pkt.ReceivedData[3];
+			if (numPoints > MAX_TEMP_LOG_POINTS) {
+				// Unexpected number of events
+				return;
+			}
+			_numPoints = numPoints;
 
 			if (_numPoints == 0) {
 
