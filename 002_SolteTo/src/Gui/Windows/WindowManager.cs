@@ -187,7 +187,7 @@ namespace SolteTo.Gui.Windows
         }    
 
         /// <summary>
-        /// The list entry is matched by reference, and the menu item by WindowId.
+        /// The list entry and the menu item are both matched by reference.
         /// </summary>
         public static void RemoveWindow(BaseConfigDialog f)
         {
@@ -223,7 +223,7 @@ namespace SolteTo.Gui.Windows
                         ToolStripMenuItem parsedItem = _windowMenu.DropDownItems[i] as ToolStripMenuItem;
                         WindowManagerRecord winRec = parsedItem.Tag as WindowManagerRecord;
 
-                        if (winRec.WindowId == foundType)
+                        if (winRec.Window == f)
                         {
                             foundMenuItem = parsedItem;
                             break;
