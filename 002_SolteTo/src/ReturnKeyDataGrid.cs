@@ -29,13 +29,20 @@ class ReturnKeyDataGrid : DataGridView
         Keys key = (keyData & Keys.KeyCode);
         if (key == Keys.Return || key == Keys.Return)
         {
-            if (CurrentCell.IsInEditMode && CurrentCell is DataGridViewTextBoxCell)
+            if (CurrentCell != null && CurrentCell.IsInEditMode && CurrentCell is DataGridViewTextBoxCell)
             {
                 DataGridViewCell oldCell = CurrentCell;
                 // Hopping to the edit column and back ends the edit, which raises CellEndEdit.
                 // Returning true stops the default move down a row.
-                CurrentCell = this.Rows[CurrentCell.RowIndex].Cells[colIdxEdit];
-                CurrentCell = oldCell;
+                if (oldCell.ColumnIndex == colIdxEdit)
+                {
+                    EndEdit();
+                }
+                else
+                {
+                    CurrentCell = this.Rows[CurrentCell.RowIndex].Cells[colIdxEdit];
+                    CurrentCell = oldCell;
+                }
                 return true;
             }
         }
