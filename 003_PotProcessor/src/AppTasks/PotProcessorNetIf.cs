@@ -173,7 +173,17 @@ internal static class PotProcessorNetIf
             
             // UDP sends a datagram whole. Any count other than the full length is counted as a
             // failed write.
-            var bytesSent = txUdpSocket.Send(packetByteStream, packetByteStream.Length);
+            int bytesSent;
+            try
+            {
+                bytesSent = txUdpSocket.Send(packetByteStream, packetByteStream.Length);
+            }
+            catch (SocketException socketException)
+            {
+                ++DevCommsStatusData.DeviceInfoSet.FailedWrites;
+                PotProcessor.Framework.Diagnostics.Logger.Error("", string.Format("Udp Socket Send failed with: {0}", socketException.Message));
+                return false;
+            }
             PotProcessor.Framework.Diagnostics.Logger.Info("", string.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}, pkt {2}", bytesSent, packet.SeqNum, packet.Command));
             
             if (bytesSent == packetByteStream.Length)
