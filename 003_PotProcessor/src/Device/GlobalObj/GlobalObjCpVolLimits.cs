@@ -162,7 +162,7 @@ namespace PotProcessor.Device.GlobalObj
         /// <returns></returns>
         public override List<byte> GetGlobalObjectWriteRawData()
         {
-            // Layout: byte 0 is the max level, byte 1 the min level, byte 2 is written as 0, byte
+            // Layout: byte 0 is the max level, byte 1 the min level, byte 2 is the mute flag, byte
             // 3 is the interval, bytes 4-11 are eight discrete levels, and byte 12 is a CRC-8 over
             // bytes 0-11.
             List<byte> data = new List<byte>();
@@ -178,7 +178,7 @@ namespace PotProcessor.Device.GlobalObj
             data.Add(minLevel);
 
             // 2. Field 3
-            data.Add(0);
+            data.Add(_allowMuteBelowMin ? (byte)1 : (byte)0);
 
             // 3. Volume interval
             data.Add(_volumeInterval);
