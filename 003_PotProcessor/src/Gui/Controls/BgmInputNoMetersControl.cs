@@ -80,9 +80,10 @@ namespace PotProcessor.Gui.Controls
     public void ChangeControlObjects( string fixedName, ushort pObjIdTrim,
       SigMonReadbackIndex rbIndex )
     {
-      // This overload leaves _gObjIdName unchanged. The fixed name is shown only while _gObjIdName
+      // This overload sets _gObjIdName to 0. The fixed name is shown only while _gObjIdName
       // is 0.
       _fixedName = fixedName;
+      _gObjIdName = 0;
       _pObjIdTrim = pObjIdTrim;
       _rbIndex = rbIndex;
     }
