@@ -662,7 +662,7 @@ namespace PotProcessor.Gui.Controls
 			{
 			}
 
-			if (_calledDirect)
+			if (_calledDirect && ParentForm.DialogResult != DialogResult.Abort)
 			{
 				Commit();
 			}
