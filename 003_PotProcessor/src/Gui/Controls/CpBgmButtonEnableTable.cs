@@ -311,7 +311,7 @@ namespace PotProcessor.Gui.Controls
 
         private void OnGridCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (zoneSelectGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            if (e.RowIndex >= 0 && zoneSelectGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
             {
                 // A checkbox's Value normally changes only when the cell leaves edit mode. Copying
                 // EditedFormattedValue here commits the click at once, so GetButtonSelects sees
