@@ -312,7 +312,7 @@ namespace PotProcessor.Gui.Controls
       
         private void OnGridCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if ((zoneSelectGrid.Columns[e.ColumnIndex]) is DataGridViewCheckBoxColumn)
+            if ((e.RowIndex >= 0) && (zoneSelectGrid.Columns[e.ColumnIndex]) is DataGridViewCheckBoxColumn)
             {
                 // EditedFormattedValue holds the ticked state before the grid commits it. Writing
                 // Value here commits it at once, so GetButtonSelects sees the click without the
