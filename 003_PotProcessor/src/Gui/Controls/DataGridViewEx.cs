@@ -53,7 +53,7 @@ namespace PotProcessor.Gui.Controls
             Keys key = (keyData & Keys.KeyCode);
             if (key == Keys.Enter)
             {
-                if (CurrentCell.IsInEditMode &&
+                if (CurrentCell != null && CurrentCell.IsInEditMode &&
                     (CurrentCell is DataGridViewTextBoxCell))
                 {
                     DataGridViewCell cell = CurrentCell;
