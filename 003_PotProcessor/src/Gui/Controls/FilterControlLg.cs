@@ -259,6 +259,9 @@ namespace PotProcessor.Gui.Controls
 
 		private void OnFilterTableBypassChanged(int filterIndex, bool newValue)
 		{
+			if ((filterIndex + 1) != _selectedFilter)
+				this.filterTable.SelectFilter(filterIndex);
+
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
 			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter-1]);
 			pObj.Bypass = newValue;
