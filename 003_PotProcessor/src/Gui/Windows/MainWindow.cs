@@ -178,9 +178,16 @@ namespace PotProcessor.Gui.Windows
 			                                                           		// Set before the go-offline confirmation, so an
 			                                                           		// Offline status raised meanwhile does not start
 			                                                           		// PerformConnection in the middle of opening.
-			                                                           		// DocumentOpened clears it.
+			                                                           		// DocumentOpened, or the queued reset below, clears it.
 			                                                           		_openingDocument = true;
 			                                                           		new ConfirmGoOfflineOperation(e).Execute();
+			                                                           		// Runs once pending UI messages are handled, so an open
+			                                                           		// that is cancelled or fails does not leave the flag set.
+			                                                           		// The open at start runs before the window has a handle;
+			                                                           		// it always ends in DocumentOpened (a new document if the
+			                                                           		// file fails).
+			                                                           		if (IsHandleCreated)
+			                                                           			BeginInvoke((MethodInvoker) delegate { _openingDocument = false; });
 			                                                           	};
 			
 			ApplicationManager.DocumentManager.DocumentOpened += delegate(object sender, BaseConfigDocument e)
