@@ -69,6 +69,19 @@ namespace Tests
         }
 
         [Fact]
+        public void FaderNudgedUpByKeyBeforeAnySetMovesOneStepFromTheBottom()
+        {
+            FaderControl fader = new FaderControl();
+            List<double> seen = new List<double>();
+            fader.ValueChanged += (s, e) => seen.Add(fader.Value);
+
+            Raise(fader, "OnKeyDown", new KeyEventArgs(Keys.Up));
+
+            Assert.Single(seen);
+            Assert.InRange(seen[0], 0.1, 2.0);
+        }
+
+        [Fact]
         public void SliderDraggedByUserRaisesValueChangedWithNewValue()
         {
             SliderEditControl slider = new SliderEditControl();
