@@ -163,6 +163,13 @@ namespace Tests
         }
 
         [Fact]
+        public void ButtonNarrowerThanItsEdgesStillPaints()
+        {
+            ButtonControl button = new ButtonControl { Size = new Size(12, 40) };
+            Paint(button);
+        }
+
+        [Fact]
         public void MeterShowsLevelAndFallsAtMostSixDbPerReading()
         {
             SqMeterControl meter = new SqMeterControl();
