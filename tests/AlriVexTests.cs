@@ -136,6 +136,20 @@ namespace Tests
         }
 
         [Fact]
+        public void VolumeBoxLeavesItsFormsFontWhenTheFormCloses()
+        {
+            using (Form form = new Form { Font = new Font("Arial", 9F) })
+            {
+                form.Controls.Add(new VolumeTextEdit());
+                form.Show();
+                Raise(form, "OnFormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
+
+                Assert.Equal(9F, form.Font.Size);
+                Assert.True(form.Font.GetHeight() > 0);
+            }
+        }
+
+        [Fact]
         public void ButtonClickedByUserRaisesClickAndShowsLedState()
         {
             using (Form form = new Form())
