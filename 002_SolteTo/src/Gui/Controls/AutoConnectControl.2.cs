@@ -99,7 +99,12 @@ namespace SolteTo.Gui.Controls
 
         private void EventHandler_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Error != null)
+            {
+                MessageBox.Show(ParentForm, e.Error.Message, ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.DialogResult = DialogResult.Cancel;
+            }
+            else if (e.Cancelled)
             {
                 ParentForm.DialogResult = DialogResult.Cancel;
             }
