@@ -280,12 +280,12 @@ namespace PotProcessor.Framework.Controls
                         NumericEditControl dependentControl = ((NumericEditControl)control);
                         IComparable dependentValue = ((NumericEditControl)control).NumericValue;
 
-                        if (rule == NumericValidationRule.GreaterThanDependentField) {
+                        if (rule == NumericValidationRule.GreaterThanOrEqualToDependentField) {
                             if (value.CompareTo(dependentValue) < 0) {
                                 errorProvider.SetError(this, this.fieldName + " must be greater than or equal to " + dependentValue.ToString() + ".");
                                 return false;
                             }
-                        } else if (rule == NumericValidationRule.GreaterThanOrEqualToDependentField) {
+                        } else if (rule == NumericValidationRule.GreaterThanDependentField) {
                             if (value.CompareTo(dependentValue) <= 0) {
                                 errorProvider.SetError(this, this.fieldName + " must be greater than " + dependentValue.ToString() + ".");
                                 return false;
