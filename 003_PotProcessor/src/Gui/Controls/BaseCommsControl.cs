@@ -530,8 +530,8 @@ namespace PotProcessor.Gui.Controls
                     default:
                     {
                         // Every status other than Online counts as offline here. The timers are
-                        // stopped only when the control is visible and they were started.
-                        if ((_timersStarted == true) && (Visible == true))
+                        // stopped when they were started.
+                        if (_timersStarted == true)
                         {
                             // Clear stale last SMON packets.
                             lock (_smonLockObject)
