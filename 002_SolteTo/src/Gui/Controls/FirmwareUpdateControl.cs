@@ -254,8 +254,7 @@ namespace SolteTo.Gui.Controls
             // A value above 100 switches the bar to marquee, because the restart time is unknown.
             UpdateProgress(101);
             // The device first gets 10 s, then up to 25 pings one second apart. If no What reply
-            // arrives in that time, the worker ends without setting _cancelFlag, so the dialog
-            // still closes with OK.
+            // arrives in that time, the update has failed.
             System.Threading.Thread.Sleep(10000);
             for (int i = 0; i < 25; i++)
             {
@@ -287,6 +286,8 @@ namespace SolteTo.Gui.Controls
                     }
                 }
             }
+            _cancelFlag = true;
+            _failString = Strings.IdTheDeviceDidNotRespondToACommsPacket;
             FinishUdpClients();
         }
         protected void UpdateStatus(string s)
