@@ -10,6 +10,8 @@ namespace SolteTo.Gui.Controls
 {
     public partial class OutputChannelAccessControl : BaseConfigControl
     {
+        private bool _isUpdating;
+
         public OutputChannelAccessControl()
         {
             InitializeComponent();
@@ -59,12 +61,14 @@ namespace SolteTo.Gui.Controls
         {
             var tmpDoc = (SolteToCfgDoc)Document;
 
-            // A box whose value changes raises OnChannelCheckedChanged, which stores the same
-            // value back.
+            // A box whose value changes raises OnChannelCheckedChanged, which is ignored while the
+            // document values are loaded into the boxes.
+            _isUpdating = true;
             this.chkChannel1.Checked = tmpDoc.OutputChannelAccess.Channel1;
             this.chkChannel2.Checked = tmpDoc.OutputChannelAccess.Channel2;
             this.chkChannel3.Checked = tmpDoc.OutputChannelAccess.Channel3;
             this.chkChannel4.Checked = tmpDoc.OutputChannelAccess.Channel4;
+            _isUpdating = false;
             base.OnUpdate();
         }
 
@@ -109,6 +113,9 @@ namespace SolteTo.Gui.Controls
         /// </summary>
         private void OnChannelCheckedChanged(object sender, EventArgs e)
         {
+            if (_isUpdating)
+                return;
+
             var tmpDoc = (SolteToCfgDoc)Document;
 
             if (sender == chkChannel1)
