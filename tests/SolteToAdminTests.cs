@@ -153,12 +153,16 @@ namespace Tests
         {
             var shown = new List<string>();
             Assert.True(Run(new AdminMode().Execute, shown, null, "secret"));
+            bool modifiedOnOpen = true;
             Run(new AdminLimitOutputChannelAccess().Execute, shown, f =>
             {
+                modifiedOnOpen = Document.IsModified;
                 FindAll<CheckBox>(f).Single(c => c.Name == "chkChannel2").Checked = false;
                 f.Close();
             });
+            Assert.False(modifiedOnOpen);
             Assert.False(Document.OutputChannelAccess.Channel2);
+            Assert.True(Document.IsModified);
 
             using (var main = new MainControl())
             {
@@ -206,6 +210,10 @@ namespace Tests
             WindowManager.AddWindow(WindowManager.WindowIdType.Processing, page, true, true);
             Assert.Equal("Page", menu.DropDownItems[2].Text);
             Assert.Same(page, WindowManager.FindWindow(WindowManager.WindowIdType.Processing, true));
+            var second = new BaseConfigDialog(new OutputChannelAccessControl(), null, "Second", false, BaseContentDialog.OnCloseAction.DontCallOnSave, false);
+            WindowManager.AddWindow(WindowManager.WindowIdType.Processing, second, true, true);
+            second.Close();
+            Assert.Equal(new[] { "Page" }, menu.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(i => i.Text));
 
             new AdminLogout().Execute();
             Assert.Null(WindowManager.FindWindow(WindowManager.WindowIdType.Processing, false));
