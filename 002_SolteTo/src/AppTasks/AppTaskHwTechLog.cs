@@ -15,6 +15,7 @@ namespace SolteTo.AppTasks
         private const int RESPONSIVE_SLEEP_INTERVAL = 50; // ms
 
         private BaseNetPacket _repPacket;
+        private DevCommsData _request;
 
         /// <summary>
         /// Construct with default name.
@@ -30,9 +31,6 @@ namespace SolteTo.AppTasks
         /// <returns>The received TLOG packet or null when timeout occurred or transmission failed.</returns>
         public NetPacketTlog GetTechLogPacket(bool isMasterType)
         {
-            // Cleared before sending, so a stale reply cannot satisfy this request.
-            _repPacket = null;
-
             NetPacketTlog tl = new NetPacketTlog();
             // Master modules are asked for the master log, and any other type for the temperature
             // log.
@@ -44,10 +42,14 @@ namespace SolteTo.AppTasks
             DevCommsData commsData = new DevCommsData();
             commsData.Packet = tl;
             commsData.Verb = CommsAction.ACTION_ONLINE_OBJ_READ;
+            _request = commsData;
+            // Cleared before sending, so a stale reply cannot satisfy this request.
+            _repPacket = null;
 
             commsData.CompletionRoutine += delegate(BaseNetPacket packet, bool r)
             {
-                _repPacket = packet;
+                if (_request == commsData)
+                    _repPacket = packet;
             };
 
             AppTaskComms commService = ApplicationManager.ServiceControlManager.GetTask<AppTaskComms>();
