@@ -216,9 +216,18 @@ namespace SolteTo.AppTasks
                 return false;
             }
 
-            // A short send counts as a failed write. Exceptions from Send are not caught here and
-            // reach the caller.
-            int bytesWritten = txUdpSocket.Send(buffer, buffer.Length);
+            // A short send, or a socket error from Send, counts as a failed write.
+            int bytesWritten;
+            try
+            {
+                bytesWritten = txUdpSocket.Send(buffer, buffer.Length);
+            }
+            catch (SocketException e)
+            {
+                DevCommsStatusData.DeviceInfoSet.FailedWrites++;
+                Logger.Error("", string.Format("Udp Socket Send failed with: {0}", e.Message));
+                return false;
+            }
 
             Logger.Info("", string.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}", bytesWritten.ToString(), packet.SeqNum));
 
