@@ -176,7 +176,17 @@ static class UdpChannel
 			return false;
 		}
 		// A short count is treated as a failed write.
-		int bytesWritten = udpClient.Send(bytes, bytes.Length);
+		int bytesWritten;
+		try
+		{
+			bytesWritten = udpClient.Send(bytes, bytes.Length);
+		}
+		catch (SocketException e)
+		{
+			DevCommsStatusData.DeviceInfoSet.FailedWrites++;
+			Logger.Error("", String.Format("Udp Socket Send failed with: {0}", e.Message));
+			return false;
+		}
 		Logger.Info("", String.Format("Udp Socket SendTo with bytes: {0} and SeqNo {1}", bytesWritten.ToString(), packet.SeqNum));
 		if (bytesWritten == bytes.Length)
 		{
