@@ -75,6 +75,10 @@ namespace Tests
                 Assert.StartsWith(expected[i], text);
                 Assert.Equal(others[i].SeqNum, parsed.SeqNum);
             }
+
+            // The length field counts the user hardware name and its two CRC bytes as well.
+            var fipcWithName = new NetPacketFipc { SendWithUserHwName = true };
+            Assert.Equal(59 + NetPacketNvcf.USER_HW_NAME_LENGTH + 2, new NetPacketGenericReply(AsDeviceReply(fipcWithName)).ReceivedData.Length);
         }
 
         [Fact]
@@ -175,6 +179,13 @@ namespace Tests
                 Assert.Equal(DeviceStatus.Offline, DevCommsStatusData.DeviceInfoSet.DeviceStatus);
                 Assert.Equal(1 + 14, received.Count);
                 Assert.All(received, r => Assert.Equal(seize.ByteStream, r));
+
+                // A keyed write notified behind a queued offline command, which has no packet, is queued too.
+                Assert.True(comms.InitialiseDevice("127.0.0.1", "127.0.0.1", port));
+                Assert.True(comms.Notify(new DevCommsData { Verb = CommsAction.ACTION_OFFLINE }));
+                var gobj = new NetPacketGobj { ObjectId = 14, Data = new byte[] { 1 } };
+                Assert.True(comms.Notify(new DevCommsData { Packet = gobj, Verb = CommsAction.ACTION_ONLINE_OBJ_WRITE }));
+                comms.OnServiceDoWork();
             }
         }
     }
