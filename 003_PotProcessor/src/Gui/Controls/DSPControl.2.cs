@@ -661,6 +661,7 @@ namespace PotProcessor.Gui.Controls
                 // Generate a bitmap for this clone control
                 Bitmap newBm = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(newBm, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
 
                 renderList.Add(newBm);
             }
