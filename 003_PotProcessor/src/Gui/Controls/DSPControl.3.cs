@@ -70,6 +70,7 @@ namespace PotProcessor.Gui.Controls
                 // by 300 image. A new Bitmap is made on every pass, and none are disposed in this
                 // method.
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
@@ -145,6 +146,7 @@ namespace PotProcessor.Gui.Controls
                 // Create bitmap of the control and add to imgs
                 var img = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
@@ -210,6 +212,7 @@ namespace PotProcessor.Gui.Controls
                 // Create bitmap of the control and add to imgs
                 var img = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
@@ -275,6 +278,7 @@ namespace PotProcessor.Gui.Controls
                 // Create bitmap of the control and add to imgs
                 var img = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
@@ -348,6 +352,7 @@ namespace PotProcessor.Gui.Controls
                 // Create bitmap of the control and add to imgs
                 var img = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
@@ -440,6 +445,7 @@ namespace PotProcessor.Gui.Controls
                 // Create bitmap of the control and add to imgs
                 var img = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
@@ -537,6 +543,7 @@ namespace PotProcessor.Gui.Controls
                 // Create bitmap of the control and add to imgs
                 var img = new Bitmap(_tempCtrlStore.Width, _tempCtrlStore.Height);
                 _tempCtrlStore.DrawToBitmap(img, new Rectangle(0, 0, _tempCtrlStore.Width, _tempCtrlStore.Height));
+                _tempCtrlStore.OnClose(null);
                 imgs.Add(img);
             }
 
