@@ -247,7 +247,7 @@ namespace SolteTo.Gui.Controls {
             // raised the event.
             pObj.Frequency = sliderFreq.Value;
             pObj.Bypass = btnBypass.ButtonLedState;
-            pObj.AdvCrossoverType = FilterNameHelper.ConvertAdvCrossoverStringToType((comboType.SelectedItem).ToString());
+            if (comboType.SelectedItem != null) { pObj.AdvCrossoverType = FilterNameHelper.ConvertAdvCrossoverStringToType((comboType.SelectedItem).ToString()); }
 
             // The order here is: redraw the curve, mark the setup as changed, tell other views
             // (with the User source), then send the object to the device.
