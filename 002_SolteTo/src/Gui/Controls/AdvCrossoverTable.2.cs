@@ -278,7 +278,7 @@ namespace SolteTo.Gui.Controls
 
         private void filterGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 1 && FilterTableBypassChanged != null)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0 && FilterTableBypassChanged != null)
             {
                 // EditedFormattedValue already holds the toggled state, because Value is not
                 // committed at click time. The row index is zero-based.
