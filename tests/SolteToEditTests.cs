@@ -374,6 +374,34 @@ namespace Tests
         }
 
         /// <summary>
+        /// A filter page scaled up (a display scale over 100%) still redraws its graph when a filter is edited,
+        /// and a click on the bypass column's header changes nothing.
+        /// </summary>
+        [Fact]
+        public void FilterPageScaledUpEditsTheDocument()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var page = new FilterControl((ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1,
+                                         (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BYPASS_FILTERS,
+                                         (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BASSENHANCE,
+                                         Enumerable.Range(0, 8).Select(i => (ushort)((int)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_FILTER1 + i)).ToList(), 8) { Document = doc };
+            page.OnInitialUpdate();
+            page.OnUpdate();
+            page.Scale(new System.Drawing.SizeF(1.5f, 1.5f));
+            Ui.Call(page, "OnFilterTableGainChanged", 0, 4.5);
+            var filter1 = (PresetObjDspFilter)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_FILTER1);
+            Assert.Equal(4.5, filter1.Gain);
+            bool bypass = filter1.Bypass;
+
+            FilterTable table = Ui.Field<FilterTable>(page, "filterTable");
+            Ui.Call(table, "OnGridCellContentClick", Ui.Field<DataGridView>(table, "filterGrid"), new DataGridViewCellEventArgs(1, -1));
+            Assert.Equal(bypass, filter1.Bypass);
+            page.OnClose(null);
+        }
+
+        /// <summary>
         /// DSP setup quick view: resting on output 3's delay block renders output 3's delay page (the shared
         /// render control retargeted) into the preview, which shows once the cursor stays for the hover delay.
         /// </summary>
