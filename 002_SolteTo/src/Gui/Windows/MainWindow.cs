@@ -155,6 +155,11 @@ namespace SolteTo.Gui.Windows
 
 					ConfirmGoOfflineOperation goOffline = new ConfirmGoOfflineOperation(e);
 					goOffline.Execute();
+					// Runs once pending UI messages are handled, so an open that is cancelled or
+					// fails does not leave the flag set. The open at start runs before the window
+					// has a handle; it always ends in DocumentOpened.
+					if (IsHandleCreated)
+						BeginInvoke((MethodInvoker)delegate { _openingDocument = false; });
 				});
 
 
