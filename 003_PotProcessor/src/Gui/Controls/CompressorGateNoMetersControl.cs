@@ -78,12 +78,13 @@ namespace PotProcessor.Gui.Controls
         }
 
         /// <summary>
-        /// This overload leaves _gObjIdName and _rbIndex as they are. The new ids are read by
+        /// This overload sets _gObjIdName to 0 and leaves _rbIndex as it is. The new ids are read by
         /// OnUpdate and by the change handlers.
         /// </summary>
         public void ChangeControlObjects(string fixedName, ushort pObjIdDrc, ushort pObjIdGate)
         {
             _fixedName = fixedName;
+            _gObjIdName = 0;
             _pObjIdDrc = pObjIdDrc;
             _pObjIdGate = pObjIdGate;
         }
