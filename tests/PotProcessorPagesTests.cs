@@ -241,6 +241,47 @@ namespace Tests
         }
 
         [Fact]
+        public void ControlPanelSetup_CancelLeavesThePanelsAccessFlags()
+        {
+            ControlPanelButtonControl page = Open(new ControlPanelButtonControl());
+            GlobalObjCpAccessFlags flags = new GlobalObjCpAccessFlags();
+            CpBgmButtonEnableTable table = (CpBgmButtonEnableTable)Field(page, "btnBgmEnableTable");
+            table.GetButtonSelects(2, flags);
+            bool before = flags.Field2Enabled;
+            flags.Field2Enabled = !before;
+            table.SetButtonSelects(2, flags);
+            page.ParentForm.Show();
+
+            Click((Control)Field(page, "btnCancel"));
+
+            Assert.Equal(before, _doc.GlobalObjects.GObjAccessFlagsCp2.Field2Enabled);
+            Assert.False(_doc.IsModified);
+        }
+
+        [Fact]
+        public void ControlPanelSetup_ClickOnAColumnHeaderOfTheButtonEnableTablesIsIgnored()
+        {
+            ControlPanelButtonControl page = Open(new ControlPanelButtonControl());
+            foreach (string name in new[] { "btnBgmEnableTable", "btnMicLineEnableTable" })
+            {
+                object table = Field(page, name);
+                Call(table, "OnGridCellContentClick", Field(table, "zoneSelectGrid"), new DataGridViewCellEventArgs(2, -1));
+            }
+        }
+
+        [Fact]
+        public void InputFilters_BypassTickedOnAnotherRowBypassesThatFilter()
+        {
+            List<ushort> filters = new List<ushort> { 6, 7, 8, 9, 10 };
+            FilterControlLg page = Open(new FilterControlLg(GlobalObjectIds.GObjNameInputMl1, 5, filters, 5));
+
+            Call(page, "OnFilterTableBypassChanged", 2, true);
+
+            Assert.True(((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(8)).Bypass);
+            Assert.False(((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(6)).Bypass);
+        }
+
+        [Fact]
         public void DuckingSetup_ZoneBgmDuckButtonTogglesTheZonesDuckFlag()
         {
             DuckingSetupControl page = Open(new DuckingSetupControl());
