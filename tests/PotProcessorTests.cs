@@ -401,6 +401,23 @@ namespace Tests
             Assert.True(_app.Run(() => fader.Enabled));
         }
 
+        /// <summary>An open that the user cancels (at the question whether to save the changes) leaves the automatic reconnection on.</summary>
+        [Fact]
+        public void ACancelledOpenLeavesTheAutomaticReconnectionOn()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            _app.Box.Answers.Enqueue(DialogResult.Cancel);
+            Assert.Null(_app.Run(() =>
+            {
+                ApplicationManager.DocumentManager.ConfigDocument.IsModified = true;
+                return ApplicationManager.DocumentManager.OpenConfigDocument(string.Empty);
+            }));
+
+            Assert.False(_app.Run(() => (bool)typeof(PotProcessor.Gui.Windows.MainWindow)
+                .GetField("_openingDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_app.Frame)));
+        }
+
         /// <summary>Connect with IP to a unit whose firmware the processor's list refuses (the amplifier's would take it): it stays offline.</summary>
         [Fact]
         public void IncompatibleFirmwareKeepsTheUnitOffline()
