@@ -69,6 +69,19 @@ namespace Tests
         }
 
         [Fact]
+        public void FaderNudgedUpByKeyBeforeAnySetMovesOneStepFromTheBottom()
+        {
+            FaderControl fader = new FaderControl();
+            List<double> seen = new List<double>();
+            fader.ValueChanged += (s, e) => seen.Add(fader.Value);
+
+            Raise(fader, "OnKeyDown", new KeyEventArgs(Keys.Up));
+
+            Assert.Single(seen);
+            Assert.InRange(seen[0], 0.1, 2.0);
+        }
+
+        [Fact]
         public void SliderDraggedByUserRaisesValueChangedWithNewValue()
         {
             SliderEditControl slider = new SliderEditControl();
@@ -123,6 +136,20 @@ namespace Tests
         }
 
         [Fact]
+        public void VolumeBoxLeavesItsFormsFontWhenTheFormCloses()
+        {
+            using (Form form = new Form { Font = new Font("Arial", 9F) })
+            {
+                form.Controls.Add(new VolumeTextEdit());
+                form.Show();
+                Raise(form, "OnFormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
+
+                Assert.Equal(9F, form.Font.Size);
+                Assert.True(form.Font.GetHeight() > 0);
+            }
+        }
+
+        [Fact]
         public void ButtonClickedByUserRaisesClickAndShowsLedState()
         {
             using (Form form = new Form())
@@ -147,6 +174,13 @@ namespace Tests
                 Color off = Paint(button).GetPixel(10, 20);
                 Assert.True(off.G < 100, off.ToString());
             }
+        }
+
+        [Fact]
+        public void ButtonNarrowerThanItsEdgesStillPaints()
+        {
+            ButtonControl button = new ButtonControl { Size = new Size(12, 40) };
+            Paint(button);
         }
 
         [Fact]
