@@ -110,11 +110,11 @@ namespace SolteTo.Device.Config
             // Live preset
             _masterPresetObjects.Add(new MasterPresetObjectsBlock(0));
             // User presets
-            for (int weLoveComputersWhenTheyreReadable = 1; weLoveComputersWhenTheyreReadable <= 5; weLoveComputersWhenTheyreReadable++)
+            for (int presetNum = 1; presetNum <= 5; presetNum++)
             {
                 // The preset number passed in matches the list index. LivePreset and
                 // GetStoredPreset index the list by that same number.
-                MasterPresetObjectsBlock pbBlock = new MasterPresetObjectsBlock(weLoveComputersWhenTheyreReadable);
+                MasterPresetObjectsBlock pbBlock = new MasterPresetObjectsBlock(presetNum);
                 _masterPresetObjects.Add(pbBlock);
             }
 
