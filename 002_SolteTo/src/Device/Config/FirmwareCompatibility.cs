@@ -30,7 +30,7 @@ namespace SolteTo.Device.Config
             }
 
             // Calculate the numeric values of the known versions
-            List<UInt32> alleVersions = new List<UInt32>();
+            List<UInt32> allVersions = new List<UInt32>();
             foreach(string ver in _okVersions)
             {
                 // Entries that cannot be split into three numbers are skipped.
@@ -45,7 +45,7 @@ namespace SolteTo.Device.Config
                     var rev2 = Convert.ToUInt32(vs[1]) * (0x10000);
                     var rev3 = Convert.ToUInt32(vs[2]);
                     iVersion = rev1 + rev2 + rev3;
-                    alleVersions.Add(iVersion);
+                    allVersions.Add(iVersion);
                 }
                 catch { }
             }
@@ -59,7 +59,7 @@ namespace SolteTo.Device.Config
             // Newer means strictly greater than every known version. With no parsable entries,
             // every version counts as newer.
             bool isNewer = true;
-            foreach (var aV in alleVersions)
+            foreach (var aV in allVersions)
             {
                 if (thisVersion <= aV)
                 {
