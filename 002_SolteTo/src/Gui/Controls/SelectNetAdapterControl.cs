@@ -268,23 +268,23 @@ namespace SolteTo.Gui.Controls
 
             var ipList = new List<string>();
             var snList = new List<string>();
-            var namelList = new List<string>();
-            FetchNetworkAdapterList(ipList, snList, namelList);
-            if (ipList.Count == 0 || namelList.Count == 0)
+            var nameList = new List<string>();
+            FetchNetworkAdapterList(ipList, snList, nameList);
+            if (ipList.Count == 0 || nameList.Count == 0)
                 return string.Empty;
-            if (ipList.Count != namelList.Count)
+            if (ipList.Count != nameList.Count)
                 return string.Empty;
 
-            for (int i = 0; i < namelList.Count; i++)
+            for (int i = 0; i < nameList.Count; i++)
             {
-                if (selectedName == namelList[i] && selectedIP == ipList[i])
+                if (selectedName == nameList[i] && selectedIP == ipList[i])
                     return ipList[i];               
             }
             // Second pass for when the saved adapter now has a different address in the same
             // subnet.
-            for (int i = 0; i < namelList.Count; i++)
+            for (int i = 0; i < nameList.Count; i++)
             {
-                if (selectedName == namelList[i])
+                if (selectedName == nameList[i])
                 {
                     // Parse throws on a malformed saved address; that entry is then skipped.
                     try
