@@ -360,18 +360,18 @@ namespace SolteTo.Gui.Controls
 		/// <returns></returns>
 		public static IPAddress GetNetworkAddress(IPAddress address, IPAddress subnetMask)
 		{
-			var ipAdressBytes = address.GetAddressBytes();
+			var ipAddressBytes = address.GetAddressBytes();
 			var subnetMaskBytes = subnetMask.GetAddressBytes();
 
 			// An IPv4 address is 4 bytes and an IPv6 address is 16, so mixing the two families is
 			// rejected instead of being compared byte by byte.
-			if (ipAdressBytes.Length != subnetMaskBytes.Length)
+			if (ipAddressBytes.Length != subnetMaskBytes.Length)
 				throw new ArgumentException("Lengths of IP address and subnet mask do not match.");
 
-			var broadcastAddress = new byte[ipAdressBytes.Length];
+			var broadcastAddress = new byte[ipAddressBytes.Length];
 			for (var i = 0; i < broadcastAddress.Length; i++)
 			{
-				broadcastAddress[i] = (byte)(ipAdressBytes[i] & (subnetMaskBytes[i]));
+				broadcastAddress[i] = (byte)(ipAddressBytes[i] & (subnetMaskBytes[i]));
 			}
 			return new IPAddress(broadcastAddress);
 		}

@@ -306,16 +306,16 @@ namespace SolteTo.Gui.Controls
 
         public static IPAddress GetNetworkAddress(IPAddress address, IPAddress subnetMask)
         {
-            var ipAdressBytes = address.GetAddressBytes() ;
+            var ipAddressBytes = address.GetAddressBytes() ;
             byte[] subnetMaskBytes = subnetMask.GetAddressBytes();
 
-            if (ipAdressBytes.Length != subnetMaskBytes.Length)
+            if (ipAddressBytes.Length != subnetMaskBytes.Length)
                 throw new ArgumentException("Lengths of IP address and subnet mask do not match.");
 
-            byte[] broadcastAddress = new byte[ipAdressBytes.Length];
+            byte[] broadcastAddress = new byte[ipAddressBytes.Length];
             for (int i = 0; i < broadcastAddress.Length; i++)
             {
-                broadcastAddress[i] = (byte)(ipAdressBytes[i] & subnetMaskBytes[i]);
+                broadcastAddress[i] = (byte)(ipAddressBytes[i] & subnetMaskBytes[i]);
             }
             return new IPAddress(broadcastAddress);
         }
