@@ -18,7 +18,7 @@ namespace SolteTo.Gui.Controls
         private IPEndPoint mListenEp;
         private UdpClient mListenUdp;
         private UdpClient mSendUdp;
-        private string mTargetAndress = string.Empty;
+        private string mTargetAddress = string.Empty;
         private string mTargetAdapter = string.Empty;
         private string mTargetName = string.Empty;
         private bool mAllowName = true;
@@ -62,7 +62,7 @@ namespace SolteTo.Gui.Controls
         {
             // Keeps the address the unit had on entry. tbIP can be edited later, but packets and
             // acknowledgements still use this one.
-            mTargetAndress = details.IPAddress.ToString();
+            mTargetAddress = details.IPAddress.ToString();
             tbIP.Text = details.IPAddress;
             tbSubnet.Text = details.Subnet;
             tbGateway.Text = details.Gateway;
@@ -139,7 +139,7 @@ namespace SolteTo.Gui.Controls
                 return;
 
             IPAddress initialIpAddress;
-            if (!IPAddress.TryParse(mTargetAndress, out initialIpAddress))
+            if (!IPAddress.TryParse(mTargetAddress, out initialIpAddress))
             {
                 return;
             }
@@ -245,7 +245,7 @@ namespace SolteTo.Gui.Controls
                                 // Replies are matched against the address the unit had when the
                                 // dialog opened, since the unit is still addressed at that
                                 // address.
-                                if (zSenderEndPoint.Address.Equals(IPAddress.Parse(mTargetAndress)))
+                                if (zSenderEndPoint.Address.Equals(IPAddress.Parse(mTargetAddress)))
                                 {
                                     return true;
                                 }
