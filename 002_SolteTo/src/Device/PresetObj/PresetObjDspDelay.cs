@@ -147,25 +147,25 @@ namespace SolteTo.Device.PresetObj
         {
             // Record layout is one bypass byte, then the sample count as 16 bits. Any nonzero
             // first byte reads as bypassed.
-            byte num = bs[startIndex];
-            uint num2 = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 1);
+            byte bypassByte = bs[startIndex];
+            uint samples = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 1);
             double d = 0.0;
-            bool flag = false;
-            bool flag2 = Convert.ToBoolean(num);
-            if (this.Bypass != flag2)
+            bool changed = false;
+            bool bypass = Convert.ToBoolean(bypassByte);
+            if (this.Bypass != bypass)
             {
-                this.Bypass = flag2;
-                flag = true;
+                this.Bypass = bypass;
+                changed = true;
             }
             // One sample is about 0.0208 ms, so the decoded value is rounded to 0.1 ms before
             // comparison. For example, 481 samples reads as 10.0 ms.
-            d = Math.Round(ConvertSamplesDelayToMillisecs((int) num2), 1);
+            d = Math.Round(ConvertSamplesDelayToMillisecs((int) samples), 1);
             if (this.Delay != d)
             {
                 this.Delay = d;
-                flag = true;
+                changed = true;
             }
-            return flag;
+            return changed;
         }
 
         public override int GetPresetObjectNvStoreByteLength()
