@@ -60,16 +60,16 @@ namespace SolteTo.Device.PresetObj
 
         private bool ExtractDataFromPacket(byte[] bs, int startIndex)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool invert = false;
+            bool changed = false;
             // Any nonzero byte reads as inverted.
-            flag = Convert.ToBoolean(bs[startIndex]);
-            if (this.Invert != flag)
+            invert = Convert.ToBoolean(bs[startIndex]);
+            if (this.Invert != invert)
             {
-                this.Invert = flag;
-                flag2 = true;
+                this.Invert = invert;
+                changed = true;
             }
-            return flag2;
+            return changed;
         }
 
         public override int GetPresetObjectNvStoreByteLength()
