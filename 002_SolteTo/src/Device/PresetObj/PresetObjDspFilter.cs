@@ -104,53 +104,53 @@ namespace SolteTo.Device.PresetObj
         {
             // In byte 0, bit 7 is bypass and bits 0–6 are the filter type. This byte is also the
             // top byte of the 32-bit word read next, so masking to 24 bits leaves frequency × 10.
-            byte num = bs[startIndex];
-            uint num2 = NetDataStream.ConvertBytesToUInt32(bs, startIndex) & 0xffffff;
+            byte typeByte = bs[startIndex];
+            uint freqRaw = NetDataStream.ConvertBytesToUInt32(bs, startIndex) & 0xffffff;
             // Bytes 4–6 form a 24-bit word. The upper 12 bits are (gain + 15) × 100 and the lower
             // 12 bits are Q × 100.
-            uint num3 = ((uint) bs[startIndex + 4]) << 0x10;
-            num3 |= ((uint) bs[startIndex + 5]) << 8;
-            num3 |= bs[startIndex + 6];
+            uint gainQWord = ((uint) bs[startIndex + 4]) << 0x10;
+            gainQWord |= ((uint) bs[startIndex + 5]) << 8;
+            gainQWord |= bs[startIndex + 6];
             double d = 0.0;
-            bool flag = false;
-            bool flag2 = false;
-            flag = Convert.ToBoolean((num & 0x80) != 0);
-            if (this.Bypass != flag)
+            bool bypass = false;
+            bool changed = false;
+            bypass = Convert.ToBoolean((typeByte & 0x80) != 0);
+            if (this.Bypass != bypass)
             {
-                this.Bypass = flag;
-                flag2 = true;
+                this.Bypass = bypass;
+                changed = true;
             }
             // The cast does not check the value against the enum.
-            GeneralFilterType type = (GeneralFilterType) (num & 0x7f);
+            GeneralFilterType type = (GeneralFilterType) (typeByte & 0x7f);
             if (this.FilterType != type)
             {
                 this.FilterType = type;
-                flag2 = true;
+                changed = true;
             }
             // 20 Hz–20 kHz × 10 is 200–200000, which fits in 24 bits.
-            d = ((double) num2) / 10.0;
+            d = ((double) freqRaw) / 10.0;
             if (this.Frequency != d)
             {
                 this.Frequency = d;
-                flag2 = true;
+                changed = true;
             }
-            ushort num5 = (ushort) (num3 >> 12);
+            ushort gainRaw = (ushort) (gainQWord >> 12);
             // Example: a field of 1800 decodes to 1800 / 100 − 15 = +3 dB, and 0 decodes to −15
             // dB.
-            d = (((double) num5) / 100.0) + -15.0;
+            d = (((double) gainRaw) / 100.0) + -15.0;
             if (this.Gain != d)
             {
                 this.Gain = d;
-                flag2 = true;
+                changed = true;
             }
-            ushort num6 = (ushort) (num3 & 0xfff);
-            d = ((double) num6) / 100.0;
+            ushort qRaw = (ushort) (gainQWord & 0xfff);
+            d = ((double) qRaw) / 100.0;
             if (this.QFactor != d)
             {
                 this.QFactor = d;
-                flag2 = true;
+                changed = true;
             }
-            return flag2;
+            return changed;
         }
 
         public override int GetPresetObjectNvStoreByteLength()
