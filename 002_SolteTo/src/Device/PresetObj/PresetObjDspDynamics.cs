@@ -152,56 +152,56 @@ namespace SolteTo.Device.PresetObj
         {
             // Layout: attack × 10, release × 10, −threshold × 100 and ratio × 100 as 16-bit words,
             // then post gain as a 32-bit fixed-point word at +8, then the enable byte at +12.
-            uint num = NetDataStream.ConvertBytesToUInt16(bs, startIndex);
-            uint num2 = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 2);
-            uint num3 = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 4);
-            uint num4 = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 6);
+            uint attackRaw = NetDataStream.ConvertBytesToUInt16(bs, startIndex);
+            uint releaseRaw = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 2);
+            uint thresholdRaw = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 4);
+            uint ratioRaw = NetDataStream.ConvertBytesToUInt16(bs, startIndex + 6);
             uint fixedIn = NetDataStream.ConvertBytesToUInt32(bs, startIndex + 8);
-            uint num6 = bs[startIndex + 12];
-            double num7 = 0.0;
-            bool flag = false;
-            bool flag2 = false;
-            num7 = num / 10.0;
-            if (this.Attack != num7)
+            uint enableByte = bs[startIndex + 12];
+            double value = 0.0;
+            bool enabled = false;
+            bool changed = false;
+            value = attackRaw / 10.0;
+            if (this.Attack != value)
             {
-                this.Attack = num7;
-                flag2 = true;
+                this.Attack = value;
+                changed = true;
             }
-            num7 = num2 / 10.0;
-            if (this.Release != num7)
+            value = releaseRaw / 10.0;
+            if (this.Release != value)
             {
-                this.Release = num7;
-                flag2 = true;
+                this.Release = value;
+                changed = true;
             }
             // Threshold travels as a positive magnitude: −20 dB is sent as 2000 and negated here.
-            num7 = -(((double) num3) / 100.0);
-            if (this.Threshold != num7)
+            value = -(((double) thresholdRaw) / 100.0);
+            if (this.Threshold != value)
             {
-                this.Threshold = num7;
-                flag2 = true;
+                this.Threshold = value;
+                changed = true;
             }
-            num7 = ((double) num4) / 100.0;
-            if (this.Ratio != num7)
+            value = ((double) ratioRaw) / 100.0;
+            if (this.Ratio != value)
             {
-                this.Ratio = num7;
-                flag2 = true;
+                this.Ratio = value;
+                changed = true;
             }
             // The fixed-point gain is rounded to 0.01 dB before it is compared with the stored
             // value.
-            num7 = Math.Round(FixedPointConversion.FixedToDecibels(fixedIn), 2);
-            if (this.PostGain != num7)
+            value = Math.Round(FixedPointConversion.FixedToDecibels(fixedIn), 2);
+            if (this.PostGain != value)
             {
-                this.PostGain = num7;
-                flag2 = true;
+                this.PostGain = value;
+                changed = true;
             }
             // Only bit 0 of the last byte carries the enable flag.
-            flag = (num6 & 1) != 0;
-            if (this.DynamicsEnabled != flag)
+            enabled = (enableByte & 1) != 0;
+            if (this.DynamicsEnabled != enabled)
             {
-                this.DynamicsEnabled = flag;
-                flag2 = true;
+                this.DynamicsEnabled = enabled;
+                changed = true;
             }
-            return flag2;
+            return changed;
         }
 
         /// <summary>
