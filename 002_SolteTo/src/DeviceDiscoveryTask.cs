@@ -22,7 +22,7 @@ class DeviceDiscoveryTask : BaseTask
 	/// the broadcast address in the style of an "arp ping" discovery
 	/// without actually establishing a connection or handshake.
 	/// </summary>
-	public List<NetPacketWhat> DiscoverBroadcast(int waitaMoment)
+	public List<NetPacketWhat> DiscoverBroadcast(int delayMs)
 	{
 		List<NetPacketWhat> ret = new List<NetPacketWhat>();
 		// With RequestBroadcastResponse off, only NetPacketWhat replies are kept.
@@ -34,8 +34,8 @@ class DeviceDiscoveryTask : BaseTask
 		try
 		{ // Wait the specified pause (if any) before starting
 			// Zero or a negative value skips the pause.
-			if (waitaMoment > 0)
-				Thread.Sleep(waitaMoment);
+			if (delayMs > 0)
+				Thread.Sleep(delayMs);
 
 			// Broadcast to all IP addresses for this nic
 			IPEndPoint ipBroad = new IPEndPoint(IPAddress.Broadcast, 12128);
@@ -64,7 +64,7 @@ class DeviceDiscoveryTask : BaseTask
 
 			// Start the clock and process until timeout expires
 			DateTime dts = DateTime.Now;
-			// The window is always one second, whatever waitaMoment is. Available is polled so
+			// The window is always one second, whatever delayMs is. Available is polled so
 			// that Receive never blocks past the window.
 			while ((DateTime.Now - dts).TotalMilliseconds <= 1000)
 			{
@@ -113,9 +113,9 @@ class DeviceDiscoveryTask : BaseTask
 	/// <summary>
 	/// Returns null when there are no adapters. Otherwise returns a list, possibly empty, holding
 	/// each device once by DevIpAddr, with the first adapter that heard it. Each adapter takes
-	/// about one second, so three adapters add about 3 s to waitaMoment.
+	/// about one second, so three adapters add about 3 s to delayMs.
 	/// </summary>
-	public List<DiscoveredDevice> DiscoverPerAdapter(int waitaMoment)
+	public List<DiscoveredDevice> DiscoverPerAdapter(int delayMs)
 	{
 		List<NetPacketExpl> ret = new List<NetPacketExpl>();
 		List<BaseNetPacket> other = new List<BaseNetPacket>();
@@ -124,8 +124,8 @@ class DeviceDiscoveryTask : BaseTask
 		UdpClient udpClient = null;
 		UdpClient rcvclient = null;
 
-		if (waitaMoment > 0)
-			Thread.Sleep(waitaMoment);
+		if (delayMs > 0)
+			Thread.Sleep(delayMs);
 
 		// Check each possible network card
 		int n = 0;
