@@ -202,10 +202,10 @@ class DeviceDiscoveryTask : BaseTask
 								{	// Got one
 									ret.Add((NetPacketExpl)what);
 									// Also track each device once by IP, with the nic used
-									DiscoveredDevice tossit = new DiscoveredDevice((NetPacketExpl)what, nic);
+									DiscoveredDevice candidate = new DiscoveredDevice((NetPacketExpl)what, nic);
 									// A device that answers twice, or on a second adapter, is not
 									// added again.
-									if (!amplifierAlreadySeen(ampFound, tossit.Packet.DevIpAddr))
+									if (!amplifierAlreadySeen(ampFound, candidate.Packet.DevIpAddr))
 										ampFound.Add(new DiscoveredDevice((NetPacketExpl)what, nic));
 								}
 								else
