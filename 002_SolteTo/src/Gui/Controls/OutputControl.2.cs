@@ -150,8 +150,8 @@ namespace SolteTo.Gui.Controls
         /// </summary>
         void btnMute_Click(object sender, System.EventArgs e)
         {
-            ValueChangedEventArgs eee = new ValueChangedEventArgs();
-            btnMute_Click(sender, eee);
+            ValueChangedEventArgs args = new ValueChangedEventArgs();
+            btnMute_Click(sender, args);
         }
 
         private void btnMute_Click(object sender, ValueChangedEventArgs e)
