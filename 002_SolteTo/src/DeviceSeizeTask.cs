@@ -62,10 +62,10 @@ class DeviceSeizeTask: BaseTask
 	/// Handle return from a seize message.
 	/// </summary>
 	/// <param name="packet">Return data packet</param>
-	/// <param name="isSucecss">transaction success flag</param>
-	private void SeizeCompleteRoutine(BaseNetPacket packet, bool isSucecss)
+	/// <param name="isSuccess">transaction success flag</param>
+	private void SeizeCompleteRoutine(BaseNetPacket packet, bool isSuccess)
 	{
-		// Stores the reply whatever isSucecss says. Only its Command decides the outcome.
+		// Stores the reply whatever isSuccess says. Only its Command decides the outcome.
 		m_seizeResultPacket = packet;
 	}
 }
