@@ -124,23 +124,23 @@ namespace SolteTo.Gui.Controls
             // apart by sender. Subscriptions are added on every call, so this must run once per
             // instance. A second call would run each handler twice and transmit every change
             // twice.
-            btnIn1MUTE.Click += new EventHandler(IntputMix1AmountChangedHandler);
-            btnIn2MUTE.Click += new EventHandler(IntputMix2AmountChangedHandler);
-            btnIn3MUTE.Click += new EventHandler(IntputMix3AmountChangedHandler);
-            btnIn4MUTE.Click += new EventHandler(IntputMix4AmountChangedHandler);
+            btnIn1MUTE.Click += new EventHandler(InputMix1AmountChangedHandler);
+            btnIn2MUTE.Click += new EventHandler(InputMix2AmountChangedHandler);
+            btnIn3MUTE.Click += new EventHandler(InputMix3AmountChangedHandler);
+            btnIn4MUTE.Click += new EventHandler(InputMix4AmountChangedHandler);
             btnOvMUTE.Click += new EventHandler(InputMixOvAmountChangedHandler);
-            btnPinkMUTE.Click += new EventHandler(IntputMixPinkAmountChangedHandler);
-            tb1.VolumeChanged += new EventHandler(IntputMix1AmountChangedHandler);
-            tb2.VolumeChanged += new EventHandler(IntputMix2AmountChangedHandler);
-            tb3.VolumeChanged += new EventHandler(IntputMix3AmountChangedHandler);
-            tb4.VolumeChanged += new EventHandler(IntputMix4AmountChangedHandler);
-            tbPink.VolumeChanged += new EventHandler(IntputMixPinkAmountChangedHandler);
+            btnPinkMUTE.Click += new EventHandler(InputMixPinkAmountChangedHandler);
+            tb1.VolumeChanged += new EventHandler(InputMix1AmountChangedHandler);
+            tb2.VolumeChanged += new EventHandler(InputMix2AmountChangedHandler);
+            tb3.VolumeChanged += new EventHandler(InputMix3AmountChangedHandler);
+            tb4.VolumeChanged += new EventHandler(InputMix4AmountChangedHandler);
+            tbPink.VolumeChanged += new EventHandler(InputMixPinkAmountChangedHandler);
             tbOv.VolumeChanged += new EventHandler(InputMixOvAmountChangedHandler);
-            faderControl1.ValueChanged += new EventHandler(IntputMix1AmountChangedHandler);
-            faderControl2.ValueChanged += new EventHandler(IntputMix2AmountChangedHandler);
-            faderControl3.ValueChanged += new EventHandler(IntputMix3AmountChangedHandler);
-            faderControl4.ValueChanged += new EventHandler(IntputMix4AmountChangedHandler);
-            faderControlPink.ValueChanged += new EventHandler(IntputMixPinkAmountChangedHandler);
+            faderControl1.ValueChanged += new EventHandler(InputMix1AmountChangedHandler);
+            faderControl2.ValueChanged += new EventHandler(InputMix2AmountChangedHandler);
+            faderControl3.ValueChanged += new EventHandler(InputMix3AmountChangedHandler);
+            faderControl4.ValueChanged += new EventHandler(InputMix4AmountChangedHandler);
+            faderControlPink.ValueChanged += new EventHandler(InputMixPinkAmountChangedHandler);
             faderControlOv.ValueChanged += new EventHandler(InputMixOvAmountChangedHandler);
         }
 
@@ -307,7 +307,7 @@ namespace SolteTo.Gui.Controls
 
         #region Event Handlers
 
-        private void IntputMix1AmountChangedHandler(object sender, EventArgs e)
+        private void InputMix1AmountChangedHandler(object sender, EventArgs e)
         {
             // The first check ignores changes made by SetVolumeControl or SetDescriptionText. The
             // second ignores changes this handler makes to its own sibling controls.
@@ -351,7 +351,7 @@ namespace SolteTo.Gui.Controls
             _actionFlag = false;
         }
 
-        private void IntputMix2AmountChangedHandler(object sender, EventArgs e)
+        private void InputMix2AmountChangedHandler(object sender, EventArgs e)
         {
             if (DisableEventsFlag) return;
             if (_actionFlag) return;
@@ -382,7 +382,7 @@ namespace SolteTo.Gui.Controls
             _actionFlag = false;
         }
 
-        private void IntputMix3AmountChangedHandler(object sender, EventArgs e)
+        private void InputMix3AmountChangedHandler(object sender, EventArgs e)
         {
             if (DisableEventsFlag) return;
             if (_actionFlag) return;
@@ -413,7 +413,7 @@ namespace SolteTo.Gui.Controls
             _actionFlag = false;
         }
 
-        private void IntputMix4AmountChangedHandler(object sender, EventArgs e)
+        private void InputMix4AmountChangedHandler(object sender, EventArgs e)
         {
             if (DisableEventsFlag) return;
             if (_actionFlag) return;
@@ -474,7 +474,7 @@ namespace SolteTo.Gui.Controls
 
             _actionFlag = false;
         }
-        private void IntputMixPinkAmountChangedHandler(object sender, EventArgs e)
+        private void InputMixPinkAmountChangedHandler(object sender, EventArgs e)
         {
             if (DisableEventsFlag) return;
             if (_actionFlag) return;
