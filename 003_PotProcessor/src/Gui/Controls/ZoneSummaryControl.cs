@@ -208,51 +208,51 @@ namespace PotProcessor.Gui.Controls
         // Zone numbers are 1-based and the access list is 0-based, so zone 3 reads
         // ZoneAccessList[2]. If this throws, the catch below leaves every control with its
         // previous Enabled state.
-        var tmp = cfg.ZoneAccessList[_zoneNum - 1] as PotProcessor.Device.Config.ZoneAccess;
+        var zoneAccess = cfg.ZoneAccessList[_zoneNum - 1] as PotProcessor.Device.Config.ZoneAccess;
 
         bool isAuthenticated =
         ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
 
         // A control is enabled when the zone grants that right. Any value other than true falls
         // back to whether a user is signed in.
-        this.labelInputML1.Enabled = (tmp.MicLine1 == true) ? true : isAuthenticated;
-        this.faderML1.Enabled = (tmp.MicLine1 == true) ? true : isAuthenticated; ;
-        this.tbML1.Enabled = (tmp.MicLine1 == true) ? true : isAuthenticated; ;
-        this.btnMuteML1.Enabled = (tmp.MicLine1 == true) ? true : isAuthenticated; ;
+        this.labelInputML1.Enabled = (zoneAccess.MicLine1 == true) ? true : isAuthenticated;
+        this.faderML1.Enabled = (zoneAccess.MicLine1 == true) ? true : isAuthenticated; ;
+        this.tbML1.Enabled = (zoneAccess.MicLine1 == true) ? true : isAuthenticated; ;
+        this.btnMuteML1.Enabled = (zoneAccess.MicLine1 == true) ? true : isAuthenticated; ;
 
-        this.labelInputML2.Enabled = (tmp.MicLine2 == true) ? true : isAuthenticated; ;
-        this.faderML2.Enabled = (tmp.MicLine2 == true) ? true : isAuthenticated; ;
-        this.tbML2.Enabled = (tmp.MicLine2 == true) ? true : isAuthenticated; ;
-        this.btnMuteML2.Enabled = (tmp.MicLine2 == true) ? true : isAuthenticated; ;
+        this.labelInputML2.Enabled = (zoneAccess.MicLine2 == true) ? true : isAuthenticated; ;
+        this.faderML2.Enabled = (zoneAccess.MicLine2 == true) ? true : isAuthenticated; ;
+        this.tbML2.Enabled = (zoneAccess.MicLine2 == true) ? true : isAuthenticated; ;
+        this.btnMuteML2.Enabled = (zoneAccess.MicLine2 == true) ? true : isAuthenticated; ;
 
-        this.labelInputML3.Enabled = (tmp.MicLine3 == true) ? true : isAuthenticated; ;
-        this.faderML3.Enabled = (tmp.MicLine3 == true) ? true : isAuthenticated; ;
-        this.tbML3.Enabled = (tmp.MicLine3 == true) ? true : isAuthenticated; ;
-        this.btnMuteML3.Enabled = (tmp.MicLine3 == true) ? true : isAuthenticated; ;
+        this.labelInputML3.Enabled = (zoneAccess.MicLine3 == true) ? true : isAuthenticated; ;
+        this.faderML3.Enabled = (zoneAccess.MicLine3 == true) ? true : isAuthenticated; ;
+        this.tbML3.Enabled = (zoneAccess.MicLine3 == true) ? true : isAuthenticated; ;
+        this.btnMuteML3.Enabled = (zoneAccess.MicLine3 == true) ? true : isAuthenticated; ;
 
-        this.labelInputML4.Enabled = (tmp.MicLine4 == true) ? true : isAuthenticated; ;
-        this.faderML4.Enabled = (tmp.MicLine4 == true) ? true : isAuthenticated; ;
-        this.tbML4.Enabled = (tmp.MicLine4 == true) ? true : isAuthenticated; ;
-        this.btnMuteML4.Enabled = (tmp.MicLine4 == true) ? true : isAuthenticated; ;
+        this.labelInputML4.Enabled = (zoneAccess.MicLine4 == true) ? true : isAuthenticated; ;
+        this.faderML4.Enabled = (zoneAccess.MicLine4 == true) ? true : isAuthenticated; ;
+        this.tbML4.Enabled = (zoneAccess.MicLine4 == true) ? true : isAuthenticated; ;
+        this.btnMuteML4.Enabled = (zoneAccess.MicLine4 == true) ? true : isAuthenticated; ;
 
-        this.labelBgmLevel.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.faderBgm.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.btnBgmSel1.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.btnBgmSel2.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.btnBgmSel3.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.btnBgmSelOff.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.tbBgm.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
-        this.btnMuteBgm.Enabled = (tmp.BGM == true) ? true : isAuthenticated; ;
+        this.labelBgmLevel.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.faderBgm.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.btnBgmSel1.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.btnBgmSel2.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.btnBgmSel3.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.btnBgmSelOff.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.tbBgm.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
+        this.btnMuteBgm.Enabled = (zoneAccess.BGM == true) ? true : isAuthenticated; ;
 
-        this.labelMixMaster.Enabled = (tmp.MixMaster == true) ? true : isAuthenticated; ;
-        this.faderMix.Enabled = (tmp.MixMaster == true) ? true : isAuthenticated; ;
-        this.tbMix.Enabled = (tmp.MixMaster == true) ? true : isAuthenticated; ;
-        this.btnMuteMix.Enabled = (tmp.MixMaster == true) ? true : isAuthenticated; ;
+        this.labelMixMaster.Enabled = (zoneAccess.MixMaster == true) ? true : isAuthenticated; ;
+        this.faderMix.Enabled = (zoneAccess.MixMaster == true) ? true : isAuthenticated; ;
+        this.tbMix.Enabled = (zoneAccess.MixMaster == true) ? true : isAuthenticated; ;
+        this.btnMuteMix.Enabled = (zoneAccess.MixMaster == true) ? true : isAuthenticated; ;
 
-        this.labelCallMaster.Enabled = (tmp.PagingMaster == true) ? true : isAuthenticated; ;
-        this.faderCall.Enabled = (tmp.PagingMaster == true) ? true : isAuthenticated; ;
-        this.tbCall.Enabled = (tmp.PagingMaster == true) ? true : isAuthenticated; ;
-        this.btnMuteCall.Enabled = (tmp.PagingMaster == true) ? true : isAuthenticated; ;
+        this.labelCallMaster.Enabled = (zoneAccess.PagingMaster == true) ? true : isAuthenticated; ;
+        this.faderCall.Enabled = (zoneAccess.PagingMaster == true) ? true : isAuthenticated; ;
+        this.tbCall.Enabled = (zoneAccess.PagingMaster == true) ? true : isAuthenticated; ;
+        this.btnMuteCall.Enabled = (zoneAccess.PagingMaster == true) ? true : isAuthenticated; ;
       }
       catch { }
     }
