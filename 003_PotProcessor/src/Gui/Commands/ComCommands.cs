@@ -375,7 +375,7 @@ namespace PotProcessor.Gui.Commands
             {
                 try
                 {
-                    PotProcessorCfgDoc cfgDocument = (PotProcessorCfgDoc)(ApplicationManager.DocumentManager.ConfigDocument as PotProcessorCfgDoc);
+                    PotProcessorCfgDoc cfgDocument = ApplicationManager.DocumentManager.ConfigDocument as PotProcessorCfgDoc;
                     MainWindow mainWindow = (ApplicationManager.FrameWindow as MainWindow);
                     mainWindow.SetUserHardwareNameOnMainScreen(cfgDocument.ConnectionInfo.LastUserHwName);
                 }

@@ -70,7 +70,7 @@ namespace PotProcessor.Gui.Controls
             this.sliderGain.MaxValue = 51;
             this.sliderGain.MinValue = 0;
             this.sliderGain.Value = 0;
-            this.sliderGain.SnapIncrement = (double)3;
+            this.sliderGain.SnapIncrement = 3;
             this.sliderGain.UseSnapIncrement = true;
 
             this.btnPad.ButtonLedState = false;

@@ -208,7 +208,7 @@ namespace PotProcessor.Gui.Controls
         // Zone numbers are 1-based and the access list is 0-based, so zone 3 reads
         // ZoneAccessList[2]. If this throws, the catch below leaves every control with its
         // previous Enabled state.
-        var zoneAccess = cfg.ZoneAccessList[_zoneNum - 1] as PotProcessor.Device.Config.ZoneAccess;
+        var zoneAccess = cfg.ZoneAccessList[_zoneNum - 1];
 
         bool isAuthenticated =
         ApplicationManager.AuthenticationProvider.AuthenticationToken.IsAuthenticated;
