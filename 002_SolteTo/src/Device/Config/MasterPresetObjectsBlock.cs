@@ -29,7 +29,7 @@ namespace SolteTo.Device.Config
 
             foreach (BasePresetObject o in all)
             {
-                rdresult.Add((BaseNetPacket)o.GetPresetObjectWritePacket(true));
+                rdresult.Add(o.GetPresetObjectWritePacket(true));
             }
 
             return rdresult;

@@ -304,7 +304,7 @@ namespace SolteTo.Device.PresetObj
         hasChanged = true;
       }
       // Frequency
-      CalculatedFrequency = ((double)FreqBitWise) / 10.0;
+      CalculatedFrequency = FreqBitWise / 10.0;
       // The comparison uses the raw received value, before the setter clamps it. 10000 reads as
       // 1000.0 Hz and compares exactly. An out-of-range value such as 0 is stored as 20 Hz and
       // reports a change on every call.

@@ -249,7 +249,7 @@ namespace SolteTo.Device.PresetObj
         hasChanged = true;
       }
       // Frequency
-      CalculatedFrequency = ((double)FreqBitWise) / 10.0;
+      CalculatedFrequency = FreqBitWise / 10.0;
       // The comparison uses the unclamped received value, so an out-of-range frequency (e.g. 0,
       // stored as 20 Hz) reports a change every time.
       if (Frequency != CalculatedFrequency)

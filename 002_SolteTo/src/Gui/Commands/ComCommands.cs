@@ -375,7 +375,7 @@ namespace SolteTo.Gui.Commands
             {
                 try
                 {
-                    SolteToCfgDoc cfgDocument = (SolteToCfgDoc)(ApplicationManager.DocumentManager.ConfigDocument as SolteToCfgDoc);
+                    SolteToCfgDoc cfgDocument = ApplicationManager.DocumentManager.ConfigDocument as SolteToCfgDoc;
                     MainWindow mainWindow = (ApplicationManager.FrameWindow as MainWindow);
                     mainWindow.SetUserHardwareNameOnMainScreen(cfgDocument.ConnectionInfo.LastUserHwName, cfgDocument.ConnectionInfo.LastAmpIs220);
                 }

@@ -89,7 +89,7 @@ namespace SolteTo.Gui.Controls
         public override void OnUpdate()
         {
             SolteToCfgDoc doc = (SolteToCfgDoc)Document;
-            AppTaskHwSync hwSync = (AppTaskHwSync)ApplicationManager.ServiceControlManager.GetTask<AppTaskHwSync>();
+            AppTaskHwSync hwSync = ApplicationManager.ServiceControlManager.GetTask<AppTaskHwSync>();
             // The list order is every firmware packet, then one boot packet last. The send loop
             // finishes on the last entry, so the boot packet is always the final step.
             // FirmwareUtility must be set before this point.
