@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml.Serialization;
 using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
+using SolteTo.Device.Tools;
 using SolteTo.Framework.Config;
 using SolteTo.Gui.Localisation;
 
@@ -108,9 +109,9 @@ namespace SolteTo.Device.Config
             // Live is at index 0, user presets 1...5
             _masterPresetObjects = new List<MasterPresetObjectsBlock>();
             // Live preset
-            _masterPresetObjects.Add(new MasterPresetObjectsBlock(0));
+            _masterPresetObjects.Add(new MasterPresetObjectsBlock(AudioSysConstants.LivePreset));
             // User presets
-            for (int presetNum = 1; presetNum <= 5; presetNum++)
+            for (int presetNum = AudioSysConstants.MinStoredPreset; presetNum <= AudioSysConstants.MaxStoredPreset; presetNum++)
             {
                 // The preset number passed in matches the list index. LivePreset and
                 // GetStoredPreset index the list by that same number.
@@ -174,7 +175,7 @@ namespace SolteTo.Device.Config
         {
             // Only 1 to 5 are accepted. Index 0 is the live preset and is reached through
             // LivePreset, so 0 throws here as well.
-            if (presetNum < 1 || presetNum > 5)
+            if (presetNum < AudioSysConstants.MinStoredPreset || presetNum > AudioSysConstants.MaxStoredPreset)
             {
                 throw new Exception("GetStoredPreset::Illegal stored preset number.");
             }
@@ -222,7 +223,7 @@ namespace SolteTo.Device.Config
             // second GetBulkEncoding argument is true only for stored presets.
             results.AddRange(_masterGlobalObjects.GetBulkEncoding(true, false));
             results.AddRange(_masterPresetObjects[0].GetBulkEncoding(true, false));
-            for (int j = 1; j <= 5; j++)
+            for (int j = AudioSysConstants.MinStoredPreset; j <= AudioSysConstants.MaxStoredPreset; j++)
             {
                 // Stored preset j is included only if the matching GObjPresetInUse flag is set.
                 // With all five flags false, as a new document sets them, only globals and the
