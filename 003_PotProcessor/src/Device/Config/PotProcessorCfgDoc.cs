@@ -5,6 +5,7 @@ using PotProcessor.Device.GlobalObj;
 using PotProcessor.Device.Net;
 using PotProcessor.Device.PresetObj;
 using PotProcessor.Device.PresetObj.Display;
+using PotProcessor.Device.Tools;
 using SolteTo.Framework.Config;
 using PotProcessor.Gui.Localisation;
 using GlobalObjs = SolteTo.Device.GlobalObj.BaseGlobalObject.GlobalObjects;
@@ -119,12 +120,12 @@ namespace PotProcessor.Device.Config
             _presetObjects = new List<MasterPresetObjectsBlock> ();
             // The live preset must be the first entry. LivePreset, GetStoredPreset and the bulk
             // write all rely on index 0 being live and index n being stored preset n.
-            _presetObjects.Add (new MasterPresetObjectsBlock (0));      // Live preset
+            _presetObjects.Add (new MasterPresetObjectsBlock (AudioSysConstants.LivePreset));      // Live preset
 
             // Creates stored presets 1 to 5, which gives six blocks in total. Changing this count
             // also means changing the 1 to 5 checks in GetStoredPreset and
             // GetAllBulkNvWritePackets, and the five in-use flags.
-            for (int i = 1; i <= 5; i++)
+            for (int i = AudioSysConstants.MinStoredPreset; i <= AudioSysConstants.MaxStoredPreset; i++)
             {
                 MasterPresetObjectsBlock presetObjs = new MasterPresetObjectsBlock (i);
                 _presetObjects.Add (presetObjs);
@@ -246,8 +247,8 @@ namespace PotProcessor.Device.Config
             // Valid stored preset numbers are 1 to 5, matching the five blocks that OnNewDocument
             // creates after the live one. 0 is rejected here even though it exists, because the
             // live preset has its own property.
-            if (presetNum < 1 ||
-                presetNum > 5)
+            if (presetNum < AudioSysConstants.MinStoredPreset ||
+                presetNum > AudioSysConstants.MaxStoredPreset)
             {
                 throw new Exception ("GetStoredPreset::Illegal stored preset number.");
             }
@@ -315,8 +316,8 @@ namespace PotProcessor.Device.Config
 
 
             // Write the stored presets only if they are flagged as saved.
-            for (int presetNum = 1;
-                 presetNum <= 5; presetNum++)
+            for (int presetNum = AudioSysConstants.MinStoredPreset;
+                 presetNum <= AudioSysConstants.MaxStoredPreset; presetNum++)
             {
                 bool presetFlag = false;
 
