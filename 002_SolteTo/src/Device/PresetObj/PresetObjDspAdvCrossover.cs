@@ -165,7 +165,7 @@ namespace SolteTo.Device.PresetObj
       BiquadCoeffs[] b = 
         CrossoverTool.AdvCompute(
           this,
-          48000.0, false);
+          AudioSysConstants.SystemSampleRate, false);
       // Each section is written as b0, b1, b2, a1, a2, with each value taking 4 bytes. That is 20
       // bytes per section, 80 bytes for all four.
       UInt32 b0, b1, b2, a1, a2;

@@ -158,7 +158,7 @@ namespace SolteTo.Device.PresetObj
       BiquadCoeffs[] b = 
         CrossoverTool.Compute(
           this,
-          48000.0, false);
+          AudioSysConstants.SystemSampleRate, false);
       // Two sections of five 4-byte values each = 40 bytes.
       UInt32 b0, b1, b2, a1, a2;
       // (Reverting the changes of a1 and a2 (sign) That were to changed to fit the section expectations of Equation 4.18)

@@ -1,6 +1,7 @@
 namespace SolteTo.Device.PresetObj
 {
     using SolteTo.Device.Net;
+    using SolteTo.Device.Tools;
     using System;
     using System.Collections.Generic;
 
@@ -123,12 +124,12 @@ namespace SolteTo.Device.PresetObj
         {
             // There are 48 samples per millisecond, so 10 ms gives 480. Convert.ToInt32 rounds to
             // the nearest integer, and halves go to the even one.
-            return Convert.ToInt32((double) ((delay * 48000.0) / 1000.0));
+            return Convert.ToInt32((double) ((delay * AudioSysConstants.SystemSampleRate) / 1000.0));
         }
 
         public static double ConvertSamplesDelayToMillisecs(int samplesDelay)
         {
-            return ((((double) samplesDelay) / 48000.0) * 1000.0);
+            return ((((double) samplesDelay) / AudioSysConstants.SystemSampleRate) * 1000.0);
         }
 
         public static double ConvertSamplesDelayToFeet(int samplesDelay, double temperature)

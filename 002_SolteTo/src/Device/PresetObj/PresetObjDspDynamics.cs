@@ -143,7 +143,7 @@ namespace SolteTo.Device.PresetObj
 
         private uint ConvertRmsTime(double rms)
         {
-            double num = 48000.0 * (rms / 1000.0);
+            double num = AudioSysConstants.SystemSampleRate * (rms / 1000.0);
             double x = 1.0 - Math.Exp(-2.0 / num);
             return FixedPointConversion.FracToFixed(x);
         }

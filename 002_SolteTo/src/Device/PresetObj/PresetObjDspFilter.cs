@@ -181,7 +181,7 @@ namespace SolteTo.Device.PresetObj
             ushort num3 = (ushort) (num2 & 0xffff);
             list.AddRange(NetDataStream.ConvertUInt16ToBytes(num3));
             // The feedback coefficients A1 and A2 are sent negated.
-            BiquadCoeffs coeffs = SecondOrderFilterTool.Compute(this, 48000.0, false);
+            BiquadCoeffs coeffs = SecondOrderFilterTool.Compute(this, AudioSysConstants.SystemSampleRate, false);
             uint num4 = FixedPointConversion.FilterCoeffToFixed(coeffs.B0);
             uint num5 = FixedPointConversion.FilterCoeffToFixed(coeffs.B1);
             uint num6 = FixedPointConversion.FilterCoeffToFixed(coeffs.B2);
