@@ -107,8 +107,7 @@ namespace SolteTo.Device.Config
             var rawData = Encoding.UTF8.GetString(b, index, count);
             // Removes the zero padding written by EncodeUserHwName; zeros in the middle of the
             // name stay.
-            string result = rawData.TrimEnd('\0');
-            return result;
+            return rawData.TrimEnd('\0');
         }
 
     }

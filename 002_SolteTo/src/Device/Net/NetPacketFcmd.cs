@@ -111,8 +111,7 @@ namespace SolteTo.Device.Net
             get {
                     // Evaluates to 7, the 1 + 4 + 2 header bytes read in the constructor, so read
                     // data starts right after them.
-                    int startIndx = 12 - 5;
-                    return startIndx;
+                    return 12 - 5;
             }
         }
 

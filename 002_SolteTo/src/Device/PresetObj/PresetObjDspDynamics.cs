@@ -124,8 +124,7 @@ namespace SolteTo.Device.PresetObj
             double num = attack / 1000.0;
             double num2 = 20.0 / num;
             double num3 = num2 / Math.Log(10.0, Math.E);
-            double num4 = 40.33613445378151 * num3;
-            return Convert.ToUInt32(num4);
+            return Convert.ToUInt32(40.33613445378151 * num3);
         }
 
         /// <summary>
@@ -137,8 +136,7 @@ namespace SolteTo.Device.PresetObj
             double num = release / 1000.0;
             double num2 = 20.0 / num;
             double num3 = num2 / Math.Log(10.0, Math.E);
-            double num4 = 1.8200432260266182 * num3;
-            return Convert.ToUInt32(num4);
+            return Convert.ToUInt32(1.8200432260266182 * num3);
         }
 
         private uint ConvertRmsTime(double rms)

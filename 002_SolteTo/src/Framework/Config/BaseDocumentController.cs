@@ -112,8 +112,7 @@ namespace SolteTo.Framework.Config
                 {
                     try
                     {
-                        BaseConfigDocument document = OpenConfigDocument(dlg.FileName);
-                        return document;
+                        return OpenConfigDocument(dlg.FileName);
                     }
                     catch (InvalidOperationException)
                     {
