@@ -99,9 +99,9 @@ namespace SolteTo.Gui.Controls
 
             IDspConfigDocument doc = (IDspConfigDocument)Document;
             List<ushort> gotList = new List<ushort>(ChannelIds);
-            foreach (ushort gothId in gotList)
+            foreach (ushort gObjId in gotList)
             {
-                GlobalObjNameString gon = (GlobalObjNameString)doc.GlobalObjects.GetGlobalObject(gothId);
+                GlobalObjNameString gon = (GlobalObjNameString)doc.GlobalObjects.GetGlobalObject(gObjId);
                 lstChannel.Items.Add(gon);
             }
 		}
