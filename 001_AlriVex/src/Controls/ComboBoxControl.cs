@@ -185,7 +185,7 @@ namespace AlriVex.Controls
 				// 15 px gives 26 px after truncation.
 				Graphics gfx = this.CreateGraphics();
 				SizeF size = gfx.MeasureString("A", this.Font);
-				int heigth = (int)(size.Height * 1.75);
+				int height = (int)(size.Height * 1.75);
 
 				this.contextMenuStrip.Items.Clear();
 				this.contextMenuStrip.AutoSize = true;
@@ -196,7 +196,7 @@ namespace AlriVex.Controls
 					ToolStripMenuItem comboMenuItem = new ToolStripMenuItem((string)item.ToString(), null, new System.EventHandler(this.alert_Click));
 					comboMenuItem.AutoSize = false;
 					comboMenuItem.Width = this.Width;
-					comboMenuItem.Height = heigth;
+					comboMenuItem.Height = height;
 					this.contextMenuStrip.Items.Add(comboMenuItem);
 					comboMenuItem.Tag = item;		
 				}
