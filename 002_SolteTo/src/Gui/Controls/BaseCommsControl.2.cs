@@ -291,10 +291,10 @@ namespace SolteTo.Gui.Controls
         /// </summary>
         private void OnLockoutTimerPacketReceived(BaseNetPacket packet, bool commsError)
         {
-            bool lockTarken = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(m_LockSeplRSeplPackets, ref lockTarken);
+                Monitor.Enter(m_LockSeplRSeplPackets, ref lockTaken);
                 try
                 {
                     // A reply that is not a NetPacketSepl stores null, which the monitoring tick
@@ -308,7 +308,7 @@ namespace SolteTo.Gui.Controls
             }
             finally
             {
-                if (lockTarken) Monitor.Exit(m_LockSeplRSeplPackets);
+                if (lockTaken) Monitor.Exit(m_LockSeplRSeplPackets);
             }
         }
 
@@ -329,16 +329,16 @@ namespace SolteTo.Gui.Controls
             NetPacketIgno ignoPacket = null;
             NetPacketSepl seplPacket = null;
 
-            // Monitor.Enter with a ref flag sets lockTarken only once the lock is held, so the
+            // Monitor.Enter with a ref flag sets lockTaken only once the lock is held, so the
             // finally block releases only a lock that was actually taken.
-            bool lockTarken = false;
+            bool lockTaken = false;
             try
             {
                 // Signal, ignore and seize-reply packets arrive through handlers that run off the
                 // UI thread. Each handler stores only the latest packet under its own lock, and
                 // this tick takes it and clears the slot. Only the newest packet between two ticks
                 // is ever dispatched, and at 125 ms that is at most 8 per second per kind.
-                Monitor.Enter(m_LockSmonPackets, ref lockTarken);
+                Monitor.Enter(m_LockSmonPackets, ref lockTaken);
                 if (m_SigMonPacket != null)
                 {
                     sigMonPacket = m_SigMonPacket;
@@ -347,7 +347,7 @@ namespace SolteTo.Gui.Controls
             }
             finally
             {
-                if (lockTarken) Monitor.Exit(m_LockSmonPackets);
+                if (lockTaken) Monitor.Exit(m_LockSmonPackets);
             }
             // A taken packet is discarded rather than kept when a modal worker dialog is active.
             if (sigMonPacket != null)
@@ -359,10 +359,10 @@ namespace SolteTo.Gui.Controls
                 }
             }
 
-            lockTarken = false;
+            lockTaken = false;
             try
             {
-                Monitor.Enter(m_LockIgnoPackets, ref lockTarken);
+                Monitor.Enter(m_LockIgnoPackets, ref lockTaken);
                 if (m_IgnoPacket != null)
                 {
                     ignoPacket = m_IgnoPacket;
@@ -371,7 +371,7 @@ namespace SolteTo.Gui.Controls
             }
             finally
             {
-                if (lockTarken) Monitor.Exit(m_LockIgnoPackets);
+                if (lockTaken) Monitor.Exit(m_LockIgnoPackets);
             }
             // An ignore packet only shows the overlay, and it stays up until a seize-release reply
             // arrives or the device goes offline.
@@ -381,10 +381,10 @@ namespace SolteTo.Gui.Controls
 
             }
 
-            lockTarken = false;
+            lockTaken = false;
             try
             {
-                Monitor.Enter(m_LockSeplRSeplPackets, ref lockTarken);
+                Monitor.Enter(m_LockSeplRSeplPackets, ref lockTaken);
                 if (m_SeplPacket != null)
                 {
                     seplPacket = m_SeplPacket;
@@ -393,7 +393,7 @@ namespace SolteTo.Gui.Controls
             }
             finally
             {
-                if (lockTarken) Monitor.Exit(m_LockSeplRSeplPackets);
+                if (lockTaken) Monitor.Exit(m_LockSeplRSeplPackets);
             }
 
             // Only a seize reply reporting release hides the overlay and calls OnSeizeReleased.
@@ -432,10 +432,10 @@ namespace SolteTo.Gui.Controls
         /// <param name="verb">The reason the packet was sent</param>
         private void OnSigMonReceived(BaseNetPacket packet, CommsAction verb)
         {
-            bool lockTarken = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(m_LockSmonPackets, ref lockTarken);
+                Monitor.Enter(m_LockSmonPackets, ref lockTaken);
                 try
                 {
                     // The 'as' cast stores null for any packet that is not a NetPacketSmon, and
@@ -449,7 +449,7 @@ namespace SolteTo.Gui.Controls
             }
             finally
             {
-                if (lockTarken) Monitor.Exit(m_LockSmonPackets);
+                if (lockTaken) Monitor.Exit(m_LockSmonPackets);
             }
         }
         /// <summary>
@@ -513,10 +513,10 @@ namespace SolteTo.Gui.Controls
         /// </summary>
         protected virtual void OnIgnorePacketReceived(BaseNetPacket packet, CommsAction verb)
         {
-            bool lockTarken = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(m_LockIgnoPackets, ref lockTarken);
+                Monitor.Enter(m_LockIgnoPackets, ref lockTaken);
                 try
                 {
                     // Overrides that skip this base call leave the overlay unshown, because the
@@ -530,7 +530,7 @@ namespace SolteTo.Gui.Controls
             }
             finally
             {
-                if (lockTarken) Monitor.Exit(m_LockIgnoPackets);
+                if (lockTaken) Monitor.Exit(m_LockIgnoPackets);
             }
         }
         
