@@ -322,9 +322,9 @@ namespace SolteTo.Device.PresetObj
       }
 
       //take last 12 bits as Q
-      ushort qAsUSah = (ushort)(gainQ & 0b0000_1111_1111_1111);
+      ushort qRaw = (ushort)(gainQ & 0b0000_1111_1111_1111);
       // A raw 141 reads as 1.41.
-      dValue = qAsUSah / 100.0;
+      dValue = qRaw / 100.0;
 
       if (this.QFactor != dValue)
       {
