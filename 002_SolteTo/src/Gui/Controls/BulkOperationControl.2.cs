@@ -231,7 +231,7 @@ namespace SolteTo.Gui.Controls
 					pd.DisableRetryMechanism = true;
 					BgComms.EnqueueCommand(pd);
 
-					if (!IsReponseReceivedWithinTimeout(180))
+					if (!IsResponseReceivedWithinTimeout(180))
 					{
 						//response timeout
 						Retry_Count++;
@@ -445,7 +445,7 @@ namespace SolteTo.Gui.Controls
 		/// Polls the shared reply slot every 10 ms. It returns true once any reply has arrived,
 		/// whatever its sequence number, and false after ms milliseconds.
 		/// </summary>
-		private bool IsReponseReceivedWithinTimeout(int ms)
+		private bool IsResponseReceivedWithinTimeout(int ms)
 		{
 			DateTime start = DateTime.Now;
 			while ((DateTime.Now - start).TotalMilliseconds < ms)

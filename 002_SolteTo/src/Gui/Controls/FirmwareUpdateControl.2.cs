@@ -38,7 +38,7 @@ namespace SolteTo.Gui.Controls
     /// </summary>
     private bool m_UpdateFailedAndInformed;
 
-    List<BaseNetPacket> m_FirmwearPackets;
+    List<BaseNetPacket> m_FirmwarePackets;
     DeviceCommsTask m_DeviceCommsTask;
     BaseNetPacket m_LastReceivedNetPacket;
     FirmwareImageInfo m_Firmware;
@@ -120,13 +120,13 @@ namespace SolteTo.Gui.Controls
     {
       SolteToCfgDoc doc = (SolteToCfgDoc)Document;
       ApplicationManager.ServiceControlManager.GetTask<DeviceSyncTask>();
-      m_FirmwearPackets = new List<BaseNetPacket>();
+      m_FirmwarePackets = new List<BaseNetPacket>();
 
       // The boot packet is appended last, so it is always the final packet sent once the image has
       // been acknowledged.
-      m_FirmwearPackets.AddRange(m_Firmware.BuildUpdatePackets(true));
+      m_FirmwarePackets.AddRange(m_Firmware.BuildUpdatePackets(true));
       NetPacketBoot bootPacket = new NetPacketBoot() { IntendedTargetIp = m_IpAddressTarget };
-      m_FirmwearPackets.Add(bootPacket);
+      m_FirmwarePackets.Add(bootPacket);
 
       //// Start the proccessing
       m_BackgroundWorker.RunWorkerAsync();
@@ -174,14 +174,14 @@ namespace SolteTo.Gui.Controls
       }
 
       bool lastPacketWasFlash = false;
-      bool commumicationError = false;
+      bool communicationError = false;
       int currentPacketIndex = 0;
       DateTime lastSeizePacketTime = DateTime.Now;
       const int COMMUNICATION_RETRY_COUNT_RESET = 15;
       int communicationErrorRetryCount = COMMUNICATION_RETRY_COUNT_RESET;
 
       //send packets, waiting for acknowledge until finished or fail
-      while (!commumicationError)
+      while (!communicationError)
       {
         BaseNetPacket packetToSend = null;
         bool sendIdPacket = false;
@@ -200,14 +200,14 @@ namespace SolteTo.Gui.Controls
 
         if (!sendIdPacket)
         {
-          packetToSend = m_FirmwearPackets[currentPacketIndex];
+          packetToSend = m_FirmwarePackets[currentPacketIndex];
           currentPacketIndex++;
 
           // This flag only ends the loop. It is set once the last packet (the boot packet) is
           // taken, so the loop stops after that packet's reply.
-          if (currentPacketIndex == m_FirmwearPackets.Count)
+          if (currentPacketIndex == m_FirmwarePackets.Count)
           {
-            commumicationError = true;
+            communicationError = true;
           }
         }
 
@@ -307,12 +307,12 @@ namespace SolteTo.Gui.Controls
 
         //point2 can be more than 100% because later we are going to wait until the device boot process is finished
         int percentageDone = 0;
-        if (m_FirmwearPackets.Count > 0)
+        if (m_FirmwarePackets.Count > 0)
         {
           packetsSent++;
           // Seize packets also count here, so the result can pass 100. For example, 210 sent with
           // 200 in the list gives 105.
-          percentageDone = (int)(((double)packetsSent / (double)m_FirmwearPackets.Count) * 100);
+          percentageDone = (int)(((double)packetsSent / (double)m_FirmwarePackets.Count) * 100);
         }
         UpdateProgress(percentageDone);
       }

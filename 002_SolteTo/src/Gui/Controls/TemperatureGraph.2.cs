@@ -262,9 +262,9 @@ namespace SolteTo.Gui.Controls
 			const double avg = 1 / 298.0;
 			
 			double Vp = ((double)256 / adc - 1) / 3300;
-			double resistence = 1 / (Vp - k);
+			double resistance = 1 / (Vp - k);
 			
-			double p = Math.Log(resistence / 3300, Math.E);
+			double p = Math.Log(resistance / 3300, Math.E);
 			double d = 1 / (p / 3950.0 + avg);
 			return d - 273;
 		}

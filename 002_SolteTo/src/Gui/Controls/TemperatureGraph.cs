@@ -15,7 +15,7 @@ namespace SolteTo.Gui.Controls {
 		/// 96 readings taken 15 minutes apart cover 1440 minutes, or 24 hours.
 		/// </summary>
 		private const int MAX_TEMP_LOG_POINTS = 96;
-		private const int MeasurementPeriodBetwenTemperatureChecksInMinutes = 15;
+		private const int MeasurementPeriodBetweenTemperatureChecksInMinutes = 15;
 
         /// <summary>
         /// Temperature log points
@@ -150,7 +150,7 @@ namespace SolteTo.Gui.Controls {
 			// Update heading consisting of number of events and time spanned
 			if (_hdrLabel != null) {
 				// For example, 8 points give 8 × 15 = 120 minutes, shown as 2.00 hours.
-				double time = (double)((double)MeasurementPeriodBetwenTemperatureChecksInMinutes * _numPoints) / 60;
+				double time = (double)((double)MeasurementPeriodBetweenTemperatureChecksInMinutes * _numPoints) / 60;
 				_hdrLabel.Text = string.Format(Strings.IdTemperatureHistoryWithEvents, _numPoints, time.ToString("N2"));
 			}
 
