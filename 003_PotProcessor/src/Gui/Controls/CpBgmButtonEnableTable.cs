@@ -333,13 +333,13 @@ namespace PotProcessor.Gui.Controls
                     double val = Convert.ToDouble(cleanVal);
                     // Max volume is clamped between LUT indexes 141 and 221 after converting them
                     // to dB, then stored as a LUT index, not as dB.
-                    if (val > PresetObjDspVolumeLut.ConvertLutIndexToDouble((byte)221))
+                    if (val > PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MAX))
                     {
-                        val = PresetObjDspVolumeLut.ConvertLutIndexToDouble((byte)221);
+                        val = PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MAX);
                     }
-                    if (val < PresetObjDspVolumeLut.ConvertLutIndexToDouble((byte)141))
+                    if (val < PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MIN))
                     {
-                        val = PresetObjDspVolumeLut.ConvertLutIndexToDouble((byte)141);
+                        val = PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MIN);
                     }
                     _validLimitMaxVols[e.RowIndex] = PresetObjDspVolumeLut.ConvertDoubleToLutIndex(val);
 
@@ -386,7 +386,7 @@ namespace PotProcessor.Gui.Controls
                     // extract just numbers
                     string cleanVal = GetCleanedString(Convert.ToString(zoneSelectGrid.Rows[e.RowIndex].Cells[(int)ColumnId.Step].Value));
                     double val = Convert.ToDouble(cleanVal);
-                    if (val > (double)(6))
+                    if (val > 6)
                     {
                         val = 6;
                     }

@@ -340,15 +340,15 @@ namespace PotProcessor.Gui.Controls
                     // Max volume is limited to the dB values of LUT indices 141 and 221, then
                     // converted back to an index for storage. The displayed text is always rebuilt
                     // from that index, not from what was typed.
-                    if (dx > PresetObjDspVolumeLut.ConvertLutIndexToDouble(221))
+                    if (dx > PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MAX))
                     {
-                        dx = PresetObjDspVolumeLut.ConvertLutIndexToDouble(221);
+                        dx = PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MAX);
                     }
                     else
                     {
-                        if (dx < PresetObjDspVolumeLut.ConvertLutIndexToDouble(141))
+                        if (dx < PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MIN))
                         {
-                            dx = PresetObjDspVolumeLut.ConvertLutIndexToDouble(141);
+                            dx = PresetObjDspVolumeLut.ConvertLutIndexToDouble(GlobalObjCpVolLimits.VOL_MAX_MIN);
                         }
                     }
 
