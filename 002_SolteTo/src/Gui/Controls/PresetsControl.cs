@@ -12,6 +12,7 @@ using SolteTo.Device.Config;
 using SolteTo.Device.GlobalObj;
 using SolteTo.Device.Net;
 using SolteTo.Device.PresetObj;
+using SolteTo.Device.Tools;
 using SolteTo.Framework;
 using SolteTo.Framework.Dialogs;
 using SolteTo.Gui.Localisation;
@@ -395,7 +396,7 @@ public class PresetsControl : BaseCommsControl
             return;
         }
         // The row number also becomes the packet's byte TargetNum, so it must stay within 1 to 5.
-        if (num < 1 || num > 5) return;
+        if (num < AudioSysConstants.MinStoredPreset || num > AudioSysConstants.MaxStoredPreset) return;
 
         // Both flags are reset before the request is sent because the completion routine only ever
         // sets them.
