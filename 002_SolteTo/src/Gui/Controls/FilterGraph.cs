@@ -337,9 +337,9 @@ namespace SolteTo.Gui.Controls
             f.FilterType = filter.FilterType;
             f.QFactor = filter.QFactor;
             f.Bypass = filter.Bypass;
-            BiquadCoeffs bq = SecondOrderFilterTool.Compute(f, 48000.0, true);
+            BiquadCoeffs bq = SecondOrderFilterTool.Compute(f, AudioSysConstants.SystemSampleRate, true);
 
-            SecondOrderFilterTool.FilterMagResp(_xPoints.ToArray(), fd.Points, bq, 48000.0, true);
+            SecondOrderFilterTool.FilterMagResp(_xPoints.ToArray(), fd.Points, bq, AudioSysConstants.SystemSampleRate, true);
             fd.Bypassed = f.Bypass;
             double yVal;
 
@@ -418,9 +418,9 @@ namespace SolteTo.Gui.Controls
                 }
             }
 
-            BiquadCoeffs[] bq = CrossoverTool.Compute(f, 48000.0, true);
+            BiquadCoeffs[] bq = CrossoverTool.Compute(f, AudioSysConstants.SystemSampleRate, true);
 
-            CrossoverTool.FilterMagResp(_xPoints.ToArray(), fd.Points, bq, 48000.0, true);
+            CrossoverTool.FilterMagResp(_xPoints.ToArray(), fd.Points, bq, AudioSysConstants.SystemSampleRate, true);
             fd.Bypassed = f.Bypass;
 
             double yVal;
@@ -480,9 +480,9 @@ namespace SolteTo.Gui.Controls
                 }
             }
 
-            BiquadCoeffs[] bq = CrossoverTool.AdvCompute(f, 48000.0, true);
+            BiquadCoeffs[] bq = CrossoverTool.AdvCompute(f, AudioSysConstants.SystemSampleRate, true);
 
-            CrossoverTool.FilterMagResp(_xPoints.ToArray(), fd.Points, bq, 48000.0, true);
+            CrossoverTool.FilterMagResp(_xPoints.ToArray(), fd.Points, bq, AudioSysConstants.SystemSampleRate, true);
             fd.Bypassed = f.Bypass;
 
             double yVal;
