@@ -767,7 +767,7 @@ namespace SolteTo.Framework.ControlExtenders
 			if (controlData.Contains(ctrl))
 			{
 				ControlState info = (ControlState) controlData[ctrl];
-				return (DataTypeConstants) info.DataType;
+				return info.DataType;
 			}
 			return DataTypeConstants.StringType;
 		}

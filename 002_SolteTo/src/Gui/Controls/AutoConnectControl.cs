@@ -116,7 +116,7 @@ namespace SolteTo.Gui.Controls
 
                 if (!_bkgdWorker.CancellationPending)
                 {
-                    AppTaskDiscovery disco = ApplicationManager.ServiceControlManager.GetTask<AppTaskDiscovery>() as AppTaskDiscovery;
+                    AppTaskDiscovery disco = ApplicationManager.ServiceControlManager.GetTask<AppTaskDiscovery>();
                     List<AppTaskDiscovery.DiscoveryRecord> records = disco.DiscoverWithBroadcastReplies(0);
 
                     if (!_bkgdWorker.CancellationPending)
