@@ -193,7 +193,7 @@ namespace AlriVex.Controls
 				// separate entries. An empty Items list opens an empty menu.
 				foreach (object item in this.items)
 				{
-					ToolStripMenuItem comboMenuItem = new ToolStripMenuItem((string)item.ToString(), null, new System.EventHandler(this.alert_Click));
+					ToolStripMenuItem comboMenuItem = new ToolStripMenuItem(item.ToString(), null, new System.EventHandler(this.alert_Click));
 					comboMenuItem.AutoSize = false;
 					comboMenuItem.Width = this.Width;
 					comboMenuItem.Height = height;
@@ -209,7 +209,7 @@ namespace AlriVex.Controls
 				this.contextMenuStrip.Height = tempHeight;
 
 				// Opens left-aligned, directly below the control's bottom edge.
-				this.contextMenuStrip.Show((Control)this, new Point(0,this.Height));
+				this.contextMenuStrip.Show(this, new Point(0,this.Height));
 			}
 		}
 		
