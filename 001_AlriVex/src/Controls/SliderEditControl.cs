@@ -312,8 +312,7 @@ namespace AlriVex.Controls
                 double valueSpan = Math.Log10(this.MaxValue / this.MinValue);
                 double userSpan = Math.Log10(value / this.MinValue);
                 double percentageValue = userSpan / valueSpan;
-                double newValue = percentageValue * 100;
-                return newValue;
+                return percentageValue * 100;
             }
             else
             {
@@ -321,8 +320,7 @@ namespace AlriVex.Controls
                 double valueSpan = this.MaxValue - this.MinValue;
                 double userSpan = value - this.MinValue;
                 double percentageValue = userSpan / valueSpan;
-                double newValue = percentageValue * 100;
-                return newValue;
+                return percentageValue * 100;
             }
         }
 
@@ -336,14 +334,12 @@ namespace AlriVex.Controls
 
                 // Inverse of the log mapping. Example: 33.3 on range 1..1000 gives 10 ^ 1 * 1,
                 // about 10.
-                double newValue = Math.Pow(10, userSpan) * this.MinValue;
-                return newValue;
+                return Math.Pow(10, userSpan) * this.MinValue;
             }
             else
             {
                 double valueSpan = this.MaxValue - this.MinValue;
-                double newValue = this.MinValue + (percentageValue * valueSpan);
-                return newValue;
+                return this.MinValue + (percentageValue * valueSpan);
             }
         }
 
