@@ -167,49 +167,49 @@ namespace PotProcessor.Gui.Controls
                         // selector being used.
                         if (forceUpdate || !comboRoute1.Focused)
                         {
-                            comboRoute1.SelectedIndex = (int)refDoc.LivePreset.PObjZ1CbInputSelect.Selection;
+                            comboRoute1.SelectedIndex = refDoc.LivePreset.PObjZ1CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z2_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute2.Focused)
                         {
-                            comboRoute2.SelectedIndex = (int)refDoc.LivePreset.PObjZ2CbInputSelect.Selection;
+                            comboRoute2.SelectedIndex = refDoc.LivePreset.PObjZ2CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z3_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute3.Focused)
                         {
-                            comboRoute3.SelectedIndex = (int)refDoc.LivePreset.PObjZ3CbInputSelect.Selection;
+                            comboRoute3.SelectedIndex = refDoc.LivePreset.PObjZ3CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z4_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute4.Focused)
                         {
-                            comboRoute4.SelectedIndex = (int)refDoc.LivePreset.PObjZ4CbInputSelect.Selection;
+                            comboRoute4.SelectedIndex = refDoc.LivePreset.PObjZ4CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z5_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute5.Focused)
                         {
-                            comboRoute5.SelectedIndex = (int)refDoc.LivePreset.PObjZ5CbInputSelect.Selection;
+                            comboRoute5.SelectedIndex = refDoc.LivePreset.PObjZ5CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z6_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute6.Focused)
                         {
-                            comboRoute6.SelectedIndex = (int)refDoc.LivePreset.PObjZ6CbInputSelect.Selection;
+                            comboRoute6.SelectedIndex = refDoc.LivePreset.PObjZ6CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z7_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute7.Focused)
                         {
-                            comboRoute7.SelectedIndex = (int)refDoc.LivePreset.PObjZ7CbInputSelect.Selection;
+                            comboRoute7.SelectedIndex = refDoc.LivePreset.PObjZ7CbInputSelect.Selection;
                         }
                         break;
                     case BasePresetObject.PresetObjects.POBJ_Z8_CB_INPUT_SELECT:
                         if (forceUpdate || !comboRoute8.Focused)
                         {
-                            comboRoute8.SelectedIndex = (int)refDoc.LivePreset.PObjZ8CbInputSelect.Selection;
+                            comboRoute8.SelectedIndex = refDoc.LivePreset.PObjZ8CbInputSelect.Selection;
                         }
                         break;
                 }
