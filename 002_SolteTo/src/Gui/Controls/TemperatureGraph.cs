@@ -128,11 +128,6 @@ namespace SolteTo.Gui.Controls {
                 return;
 			}
 
-			if (_numPoints > MAX_TEMP_LOG_POINTS) {
-				// Unexpected number of events
-				return;
-			}
-
             // Read all temperature events
 			for (int cnt = 0; cnt < _numPoints; cnt++) {
 
