@@ -49,7 +49,6 @@ namespace AlriVex.Controls
         public void DrawBackground(Graphics g, Rectangle bounds, DrawItemState state)
         {
             bool selected = ((state & DrawItemState.Selected) > 0);
-            bool unposted = ((state & DrawItemState.NoAccelerator) > 0);
 
             if (selected)
             {
@@ -85,7 +84,6 @@ namespace AlriVex.Controls
             Brush brush = null;
 
             bool selected = ((state & DrawItemState.Selected) > 0);
-            bool unposted = ((state & DrawItemState.NoAccelerator) > 0);
 
             if (selected)
             {
