@@ -9,9 +9,19 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
+    /// ApplicationName is static: tests running beside these could write into the fresh profile
+    /// while it is deleted, so they run alone.
+    /// </summary>
+    [CollectionDefinition("Profile", DisableParallelization = true)]
+    public class ProfileCollection
+    {
+    }
+
+    /// <summary>
     /// Jobs of the SolteTo framework: admin password, recent files, localisation.
     /// Each test that touches the profile uses its own ApplicationName and deletes its key.
     /// </summary>
+    [Collection("Profile")]
     public class FrameworkTests
     {
         private static string UseFreshProfile()
