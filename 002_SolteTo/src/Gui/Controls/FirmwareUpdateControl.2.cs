@@ -341,7 +341,7 @@ namespace SolteTo.Gui.Controls
               NetPacketWhat whatPacket = m_LastReceivedNetPacket as NetPacketWhat;
               // Only a What reply ends the wait. A matching version leaves the fail flag clear, so
               // the dialog closes with OK.
-              if ((whatPacket.VersionMajor == m_Firmware.FirmwareRevision()) &&
+              if ((whatPacket.VersionMajor == m_Firmware.FirmwareVersionMajor()) &&
                   (whatPacket.VersionMinor == m_Firmware.FirmwareVersionMinor()) &&
                   (whatPacket.VersionRevision == m_Firmware.FirmwareRevision()))
               {
