@@ -401,6 +401,28 @@ namespace Tests
             page.OnClose(null);
         }
 
+        /// <summary>A bypass ticked on the crossover page's row that is not selected goes to that row's filter.</summary>
+        [Fact]
+        public void CrossoverPageEditOnAnotherRowGoesToThatRowsFilter()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            SolteToCfgDoc doc = Ui.NewDocument();
+            var ids = new List<ushort> { (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER1,
+                                         (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_CROSSOVER2 };
+            var page = new CrossoverControl2((ushort)BaseGlobalObject.GlobalObjects.GOBJ_NAME_OUTPUT1,
+                                             (ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_BYPASS_CROSSOVERS, ids, 2) { Document = doc };
+            page.OnInitialUpdate();
+            page.OnUpdate();
+            var xover1 = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(ids[0]);
+            var xover2 = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(ids[1]);
+
+            Ui.Call(page, "OnFilterTableBypassChanged", 1, true);
+            Assert.True(xover2.Bypass);
+            Assert.False(xover1.Bypass);
+            page.OnClose(null);
+        }
+
         /// <summary>
         /// DSP setup quick view: resting on output 3's delay block renders output 3's delay page (the shared
         /// render control retargeted) into the preview, which shows once the cursor stays for the hover delay.

@@ -265,11 +265,16 @@ namespace SolteTo.Gui.Controls
         }
 
         /// <summary>
-        /// The value is written to the selected filter's object. The shared handler then redraws,
-        /// marks the document modified, notifies and transmits.
+        /// The row is selected first, so the value is written to its filter's object. The shared
+        /// handler then redraws, marks the document modified, notifies and transmits.
         /// </summary>
         private void FilterTableBypassChanged(Int32 index, bool flag)
         {
+            if (index + 1 != this.selectedFilter)
+            {
+                this.filterTable.SelectFilter(index);
+            }
+
             SolteToCfgDoc doc = (SolteToCfgDoc)this.Document;
             PresetObjDspAdvCrossover pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(this.pObjIdFilters[this.selectedFilter-1]);
             pObj.Bypass = flag;

@@ -284,6 +284,12 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableBypassChanged(int filterIndex, bool newValue)
         {
+            // A bypass ticked on another row first makes that row the selected one in the table.
+            if (filterIndex + 1 != _selectedFilter)
+            {
+                this.filterTable.SelectFilter(filterIndex);
+            }
+
             IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
 
