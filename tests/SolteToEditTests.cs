@@ -401,7 +401,7 @@ namespace Tests
             page.OnClose(null);
         }
 
-        /// <summary>A bypass ticked on the crossover page's row that is not selected goes to that row's filter.</summary>
+        /// <summary>A bypass ticked or a frequency typed on the crossover page's row that is not selected goes to that row's filter.</summary>
         [Fact]
         public void CrossoverPageEditOnAnotherRowGoesToThatRowsFilter()
         {
@@ -420,6 +420,11 @@ namespace Tests
             Ui.Call(page, "OnFilterTableBypassChanged", 1, true);
             Assert.True(xover2.Bypass);
             Assert.False(xover1.Bypass);
+
+            double frequency2 = xover2.Frequency;
+            Ui.Call(page, "OnFilterTableFrequencyChanged", 0, 100.0);
+            Assert.Equal(100.0, xover1.Frequency);
+            Assert.Equal(frequency2, xover2.Frequency);
             page.OnClose(null);
         }
 

@@ -285,6 +285,11 @@ namespace SolteTo.Gui.Controls
 
         private void FilterTableFrequencyChanged(Int32 index, double frequency)
         {
+            if (index + 1 != this.selectedFilter)
+            {
+                this.filterTable.SelectFilter(index);
+            }
+
             SolteToCfgDoc doc = (SolteToCfgDoc)this.Document;
             PresetObjDspAdvCrossover pObj = (PresetObjDspAdvCrossover)doc.LivePreset.GetPresetObject(this.pObjIdFilters[this.selectedFilter-1]);
             pObj.Frequency = frequency;

@@ -302,6 +302,12 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableFrequencyChanged(int filterIndex, double newValue)
         {
+            // A frequency typed on another row first makes that row the selected one in the table.
+            if (filterIndex + 1 != _selectedFilter)
+            {
+                this.filterTable.SelectFilter(filterIndex);
+            }
+
             IDspConfigDocument doc;
             PresetObjDspAdvCrossover pObj;
             
