@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using SolteTo.Framework;
 using SolteTo.Framework.Config;
+using SolteTo.Framework.Controls;
 using SolteTo.Framework.Localisation;
 using Xunit;
 
@@ -18,7 +19,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// Jobs of the SolteTo framework: admin password, recent files, localisation.
+    /// Jobs of the SolteTo framework: admin password, recent files, localisation, edit validation.
     /// Each test that touches the profile uses its own ApplicationName and deletes its key.
     /// </summary>
     [Collection("Profile")]
@@ -111,6 +112,26 @@ namespace Tests
             Assert.Equal("Open", open.Text);
             Assert.Equal("IdNoSuchString", unknown.Text);
             Assert.Equal("Help", plain.Text);
+        }
+
+        [Fact]
+        public void NumericEdit_RulesCompareAsNamed()
+        {
+            var panel = new Panel();
+            var low = new NumericEditControl { Name = "low", Text = "5" };
+            var box = new NumericEditControl { Text = "5", DependentField = "low" };
+            panel.Controls.Add(low);
+            panel.Controls.Add(box);
+            var errors = new ErrorProvider();
+
+            box.ValidationRule = NumericValidationRule.GreaterThanDependentField;
+            Assert.False(box.ValidateControl(errors));
+            box.ValidationRule = NumericValidationRule.GreaterThanOrEqualToDependentField;
+            Assert.True(box.ValidateControl(errors));
+            box.ValidationRule = NumericValidationRule.EqualToZero;
+            Assert.False(box.ValidateControl(errors));
+            box.Text = "0";
+            Assert.True(box.ValidateControl(errors));
         }
     }
 }

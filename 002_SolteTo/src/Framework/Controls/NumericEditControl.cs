@@ -271,6 +271,12 @@ namespace SolteTo.Framework.Controls
                 return false;
             }
 
+            if ((rule == NumericValidationRule.EqualToZero) && (textValue != 0))
+            {
+                errorProvider.SetError(this, fieldName + " must be equal to zero.");
+                return false;
+            }
+
             // Both bounds are inclusive. With min 1 and max 10, 10 passes and 10.01 fails.
             if (rule == NumericValidationRule.BetweenMinAndMax)
             {
