@@ -358,6 +358,12 @@ namespace SolteTo.Framework.Controls
 				return false;
 			}
 
+			if (this.rule == NumericValidationRule.EqualToZero && tmp != 0.0)
+			{
+				errorProvider.SetError(this, this.fieldName + " must be equal to zero.");
+				return false;
+			}
+
 			// Both bounds are inclusive: with min 1 and max 10, 10 passes and 10.5 fails. The
 			// message uses plain ToString, not the N format.
 			if (this.rule == NumericValidationRule.BetweenMinAndMax)
