@@ -260,6 +260,11 @@ namespace PotProcessor.Framework.Controls
                 return false;
             }
 
+            if ((rule == NumericValidationRule.EqualToZero) && value != 0) {
+                errorProvider.SetError(this, this.fieldName + " must be equal to zero.");
+                return false;
+            }
+
             // Both bounds are inclusive: with min 1 and max 10, the values 1 and 10 pass.
             if (rule == NumericValidationRule.BetweenMinAndMax) {
                 if (value < this.minValue || value > this.maxValue) {
