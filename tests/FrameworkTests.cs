@@ -133,5 +133,17 @@ namespace Tests
             box.Text = "0";
             Assert.True(box.ValidateControl(errors));
         }
+
+        [Fact]
+        public void NumericEdit_AssignedValueIsClampedOnlyBetweenMinAndMax()
+        {
+            var box = new NumericEditControl();
+            box.NumericValue = 7;
+            Assert.Equal(7, box.NumericValue);
+            box.ValidationRule = NumericValidationRule.BetweenMinAndMax;
+            box.MaxValue = 6;
+            box.NumericValue = 7;
+            Assert.Equal(6, box.NumericValue);
+        }
     }
 }

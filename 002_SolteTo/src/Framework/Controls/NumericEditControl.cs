@@ -159,14 +159,14 @@ namespace SolteTo.Framework.Controls
 			set	{
 				double newValue;
 				
-					// Clamps to MinValue..MaxValue whatever the rule is. If both are left at 0,
-					// every value becomes 0. With min 0 and max 10, setting 12.5 stores 10. The
-					// max check runs first, so it wins when max is below min.
-					if (value > maxValue)
+					// Clamps to MinValue..MaxValue under the BetweenMinAndMax rule only. With min 0
+					// and max 10, setting 12.5 stores 10. The max check runs first, so it wins when
+					// max is below min.
+					if ((rule == NumericValidationRule.BetweenMinAndMax) && (value > maxValue))
 					{
 						newValue = maxValue;
 					}
-					else  if (value < minValue)
+					else  if ((rule == NumericValidationRule.BetweenMinAndMax) && (value < minValue))
 					{
 						newValue = minValue;
 					}
