@@ -16,12 +16,12 @@ namespace SolteTo.Framework.Controls
 		public event EventHandler NumericValueChanged;
 
 		/// <summary>
-		/// The lower bound on the value this control can display.
+		/// The lower bound on the value this control can display under the BetweenMinAndMax rule.
 		/// </summary>
 		protected double minValue = 0.0;
 
 		/// <summary>
-		/// The upper bound on the value this control can display.
+		/// The upper bound on the value this control can display under the BetweenMinAndMax rule.
 		/// </summary>
 		protected double maxValue = 0.0;
 
@@ -137,7 +137,7 @@ namespace SolteTo.Framework.Controls
 		}
 
 		/// <summary>
-		/// The maximum bounding value this control allows.
+		/// The maximum bounding value this control allows under the BetweenMinAndMax rule.
 		/// </summary>
 		[Category("SolteTo.Framework"), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		virtual public double MaxValue
@@ -153,7 +153,7 @@ namespace SolteTo.Framework.Controls
 		}
 
 		/// <summary>
-		/// The minimum bounding value this control allows.
+		/// The minimum bounding value this control allows under the BetweenMinAndMax rule.
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Browsable(true), Category("SolteTo.Framework")]
 		virtual public double MinValue
@@ -172,8 +172,8 @@ namespace SolteTo.Framework.Controls
 		/// The current value held within the edit box.
 		/// </summary>
 		/// <remarks>
-		/// Ensures that the value being set conforms to the bounds for this control and then applies the formatstring into the edit box.
-		/// If the value passed is empty or zero, then the control will show a formatted string using the minimum value as the
+		/// Ensures that the value being set conforms to the bounds for this control under the BetweenMinAndMax rule and then applies the formatstring into the edit box.
+		/// Under that rule, if the value passed is empty or zero, then the control will show a formatted string using the minimum value as the
 		/// numeric value behind it.
 		/// </remarks>
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -200,14 +200,14 @@ namespace SolteTo.Framework.Controls
 			set
 			{
 				double newValue = 0.0;
-				// Bounds are inclusive, and max is tested first, so max wins if min exceeds max.
-				// With min 0 and max 10, 12.5 becomes 10 and -3 becomes 0. Both bounds default to
-				// 0, so until they are set every value is stored as 0.
-				if (value > this.maxValue)
+				// Bounds apply under the BetweenMinAndMax rule only. They are inclusive, and max is
+				// tested first, so max wins if min exceeds max. With min 0 and max 10, 12.5 becomes
+				// 10 and -3 becomes 0.
+				if (this.rule == NumericValidationRule.BetweenMinAndMax && value > this.maxValue)
 				{
 					newValue = this.maxValue;
 				}
-				else if (value < this.minValue)
+				else if (this.rule == NumericValidationRule.BetweenMinAndMax && value < this.minValue)
 				{
 					newValue = minValue;
 				}
