@@ -9,8 +9,9 @@ using PotProcessor.Framework.Controls;
 namespace PotProcessor.Framework.Controls
 {
     /// <summary>
-    /// Right-aligned numeric text box. It filters keystrokes, clamps values assigned in code, and
-    /// validates against a rule, which may compare it with a sibling control.
+    /// Right-aligned numeric text box. It filters keystrokes, clamps values assigned in code under
+    /// the BetweenMinAndMax rule, and validates against a rule, which may compare it with a sibling
+    /// control.
     /// </summary>
     public class NumericEditControl : BaseEditControl
     {
@@ -98,8 +99,8 @@ namespace PotProcessor.Framework.Controls
         }
 
         /// <summary>
-        /// MaxValue and MinValue bound both the clamping in the NumericValue setter and the
-        /// BetweenMinAndMax rule. Typed text is never clamped.
+        /// Under the BetweenMinAndMax rule, MaxValue and MinValue bound both the clamping in the
+        /// NumericValue setter and the validation. Typed text is never clamped.
         /// </summary>
         [Browsable(true)]
         [Category(BaseEditControl.DESIGNER_CATEGORY)]
@@ -144,13 +145,12 @@ namespace PotProcessor.Framework.Controls
             }
             set {
 
-                // Clamps to the limits, checking the maximum first. Example: min 0, max 10,
-                // assigning 12.5 stores 10. With both limits left at their default of 0, every
-                // assigned value is stored as 0.
+                // Under the BetweenMinAndMax rule only, clamps to the limits, checking the
+                // maximum first. Example: min 0, max 10, assigning 12.5 stores 10.
                 double textValue;
-                if (value > maxValue) {
+                if ((rule == NumericValidationRule.BetweenMinAndMax) && value > maxValue) {
                     textValue = maxValue;
-                } else if (value < minValue) {
+                } else if ((rule == NumericValidationRule.BetweenMinAndMax) && value < minValue) {
                     textValue = minValue;
                 } else {
                     textValue = value;
