@@ -1,8 +1,11 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SolteTo.Framework;
 using SolteTo.Framework.Config;
+using SolteTo.Framework.ControlExtenders;
 using SolteTo.Framework.Controls;
 using SolteTo.Framework.Localisation;
 using Xunit;
@@ -144,6 +147,28 @@ namespace Tests
             box.MaxValue = 6;
             box.NumericValue = 7;
             Assert.Equal(6, box.NumericValue);
+        }
+
+        [Fact]
+        public void EditExtender_RealTypedWithPoint_ReadsThePointUnderACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                foreach (var type in new[] { DataTypeConstants.DecimalType, DataTypeConstants.DoubleType, DataTypeConstants.SingleType })
+                {
+                    var extender = new EditControlExtender();
+                    var box = new TextBox { Name = "gain", Text = "1.5" };
+                    extender.SetDataType(box, type);
+                    extender.SetMaxValue(box, "10");
+                    Assert.Empty(extender.InvalidMessages);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

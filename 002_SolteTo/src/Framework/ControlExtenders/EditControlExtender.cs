@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;                    // Component, IExtenderProvider
 using System.ComponentModel.Design;
 using System.Drawing;                           // Color
+using System.Globalization;                     // CultureInfo
 using System.Text;                              // StringBuilder
 using System.Windows.Forms;                     // ErrorProvider
 using System.Text.RegularExpressions;			// Regex
@@ -271,7 +272,8 @@ namespace SolteTo.Framework.ControlExtenders
 		public bool IsValidDecimal(string strInput)
 		{
 			// Needs a digit before any point, so "5." and "1.2E+10" pass but ".5" fails. Only '.'
-			// is taken as the point, while the Convert calls below parse with the current culture.
+			// is taken as the point, so the Convert calls below read the entry with the invariant
+			// culture.
 			return	Regex.IsMatch(strInput,@"^[-+]?[0-9]+[\.]?[0-9]*([eE][-+]?[0-9]+)?$");
 		}
 
@@ -654,7 +656,7 @@ namespace SolteTo.Framework.ControlExtenders
 									// Convert.ToDecimal parses with NumberStyles.Number, which
 									// allows no exponent. So "1.2E+10" passes IsValidDecimal but
 									// fails here with the conversion message.
-									decimal value = Convert.ToDecimal(strInput);
+									decimal value = Convert.ToDecimal(strInput, CultureInfo.InvariantCulture);
 									if (info.MinValue.Length > 0)
 									{
 										wstrValue = " Minimum Value ";
@@ -677,7 +679,7 @@ namespace SolteTo.Framework.ControlExtenders
 									// Under .NET Framework 4.0, a value beyond the double range,
 									// such as "1E400", throws OverflowException here instead of
 									// becoming infinity.
-									double value = Convert.ToDouble(strInput);
+									double value = Convert.ToDouble(strInput, CultureInfo.InvariantCulture);
 									if (info.MinValue.Length > 0)
 									{
 										wstrValue = " Minimum Value ";
@@ -696,7 +698,7 @@ namespace SolteTo.Framework.ControlExtenders
 								}
 							case	DataTypeConstants.SingleType:
 								{
-									Single value = Convert.ToSingle(strInput);
+									Single value = Convert.ToSingle(strInput, CultureInfo.InvariantCulture);
 									if (info.MinValue.Length > 0)
 									{
 										wstrValue = " Minimum Value ";
