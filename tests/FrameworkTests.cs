@@ -163,6 +163,8 @@ namespace Tests
                     extender.SetDataType(box, type);
                     extender.SetMaxValue(box, "10");
                     Assert.Empty(extender.InvalidMessages);
+                    extender.SetMaxValue(box, "1.25");
+                    Assert.Single(extender.InvalidMessages);
                 }
             }
             finally

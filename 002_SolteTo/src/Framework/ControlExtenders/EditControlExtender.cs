@@ -272,8 +272,8 @@ namespace SolteTo.Framework.ControlExtenders
 		public bool IsValidDecimal(string strInput)
 		{
 			// Needs a digit before any point, so "5." and "1.2E+10" pass but ".5" fails. Only '.'
-			// is taken as the point, so the Convert calls below read the entry with the invariant
-			// culture.
+			// is taken as the point, so the Convert calls below read the entry and its limits with
+			// the invariant culture.
 			return	Regex.IsMatch(strInput,@"^[-+]?[0-9]+[\.]?[0-9]*([eE][-+]?[0-9]+)?$");
 		}
 
@@ -660,7 +660,7 @@ namespace SolteTo.Framework.ControlExtenders
 									if (info.MinValue.Length > 0)
 									{
 										wstrValue = " Minimum Value ";
-										decimal minValue = Convert.ToDecimal(info.MinValue);
+										decimal minValue = Convert.ToDecimal(info.MinValue, CultureInfo.InvariantCulture);
 										if (value < minValue)
 											bMinError = true;
 									}
@@ -668,7 +668,7 @@ namespace SolteTo.Framework.ControlExtenders
 									{
 										wstrValue = " Maximum Value ";
 
-										decimal maxValue = Convert.ToDecimal(info.MaxValue);
+										decimal maxValue = Convert.ToDecimal(info.MaxValue, CultureInfo.InvariantCulture);
 										if (value > maxValue)
 											bMaxError = true;
 									}
@@ -683,14 +683,14 @@ namespace SolteTo.Framework.ControlExtenders
 									if (info.MinValue.Length > 0)
 									{
 										wstrValue = " Minimum Value ";
-										double minValue = Convert.ToDouble(info.MinValue);
+										double minValue = Convert.ToDouble(info.MinValue, CultureInfo.InvariantCulture);
 										if (value < minValue)
 											bMinError = true;
 									}
 									if (bMinError == false && info.MaxValue.Length > 0)
 									{
 										wstrValue = " Maximum Value ";
-										double maxValue = Convert.ToDouble(info.MaxValue);
+										double maxValue = Convert.ToDouble(info.MaxValue, CultureInfo.InvariantCulture);
 										if (value > maxValue)
 											bMaxError = true;
 									}
@@ -702,14 +702,14 @@ namespace SolteTo.Framework.ControlExtenders
 									if (info.MinValue.Length > 0)
 									{
 										wstrValue = " Minimum Value ";
-										Single minValue = Convert.ToSingle(info.MinValue);
+										Single minValue = Convert.ToSingle(info.MinValue, CultureInfo.InvariantCulture);
 										if (value < minValue)
 											bMinError = true;
 									}
 									if (bMinError == false && info.MaxValue.Length > 0)
 									{
 										wstrValue = " Maximum Value ";
-										Single maxValue = Convert.ToSingle(info.MaxValue);
+										Single maxValue = Convert.ToSingle(info.MaxValue, CultureInfo.InvariantCulture);
 										if (value > maxValue)
 											bMaxError = true;
 									}
