@@ -354,6 +354,25 @@ namespace Tests
             main.OnClose(null);
         }
 
+        /// <summary>Zone summary: a BGM source or mute the unit or another view sets on its zone shows at once.</summary>
+        [Fact]
+        public void MainPage_ZoneSummaryFollowsTheZonesBgmSourceAndMute()
+        {
+            if (SolteToGuiProcesses.Skip(GetType()))
+                return;
+            var summary = new ZoneSummaryControl(3);
+            new Form().Controls.Add(summary);
+            summary.OnInitialUpdate();
+            summary.OnUpdate();
+            _doc.LivePreset.PObjZ3CbBgmMutex.MutexValue = 2;
+            _doc.LivePreset.PObjZ3CbBgmMutex.Muted = true;
+            SolteTo.Gui.Observer.ConfigObserver.NotifyPresetObjectChange(SolteTo.Gui.Observer.ConfigObserver.NotifySource.SyncPacket, _doc.LivePreset.PObjZ3CbBgmMutex);
+            summary.OnClose(null);
+            Assert.True(Ui.Field<ButtonControl>(summary, "btnBgmSel2").ButtonLedState);
+            Assert.False(Ui.Field<ButtonControl>(summary, "btnBgmSel1").ButtonLedState);
+            Assert.True(Ui.Field<ButtonControl>(summary, "btnMuteBgm").ButtonLedState);
+        }
+
         private static Point Centre(Rectangle r)
         {
             return new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);

@@ -515,11 +515,14 @@ namespace PotProcessor.Gui.Controls
       if (notificationSrcObject == this)
         return;
 
-      // Only PresetObjDspVolumeLut changes are routed here. The BGM mutex panel is refreshed
-      // through OnUpdate.
+      // Volume and BGM mutex changes are routed to their own ApplyUpdate.
       if (pObj is SolteTo.Device.PresetObj.PresetObjDspVolumeLut)
       {
         ApplyUpdate(false, pObj as SolteTo.Device.PresetObj.PresetObjDspVolumeLut);
+      }
+      else if (pObj is PotProcessor.Device.PresetObj.PresetObjDspMutex)
+      {
+        ApplyUpdate(false, pObj as PotProcessor.Device.PresetObj.PresetObjDspMutex);
       }
     }
   }
