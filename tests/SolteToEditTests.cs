@@ -393,6 +393,9 @@ namespace Tests
             Ui.Call(page, "OnFilterTableGainChanged", 0, 4.5);
             var filter1 = (PresetObjDspFilter)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_FILTER1);
             Assert.Equal(4.5, filter1.Gain);
+            Ui.Call(page, "OnFilterTableGainChanged", 2, -3.0);
+            Assert.Equal(-3.0, ((PresetObjDspFilter)doc.LivePreset.GetPresetObject((ushort)BasePresetObject.PresetObjects.POBJ_AMPCH1_DSP_FILTER3)).Gain);
+            Assert.Equal(4.5, filter1.Gain);
             bool bypass = filter1.Bypass;
 
             FilterTable table = Ui.Field<FilterTable>(page, "filterTable");

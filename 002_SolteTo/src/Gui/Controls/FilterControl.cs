@@ -307,6 +307,10 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableFrequencyChanged(int filterIndex, double newValue)
         {
+            // An edit on another row first makes that row the selected filter
+            if (filterIndex + 1 != _selectedFilter)
+                filterTable.SelectFilter(filterIndex);
+
             var cfgDoc = (SolteToCfgDoc)Document;
             var filter = (PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             filter.Frequency = newValue;
@@ -316,6 +320,10 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableGainChanged(int filterIndex, double newValue)
         {
+            // An edit on another row first makes that row the selected filter
+            if (filterIndex + 1 != _selectedFilter)
+                filterTable.SelectFilter(filterIndex);
+
             var cfgDoc = (SolteToCfgDoc)Document;
             var filter = (PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             filter.Gain = newValue;
@@ -325,6 +333,10 @@ namespace SolteTo.Gui.Controls
 
         private void OnFilterTableQFChanged(int filterIndex, double newValue)
         {
+            // An edit on another row first makes that row the selected filter
+            if (filterIndex + 1 != _selectedFilter)
+                filterTable.SelectFilter(filterIndex);
+
             var cfgDoc = (SolteToCfgDoc)Document;
             var filter = (PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
             filter.QFactor = newValue;
