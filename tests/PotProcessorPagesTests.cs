@@ -270,7 +270,7 @@ namespace Tests
         }
 
         [Fact]
-        public void InputFilters_BypassTickedOnAnotherRowBypassesThatFilter()
+        public void InputFilters_EditOnAnotherRowGoesToThatRowsFilter()
         {
             List<ushort> filters = new List<ushort> { 6, 7, 8, 9, 10 };
             FilterControlLg page = Open(new FilterControlLg(GlobalObjectIds.GObjNameInputMl1, 5, filters, 5));
@@ -279,6 +279,11 @@ namespace Tests
 
             Assert.True(((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(8)).Bypass);
             Assert.False(((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(6)).Bypass);
+
+            double frequency6 = ((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(6)).Frequency;
+            Call(page, "OnFilterTableFrequencyChanged", 3, 1000.0);
+            Assert.Equal(1000.0, ((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(9)).Frequency);
+            Assert.Equal(frequency6, ((PresetObjDspFilter)_doc.LivePreset.GetPresetObject(6)).Frequency);
         }
 
         [Fact]

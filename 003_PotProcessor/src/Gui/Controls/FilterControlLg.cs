@@ -273,6 +273,9 @@ namespace PotProcessor.Gui.Controls
 
 		private void OnFilterTableFrequencyChanged(int filterIndex, double newValue)
 		{
+			if ((filterIndex + 1) != _selectedFilter)
+				this.filterTable.SelectFilter(filterIndex);
+
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
 			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter-1]);
 			pObj.Frequency = newValue;
@@ -282,6 +285,9 @@ namespace PotProcessor.Gui.Controls
 
 		private void OnFilterTableGainChanged(int filterIndex, double newValue)
 		{
+			if ((filterIndex + 1) != _selectedFilter)
+				this.filterTable.SelectFilter(filterIndex);
+
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
 			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.Gain = newValue;
@@ -291,6 +297,9 @@ namespace PotProcessor.Gui.Controls
 
 		private void OnFilterTableQFChanged(int filterIndex, double newValue)
 		{
+			if ((filterIndex + 1) != _selectedFilter)
+				this.filterTable.SelectFilter(filterIndex);
+
 			PotProcessor.Device.Config.PotProcessorCfgDoc cfgDoc = (PotProcessor.Device.Config.PotProcessorCfgDoc)Document;
 			SolteTo.Device.PresetObj.PresetObjDspFilter pObj = (SolteTo.Device.PresetObj.PresetObjDspFilter)cfgDoc.LivePreset.GetPresetObject(_pObjIdFilters[_selectedFilter - 1]);
 			pObj.QFactor = newValue;
