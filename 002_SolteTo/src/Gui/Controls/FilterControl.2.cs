@@ -341,7 +341,12 @@ namespace SolteTo.Gui.Controls
 
 		private void FilterTable_BypassChanged(int filterIndex, bool bypass)
 		{
-			// The filterIndex argument is not used. The change always goes to the filter at
+			if ((filterIndex + 1) != m_CurrentEditingGraphAdj)
+			{
+				filterTable.SelectFilter(filterIndex);
+			}
+
+			// A change on another row first selects that row. The change then goes to the filter at
 			// m_CurrentEditingGraphAdj, which is 1-based, so row 1 maps to m_PObjIdFilters[0]. The
 			// same holds for the frequency, gain and Q handlers below.
 			SolteToCfgDoc cfg = (SolteToCfgDoc)this.Document;
@@ -353,6 +358,11 @@ namespace SolteTo.Gui.Controls
 
 		private void FilterTable_FrequencyChanged(int filterIndex, double freq)
 		{
+			if ((filterIndex + 1) != m_CurrentEditingGraphAdj)
+			{
+				filterTable.SelectFilter(filterIndex);
+			}
+
 			SolteToCfgDoc cfg = (SolteToCfgDoc)this.Document;
 			PresetObjDspFilter pObj = (PresetObjDspFilter)cfg.LivePreset.GetPresetObject(m_PObjIdFilters[m_CurrentEditingGraphAdj - 1]);
 			pObj.Frequency = freq;
@@ -362,6 +372,11 @@ namespace SolteTo.Gui.Controls
 
 		private void FilterTable_GainChanged(int filterIndex, double gain)
 		{
+			if ((filterIndex + 1) != m_CurrentEditingGraphAdj)
+			{
+				filterTable.SelectFilter(filterIndex);
+			}
+
 			SolteToCfgDoc cfg = (SolteToCfgDoc)this.Document;
 			PresetObjDspFilter pObj = (PresetObjDspFilter)cfg.LivePreset.GetPresetObject(m_PObjIdFilters[m_CurrentEditingGraphAdj - 1]);
 			pObj.Gain = gain;
@@ -371,6 +386,11 @@ namespace SolteTo.Gui.Controls
 
 		private void FilterTable_QFChanged(int filterIndex, double QF)
 		{
+			if ((filterIndex + 1) != m_CurrentEditingGraphAdj)
+			{
+				filterTable.SelectFilter(filterIndex);
+			}
+
 			SolteToCfgDoc cfg = (SolteToCfgDoc)this.Document;
 			PresetObjDspFilter pObj = (PresetObjDspFilter)cfg.LivePreset.GetPresetObject(m_PObjIdFilters[m_CurrentEditingGraphAdj - 1]);
 			pObj.QFactor = QF;
