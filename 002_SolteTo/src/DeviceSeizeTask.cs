@@ -2,7 +2,7 @@ using System;
 
 using SolteTo.AppTasks;
 using SolteTo.Device.Net;
-using SolteTo.Framework.ApplicationManager;
+using static SolteTo.Framework.ApplicationManager;
 using SolteTo.Framework.Services;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using SolteTo.AppTasks;
 using SolteTo.Device.Net;
-using SolteTo.Framework.ApplicationManager;
+using static SolteTo.Framework.ApplicationManager;
 using SolteTo.Framework.Services;
 
 class DeviceTlogTask : BaseTask

@@ -4,7 +4,7 @@ using System.Collections;
 using SolteTo.AppTasks;
 using SolteTo.Device.Net;
 using SolteTo.Framework.Services;
-using SolteTo.Framework.ApplicationManager;
+using static SolteTo.Framework.ApplicationManager;
 
 partial class SchedulerEntry
 {
